@@ -1,0 +1,1083 @@
+using std;
+using static MeldeTo.MockNativeGacsRpcClient;
+
+internal unsafe partial class Module1 {
+    internal unsafe static bod* iss(bod* s, hr* _Parg) {
+        *((int*)s + 0) = 0;
+        *((int*)s + 1) = 0;   // count
+        itu(s);
+        return s;
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    internal unsafe static boy* isu(boy* s, boy* A_0) {
+        return s;
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    internal unsafe static bpa* isv(bpa* s, bpa* A_0) {
+        return s;
+    }
+
+    internal unsafe static bnj* isw(bnk* s) {
+        return (bnj*)(*((int*)s + 0) + 16);
+    }
+
+    internal unsafe static bnm* isx(bnn* s) {
+        return (bnm*)(*((int*)s + 0) + 16);
+    }
+
+    internal unsafe static bnp* isy(bnq* s) {
+        return (bnp*)(*((int*)s + 0) + 16);
+    }
+
+    internal unsafe static bns* isz(bnt* s) {
+        return (bns*)(*((int*)s + 0) + 16);
+    }
+
+    internal unsafe static boy* ita(bpk* s) {
+        return ((boy*)s);
+    }
+
+    internal unsafe static boy* kvi(bpk* s) {
+        return ((boy*)s);
+    }
+
+    internal unsafe static bpa* itc(bpl* s) {
+        return ((bpa*)s);
+    }
+
+    internal unsafe static bpa* kvj(bpl* s) {
+        return ((bpa*)s);
+    }
+
+    internal unsafe static bpd* ite(bpm* s) {
+        return ((bpd*)s);
+    }
+
+    internal unsafe static uint* itg(bnu* s) {
+        return ((uint*)s + 4);
+    }
+
+    internal unsafe static uint* kvl(bnu* s) {
+        return ((uint*)s + 4);
+    }
+
+    internal unsafe static uint* ith(bnu* s) {
+        return ((uint*)s + 3);
+    }
+
+    internal unsafe static DelayedCallback*** iti(bnu* s) {
+        return ((DelayedCallback***)((byte*)s + 4));
+    }
+
+    internal unsafe static void itj(bnu* s) {
+        return;
+    }
+
+    internal unsafe static bpe* itn(bpn* s) {
+        return ((bpe*)s);
+    }
+
+    internal unsafe static void ito(bnv* s) {
+        *((int*)s + 0) = (int)iyn(((bpe*)s));   // head
+    }
+
+    internal unsafe static bmv* kut(bnx* s) {
+        return ((bmv*)s);
+    }
+
+    internal unsafe static MeldeTo.tp* kuu(bmv* s) {
+        return ((MeldeTo.tp*)s);
+    }
+
+    internal unsafe static MeldeTo.tq* kuv(bny* s) {
+        return ((MeldeTo.tq*)s);
+    }
+
+    internal unsafe static bpg* itp(bpo* s) {
+        return ((bpg*)s);
+    }
+
+    internal unsafe static void itq(bob* s) {
+        *((int*)s + 0) = (int)iyo(((bpg*)s));   // head
+    }
+
+    internal unsafe static bph* itr(bpp* s) {
+        return ((bph*)s);
+    }
+
+    internal unsafe static void its(boc* s) {
+        *((int*)s + 0) = (int)iyp(((bph*)s));   // head
+    }
+
+    internal unsafe static bpi* itt(bpq* s) {
+        return ((bpi*)s);
+    }
+
+    internal unsafe static void itu(bod* s) {
+        *((int*)s + 0) = (int)iyq(((bpi*)s));   // head
+    }
+
+    internal unsafe static int itv(bnu* s) {
+        return (*((int*)s + 2));
+    }
+
+    internal unsafe static uint* itw(bnu* s) {
+        return ((uint*)s + 2);
+    }
+
+    internal unsafe static bpc* kuy(bnu* s) {
+        return ((bpc*)s);
+    }
+
+    internal unsafe static int ity(bpc* s, uint _Off) {
+        // The mask assumes the value at offset 8 is a power of two. For example, with a value of
+        // 8, an offset of 13 maps to 13 & 7 = 5.
+        return ((*((int*)s + 2) - 1) & (int)_Off);
+    }
+
+    internal unsafe static std.chrono.vt* iub(std.chrono.vt* s, long* _Val) {
+        *((long*)s + 0) = *_Val;
+        return s;
+    }
+
+    internal unsafe static acs* iuc(acs* s) {
+        var _Tag = ciw;
+        juv(((acz*)s), _Tag);
+        return s;
+    }
+
+    internal unsafe static adc* iud(adc* s) {
+        var _Tag = ciw;
+        jxe(((afv*)s), _Tag);
+        return s;
+    }
+
+    internal unsafe static bmq* iue(bmq* s) {
+        var _Tag = ciw;
+        jwi(((bnw*)s), _Tag);
+        return s;
+    }
+
+    internal unsafe static adm* iug(adm* s, pq* _Obj) {
+        var _Tag = cpg;
+        jxg(((afr*)s), _Tag, _Obj);
+        return s;
+    }
+
+    internal unsafe static adu* iul(adu* s, pq* _Obj) {
+        var _Tag = cpg;
+        jxh(((afn*)s), _Tag, _Obj);
+        return s;
+    }
+
+    internal unsafe static adc* iun(adc* s, pq* _Obj) {
+        var _Tag = cpg;
+        jxi(((afv*)s), _Tag, _Obj);
+        return s;
+    }
+
+    internal unsafe static aav* iuq(aav* s, pq* _Obj) {
+        var _Tag = cpg;
+        jxj(((afi*)s), _Tag, _Obj);
+        return s;
+    }
+
+    internal unsafe static aaw* iur(aaw* s, pq* _Obj) {
+        var _Tag = cpg;
+        jxk(((agh*)s), _Tag, _Obj);
+        return s;
+    }
+
+    internal unsafe static aax* iut(aax* s, pq* _Obj) {
+        var _Tag = cpg;
+        jxl(((agg*)s), _Tag, _Obj);
+        return s;
+    }
+
+    internal unsafe static acs* iux(acs* s, act* _Obj) {
+        // The tag at byte 16 selects the case. When it is 0 the value is assigned in place; any
+        // other tag first destroys the current contents and sets the tag to -1, so a failed
+        // construction leaves the holder empty rather than half-built.
+        if (*((sbyte*)s + 16) == 0) {   // index
+            jcc(((act*)s), _Obj);
+        }
+        else {
+            ffs(((afz*)s));
+            *((sbyte*)s + 16) = -1;   // index
+            jde(s, _Obj);
+        }
+        return s;
+    }
+
+    internal unsafe static DiscoveryMockData* iuy(DiscoveryMockData* _Arg) {
+        return _Arg;
+    }
+
+    internal unsafe static acs* iuz(acs* s, mm* _Obj) {
+        // When the holder already has the error case (tag 1), the error pointer is moved out of
+        // _Obj and its own slot is nulled, so only one owner remains.
+        if (*((sbyte*)s + 16) == 1) {   // index
+            var t = *((GalretiaUtils.IGalretiaError**)_Obj + 0);   // ptr
+            *((GalretiaUtils.IGalretiaError**)_Obj + 0) = ((GalretiaUtils.IGalretiaError*)0);   // ptr
+            gid(((mm*)s), t);
+        }
+        else {
+            // Any other tag means the active case is torn down first and the tag is set to -1
+            // before jdf builds the new one.
+            ffs(((afz*)s));
+            *((sbyte*)s + 16) = -1;   // index
+            jdf(s, _Obj);
+        }
+        return s;
+    }
+
+    internal unsafe static acs* iva(acs* s, mm* _Obj) {
+        var _Tag = cpg;
+        jxm(((afz*)s), _Tag, _Obj);
+        return s;
+    }
+
+    internal unsafe static adc* ivb(adc* s, tv* _Obj) {
+        // Here the tag sits at byte 8; tag 0 allows assignment in place, and any other tag leads
+        // to destroy, a -1 tag, and then rebuild.
+        if (*((sbyte*)s + 8) == 0) {   // index
+            jad(((tv*)s), _Obj);
+        }
+        else {
+            ffk(((afv*)s));
+            *((sbyte*)s + 8) = -1;   // index
+            jdh(s, _Obj);
+        }
+        return s;
+    }
+
+    internal unsafe static PublicDocMockData* ivc(PublicDocMockData* _Arg) {
+        return _Arg;
+    }
+
+    internal unsafe static adc* ivd(adc* s, mm* _Obj) {
+        // For tag 1 the error pointer is taken over from _Obj and _Obj is left holding null.
+        if (*((sbyte*)s + 8) == 1) {   // index
+            var t = *((GalretiaUtils.IGalretiaError**)_Obj + 0);   // ptr
+            *((GalretiaUtils.IGalretiaError**)_Obj + 0) = ((GalretiaUtils.IGalretiaError*)0);   // ptr
+            gid(((mm*)s), t);
+        }
+        else {
+            ffk(((afv*)s));
+            *((sbyte*)s + 8) = -1;   // index
+            jdi(s, _Obj);
+        }
+        return s;
+    }
+
+    internal unsafe static adc* ive(adc* s, mm* _Obj) {
+        var _Tag = cpg;
+        jxn(((afv*)s), _Tag, _Obj);
+        return s;
+    }
+
+    internal unsafe static adm* ivf(adm* s, zw* _Obj) {
+        // Tag 0 assigns through ksa; any other tag clears the holder and marks it -1 before jdk
+        // constructs the value.
+        if (*((sbyte*)s + 8) == 0) {   // index
+            ksa(((zw*)s), _Obj);
+        }
+        else {
+            ffc(((afr*)s));
+            *((sbyte*)s + 8) = -1;   // index
+            jdk(s, _Obj);
+        }
+        return s;
+    }
+
+    internal unsafe static FinalizeConfigMockData* ivg(FinalizeConfigMockData* _Arg) {
+        return _Arg;
+    }
+
+    internal unsafe static adm* ivh(adm* s, mm* _Obj) {
+        // For tag 1 the error is moved out and _Obj is left null, so it does not release the same
+        // error a second time.
+        if (*((sbyte*)s + 8) == 1) {   // index
+            var t = *((GalretiaUtils.IGalretiaError**)_Obj + 0);   // ptr
+            *((GalretiaUtils.IGalretiaError**)_Obj + 0) = ((GalretiaUtils.IGalretiaError*)0);   // ptr
+            gid(((mm*)s), t);
+        }
+        else {
+            ffc(((afr*)s));
+            *((sbyte*)s + 8) = -1;   // index
+            jdl(s, _Obj);
+        }
+        return s;
+    }
+
+    internal unsafe static adm* ivi(adm* s, mm* _Obj) {
+        var _Tag = cpg;
+        jxo(((afr*)s), _Tag, _Obj);
+        return s;
+    }
+
+    internal unsafe static SettingMockData* ivk(SettingMockData* _Arg) {
+        return _Arg;
+    }
+
+    internal unsafe static bmq* ivl(bmq* s, mm* _Obj) {
+        // In this holder the error case is tag 3 at byte 32; the other case checks look for tags
+        // 0, 1 and 2.
+        if (*((sbyte*)s + 32) == 3) {   // index
+            var t = *((GalretiaUtils.IGalretiaError**)_Obj + 0);   // ptr
+            *((GalretiaUtils.IGalretiaError**)_Obj + 0) = ((GalretiaUtils.IGalretiaError*)0);   // ptr
+            gid(((mm*)s), t);
+        }
+        else {
+            // The current case is destroyed and the tag set to -1 before jdo runs, so the holder
+            // never claims a case it does not hold.
+            isc(((bnx*)s));
+            *((sbyte*)s + 32) = -1;   // index
+            jdo(s, _Obj);
+        }
+        return s;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal unsafe static bool ivo(bmq* _Var) {
+        // Tag 0 at byte 32 marks the first case; ivt, ivw and ivq test for 1, 2 and 3.
+        return (*((sbyte*)_Var + 32) == 0);   // index
+    }
+
+    internal unsafe static aav* ivp(aav* s, MeldeTo.tp* _Obj) {
+        jdr(((aee*)s), ciw, _Obj);
+        return s;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal unsafe static bool ivq(bmq* _Var) {
+        return (*((sbyte*)_Var + 32) == 3);   // index
+    }
+
+    internal unsafe static aav* ivr(aav* s, mm* _Obj) {
+        var _Tag = cpg;
+        jxq(((afi*)s), _Tag, _Obj);
+        return s;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal unsafe static bool ivt(bmq* _Var) {
+        return (*((sbyte*)_Var + 32) == 1);   // index
+    }
+
+    internal unsafe static aaw* ivu(aaw* s, MeldeTo.tq* _Obj) {
+        jdt(((aei*)s), ciw, _Obj);
+        return s;
+    }
+
+    internal unsafe static aaw* ivv(aaw* s, mm* _Obj) {
+        var _Tag = cpg;
+        jxs(((agh*)s), _Tag, _Obj);
+        return s;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal unsafe static bool ivw(bmq* _Var) {
+        return (*((sbyte*)_Var + 32) == 2);   // index
+    }
+
+    internal unsafe static aax* ivx(aax* s, MeldeTo.to* _Obj) {
+        var _Tag = ciw;
+        jxt(((agg*)s), _Tag, _Obj);
+        return s;
+    }
+
+    internal unsafe static aax* ivy(aax* s, mm* _Obj) {
+        var _Tag = cpg;
+        jxu(((agg*)s), _Tag, _Obj);
+        return s;
+    }
+
+    internal unsafe static acs* iwa(acs* _Arg) {
+        return _Arg;
+    }
+
+    internal unsafe static acs* iwc(acs* s, act* _Obj) {
+        var _Tag = ciw;
+        jxv(((afz*)s), _Tag, _Obj);
+        return s;
+    }
+
+    internal unsafe static adc* iwf(adc* _Arg) {
+        return _Arg;
+    }
+
+    internal unsafe static adc* iwh(adc* s, tv* _Obj) {
+        var _Tag = ciw;
+        jxw(((afv*)s), _Tag, _Obj);
+        return s;
+    }
+
+    internal unsafe static adm* iwk(adm* s, zw* _Obj) {
+        var _Tag = ciw;
+        jxx(((afr*)s), _Tag, _Obj);
+        return s;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal unsafe static bool iwl(adm* _Var) {
+        // Tag 1 at byte 8 is the same tag that ivh treats as the error case.
+        return (*((sbyte*)_Var + 8) == 1);   // index
+    }
+
+    internal unsafe static void iwo(AsyncFetchPublicDocumentCall* _First, AsyncFetchPublicDocumentCall* _Last, boy* _Al) {
+        if (_First != _Last) {
+            do {
+                inj(_First);
+                // Elements are 60 bytes apart, which matches the stride used in jav and jag.
+                _First = (AsyncFetchPublicDocumentCall*)((byte*)_First + 60);
+            } while (_First != _Last);
+        }
+    }
+
+    internal unsafe static AsyncFetchPublicDocumentCall* iwp(bnh* s, AsyncFetchPublicDocumentCall* t) {
+        // While last differs from end there is spare capacity and the element is constructed in
+        // place; when they are equal the storage is full and jeu takes the reallocating path.
+        uint _Oldsize = (uint)(*((int*)s + 1));   // last
+        if ((int)_Oldsize != *((int*)s + 2)) {   // end
+            return jet(s, t);
+        }
+        else {
+            int __formal = (int)_Oldsize;
+            return jeu(s, __formal, t);
+        }
+    }
+
+    internal unsafe static bpk* iwq(bpk* s, _One_then_variadic_args_t __unnamed000, boy* _Val1) {
+        *((int*)s + 0) = 0;   // first
+        *((int*)s + 1) = 0;   // last
+        *((int*)s + 2) = 0;   // end
+        return s;
+    }
+
+    internal unsafe static bpk* iws(bpk* s, _Zero_then_variadic_args_t __unnamed000) {
+        *((int*)s + 0) = 0;   // first
+        *((int*)s + 1) = 0;   // last
+        *((int*)s + 2) = 0;   // end
+        return s;
+    }
+
+    internal unsafe static AsyncFetchDiscoveryDocumentCall* iwu(bng* s, AsyncFetchDiscoveryDocumentCall* t) {
+        // The same spare-capacity check decides between jfc, which appends in place, and jfd,
+        // which grows the storage.
+        uint _Oldsize = (uint)(*((int*)s + 1));   // last
+        if ((int)_Oldsize != *((int*)s + 2)) {   // end
+            return jfc(s, t);
+        }
+        else {
+            int __formal = (int)_Oldsize;
+            return jfd(s, __formal, t);
+        }
+    }
+
+    internal unsafe static bpl* iwv(bpl* s, _One_then_variadic_args_t __unnamed000, bpa* _Val1) {
+        *((int*)s + 0) = 0;   // first
+        *((int*)s + 1) = 0;   // last
+        *((int*)s + 2) = 0;   // end
+        return s;
+    }
+
+    internal unsafe static bpl* iwx(bpl* s, _Zero_then_variadic_args_t __unnamed000) {
+        *((int*)s + 0) = 0;   // first
+        *((int*)s + 1) = 0;   // last
+        *((int*)s + 2) = 0;   // end
+        return s;
+    }
+
+    internal unsafe static DelayedCallback* iwy(DelayedCallback* _Arg) {
+        return _Arg;
+    }
+
+    internal unsafe static bpy* iwz(bpy* s, bpd* A_0) {
+        return s;
+    }
+
+    internal unsafe static _Container_proxy* ixa(_Container_proxy** _Val, void** _New_val) {
+        // This swaps in the new proxy pointer and hands back the old one, which the caller then
+        // has to release, for example through ixb.
+        var _Old_val = (_Container_proxy*)*((int*)_Val + 0);
+        *((int*)_Val + 0) = *((int*)_New_val + 0);
+        return ((_Container_proxy*)_Old_val);
+    }
+
+    internal unsafe static void ixb(bpy* _Al, _Container_proxy* _Ptr) {
+        // The proxy is released at the same 8 bytes that izi allocates for each element.
+        delete(((void*)_Ptr), (uint)(8));
+        return;
+    }
+
+    internal unsafe static bpm* ixc(bpm* s, _Zero_then_variadic_args_t __unnamed000) {
+        *((int*)s + 0) = 0;
+        *((int*)s + 1) = 0;
+        *((int*)s + 2) = 0;
+        *((int*)s + 3) = 0;
+        *((int*)s + 4) = 0;
+        return s;
+    }
+
+    internal unsafe static void ixd(_Container_base12* s, bpy* _Al) {
+        // A single 8-byte proxy is allocated and cross-linked with the container, so that each one
+        // points at the other.
+        var _Mynode = izi(_Al, (uint)(1));
+        *((int*)_Mynode + 0) = (int)s;
+        *((int*)_Mynode + 1) = 0;
+        *((int*)s + 0) = (int)_Mynode;
+        *((int*)_Mynode + 0) = (int)s;
+    }
+
+    internal unsafe static bns* ixq(bns* _Val) {
+        return _Val;
+    }
+
+    internal unsafe static bnp* ixr(bnp* _Val) {
+        return _Val;
+    }
+
+    internal unsafe static bnm* ixs(bnm* _Val) {
+        return _Val;
+    }
+
+    internal unsafe static bnj* ixt(bnj* _Val) {
+        return _Val;
+    }
+
+    internal unsafe static void ixu(bpd* __unnamed000, DelayedCallback* _Ptr) {
+        var _Obj = (avp*)((byte*)_Ptr + 8);
+        hkq(((axk*)_Obj));
+        return;
+    }
+
+    internal unsafe static bog* ixw(bog* _Val) {
+        return _Val;
+    }
+
+    internal unsafe static bqe* ixx(bqe* s, _One_then_variadic_args_t __unnamed000, hr* _Val1, _Zero_then_variadic_args_t* __param_3) {
+        var __formal = *__param_3;
+        *((int*)s + 0) = 0;
+        *((int*)s + 1) = 0;
+        return s;
+    }
+
+    internal unsafe static bnx* ixy(bnx* _Arg) {
+        return _Arg;
+    }
+
+    internal unsafe static void ixz(uint _Idx, bmv* _Obj, bqf* _Func) {
+        // The index passed on is one past _Idx.
+        var __formal = _Idx + 1;
+        jgp(__formal, _Func, _Obj);
+        return;
+    }
+
+    internal unsafe static void iya(uint _Idx, bmv* _Obj, std.cj.__l3.bpf* _Func) {
+        var __formal = _Idx + 1;
+        jgq(__formal, _Func, _Obj);
+        return;
+    }
+
+    internal unsafe static boi* iyb(boi* _Val) {
+        return _Val;
+    }
+
+    internal unsafe static bqg* iyc(bqg* s, _One_then_variadic_args_t __unnamed000, hr* _Val1, _Zero_then_variadic_args_t* __param_3) {
+        var __formal = *__param_3;
+        *((int*)s + 0) = 0;
+        *((int*)s + 1) = 0;
+        return s;
+    }
+
+    internal unsafe static bok* iyd(bok* _Val) {
+        return _Val;
+    }
+
+    internal unsafe static bqh* iye(bqh* s, _One_then_variadic_args_t __unnamed000, hr* _Val1, _Zero_then_variadic_args_t* __param_3) {
+        var __formal = *__param_3;
+        *((int*)s + 0) = 0;
+        *((int*)s + 1) = 0;
+        return s;
+    }
+
+    internal unsafe static void iyf(uint _Idx, ade* _Obj, bqi* _Func) {
+        var __formal = _Idx + 1;
+        jgr(__formal, _Func, _Obj);
+        return;
+    }
+
+    internal unsafe static bom* iyg(bom* _Val) {
+        return _Val;
+    }
+
+    internal unsafe static bqj* iyh(bqj* s, _One_then_variadic_args_t __unnamed000, hr* _Val1, _Zero_then_variadic_args_t* __param_3) {
+        var __formal = *__param_3;
+        *((int*)s + 0) = 0;
+        *((int*)s + 1) = 0;
+        return s;
+    }
+
+    internal unsafe static void iyi(uint _Idx, acu* _Obj, bqk* _Func) {
+        var __formal = _Idx + 1;
+        jgs(__formal, _Func, _Obj);
+        return;
+    }
+
+    internal unsafe static void iyk(DelayedCallback** _Obj) {
+    }
+
+    internal unsafe static bpx* iyl(bpx* s, bpd* A_0) {
+        return s;
+    }
+
+    internal unsafe static DelayedCallback* iym(DelayedCallback* _Ptr) {
+        return _Ptr;
+    }
+
+    internal unsafe static bof* iyn(bpe* _Al) {
+        // The sentinel node starts with all three links pointing at itself, and both flag bytes
+        // are set to 1, so an empty tree can be recognised without needing a null root.
+        bof* _Head = izu(_Al, (uint)(1));
+        *((int*)_Head + 0) = (int)_Head;
+        *((int*)_Head + 1) = (int)_Head;
+        *((int*)_Head + 2) = (int)_Head;
+        *((sbyte*)_Head + 12) = 1;
+        *((sbyte*)_Head + 13) = 1;
+        return _Head;
+    }
+
+    internal unsafe static boh* iyo(bpg* _Al) {
+        // This builds the same self-linked sentinel as iyn, using 52-byte nodes from izy.
+        boh* _Head = izy(_Al, (uint)(1));
+        *((int*)_Head + 0) = (int)_Head;
+        *((int*)_Head + 1) = (int)_Head;
+        *((int*)_Head + 2) = (int)_Head;
+        *((sbyte*)_Head + 12) = 1;
+        *((sbyte*)_Head + 13) = 1;
+        return _Head;
+    }
+
+    internal unsafe static boj* iyp(bph* _Al) {
+        // This is a self-linked sentinel again, built from 52-byte nodes allocated by jab.
+        boj* _Head = jab(_Al, (uint)(1));
+        *((int*)_Head + 0) = (int)_Head;
+        *((int*)_Head + 1) = (int)_Head;
+        *((int*)_Head + 2) = (int)_Head;
+        *((sbyte*)_Head + 12) = 1;
+        *((sbyte*)_Head + 13) = 1;
+        return _Head;
+    }
+
+    internal unsafe static bol* iyq(bpi* _Al) {
+        // This is a self-linked sentinel built from 60-byte nodes allocated by jag.
+        bol* _Head = jag(_Al, (uint)(1));
+        *((int*)_Head + 0) = (int)_Head;
+        *((int*)_Head + 1) = (int)_Head;
+        *((int*)_Head + 2) = (int)_Head;
+        *((sbyte*)_Head + 12) = 1;
+        *((sbyte*)_Head + 13) = 1;
+        return _Head;
+    }
+
+    internal unsafe static MeldeTo.to* iyr(MeldeTo.to* s, MeldeTo.to* A_0) {
+        // The base part is copied by dgt, and after it the two flag bytes at 24 and 25 and the int
+        // at offset 28 are copied separately.
+        dgt(((fm*)s), ((fm*)A_0));
+        *((byte*)s + 24) = *((byte*)A_0 + 24);
+        *((byte*)s + 25) = *((byte*)A_0 + 25);
+        *((int*)s + 7) = *((int*)A_0 + 7);
+        return s;
+    }
+
+    /// <summary>
+    /// The callback stored at offset 8 is always destroyed. The 48-byte block is freed only when
+    /// bit 0 of _Flags is set, so an in-place destruction leaves the storage for its owner.
+    /// </summary>
+    internal unsafe static void* iys(DelayedCallback* s, uint _Flags) {
+        var _Obj = ((avp*)((byte*)s + 8));
+        hkq(((axk*)_Obj));
+        if (((_Flags & 1)) != 0) {
+            delete(((void*)s), (uint)(48));
+        }
+        return ((void*)s);
+    }
+
+    internal unsafe static bol* iyu(bqm* s) {
+        // The pointer is handed back and its slot cleared, so the holder's release in jaq no
+        // longer frees it.
+        var t = (uint)(*((int*)s + 1));
+        *((int*)s + 1) = 0;
+        return (bol*)t;
+    }
+
+    internal unsafe static boj* iyw(bqo* s) {
+        var t = (uint)(*((int*)s + 1));
+        *((int*)s + 1) = 0;
+        return (boj*)t;
+    }
+
+    internal unsafe static boh* iyy(bqq* s) {
+        var t = (uint)(*((int*)s + 1));
+        *((int*)s + 1) = 0;
+        return (boh*)t;
+    }
+
+    internal unsafe static bof* iza(bqs* s) {
+        var t = (uint)(*((int*)s + 1));
+        *((int*)s + 1) = 0;
+        return (bof*)t;
+    }
+
+    internal unsafe static void izb(bqt* s) {
+        var t = (uint)(*((int*)s + 0));
+        if (t != 0) {
+            irl(t);
+        }
+        return;
+    }
+
+    internal unsafe static void izc(bqu* s) {
+        var t = (uint)(*((int*)s + 0));
+        if (t != 0) {
+            iri(t);
+        }
+        return;
+    }
+
+    internal unsafe static bqw* izh(bqw* s, GalretiaUtils.GalretiaError* _Ptr_) {
+        *((int*)s + 0) = (int)_Ptr_;   // val
+        return s;
+    }
+
+    internal unsafe static _Container_proxy* izi(bpy* s, uint _Count) {
+        // Requests above 0x1FFFFFFF elements go to dav() first, because 8 times that count would
+        // wrap past 32 bits and yield a too-small buffer.
+        if (_Count > 0x1FFFFFFF) {
+            dav();
+        }
+        // Each element takes 8 bytes, so one element needs 8 bytes and the zero-count case below
+        // returns a null pointer.
+        var _Size_bytes = (uint)(_Count * 8);
+        void* _Allocated_ptr;
+        if (_Size_bytes == 0) {
+            _Allocated_ptr = ((void*)0);
+        }
+        else if (_Size_bytes >= 4096) {
+            _Allocated_ptr = dee(_Size_bytes);
+        }
+        else {
+            _Allocated_ptr = @new(_Size_bytes);
+        }
+        return ((_Container_proxy*)_Allocated_ptr);
+    }
+
+    internal unsafe static bqx* izj(bqx* s) {
+        *((int*)s + 0) = 0;   // first
+        *((int*)s + 1) = 0;   // last
+        *((int*)s + 2) = 0;   // end
+        return s;
+    }
+
+    internal unsafe static void izk(bnh* s, uint _Newcapacity) {
+        // A capacity above jaw's maximum of 71582788 calls jau before anything is allocated.
+        if (_Newcapacity > jaw(s)) {
+            jau();
+        }
+        jav(s, _Newcapacity);
+        return;
+    }
+
+    internal unsafe static boy* isu(boy* s) {
+        return s;
+    }
+
+    internal unsafe static bqy* izl(bqy* s) {
+        *((int*)s + 0) = 0;   // first
+        *((int*)s + 1) = 0;   // last
+        *((int*)s + 2) = 0;   // end
+        return s;
+    }
+
+    internal unsafe static void izm(bng* s, uint _Newcapacity) {
+        if (_Newcapacity > jaz(s)) {
+            jax();
+        }
+        jay(s, _Newcapacity);
+        return;
+    }
+
+    internal unsafe static bpa* isv(bpa* s) {
+        return s;
+    }
+
+    internal unsafe static int izn(bnu* s, uint _Off) {
+        // This is the same power-of-two mask as ity; a value of 16 keeps only the low four bits of
+        // the offset.
+        return ((*((int*)s + 2) - 1) & (int)_Off);
+    }
+
+    internal unsafe static bpc* izp(bpc* s) {
+        *((int*)s + 0) = 0;
+        *((int*)s + 1) = 0;
+        *((int*)s + 2) = 0;
+        *((int*)s + 3) = 0;
+        *((int*)s + 4) = 0;
+        return s;
+    }
+
+    internal unsafe static DelayedCallback* izq(bpd* s, uint _Count) {
+        // 89478485 is the largest count whose size, at 48 bytes per element, still fits in 32
+        // bits; any larger count goes to dav() before the multiply.
+        if (_Count > 89478485) {
+            dav();
+        }
+        // At 48 bytes each, two callbacks need 96 bytes, which is under 4096 and uses new.
+        var _Size_bytes = (uint)(_Count * 48);
+        void* _Allocated_ptr;
+        if (_Size_bytes == 0) {
+            _Allocated_ptr = ((void*)0);
+        }
+        else if (_Size_bytes >= 4096) {
+            _Allocated_ptr = dee(_Size_bytes);
+        }
+        else {
+            _Allocated_ptr = @new(_Size_bytes);
+        }
+        return ((DelayedCallback*)_Allocated_ptr);
+    }
+
+    internal unsafe static bpd* izr(bpd* s) {
+        return s;
+    }
+
+    internal unsafe static bog* kva(bnv* s) {
+        return ((bog*)s);
+    }
+
+    internal unsafe static void izt(bnv* s) {
+        // When the size equals the maximum that jbe reports, deo is called before another node is
+        // added.
+        if ((int)jbe(s) == *((int*)s + 1)) {
+            deo();
+        }
+    }
+
+    internal unsafe static bof* izu(bpe* s, uint _Count) {
+        // 56512727 times 76 is the highest multiple of 76 that stays within 32 bits, so the size
+        // computed below cannot wrap.
+        if (_Count > 56512727) {
+            dav();
+        }
+        var _Size_bytes = (uint)(_Count * 76);
+        void* _Allocated_ptr;
+        if (_Size_bytes == 0) {
+            _Allocated_ptr = ((void*)0);
+        }
+        else if (_Size_bytes >= 4096) {
+            _Allocated_ptr = dee(_Size_bytes);
+        }
+        else {
+            _Allocated_ptr = @new(_Size_bytes);
+        }
+        return ((bof*)_Allocated_ptr);
+    }
+
+    internal unsafe static void izv(bnx* s) {
+        isc(s);
+        *((sbyte*)s + 32) = -1;   // index
+    }
+
+    internal unsafe static boi* kvc(bob* s) {
+        return ((boi*)s);
+    }
+
+    internal unsafe static void izx(bob* s) {
+        if ((int)jbi(s) == *((int*)s + 1)) {
+            deo();
+        }
+    }
+
+    internal unsafe static boh* izy(bpg* s, uint _Count) {
+        // At 52 bytes per element, 82595524 is the largest count that keeps the byte size inside
+        // 32 bits.
+        if (_Count > 82595524) {
+            dav();
+        }
+        var _Size_bytes = (uint)(_Count * 52);
+        void* _Allocated_ptr;
+        if (_Size_bytes == 0) {
+            _Allocated_ptr = ((void*)0);
+        }
+        else if (_Size_bytes >= 4096) {
+            _Allocated_ptr = dee(_Size_bytes);
+        }
+        else {
+            _Allocated_ptr = @new(_Size_bytes);
+        }
+        return ((boh*)_Allocated_ptr);
+    }
+
+    internal unsafe static bok* kve(boc* s) {
+        return ((bok*)s);
+    }
+
+    internal unsafe static void jaa(boc* s) {
+        if ((int)jbl(s) == *((int*)s + 1)) {
+            deo();
+        }
+    }
+
+    internal unsafe static boj* jab(bph* s, uint _Count) {
+        // This has the same 52-byte element limit as izy, and it has to change together with the
+        // 52-byte release in jar.
+        if (_Count > 82595524) {
+            dav();
+        }
+        var _Size_bytes = (uint)(_Count * 52);
+        void* _Allocated_ptr;
+        if (_Size_bytes == 0) {
+            _Allocated_ptr = ((void*)0);
+        }
+        else if (_Size_bytes >= 4096) {
+            _Allocated_ptr = dee(_Size_bytes);
+        }
+        else {
+            _Allocated_ptr = @new(_Size_bytes);
+        }
+        return ((boj*)_Allocated_ptr);
+    }
+
+    internal unsafe static void jac(afv* s) {
+        ffk(s);
+        *((sbyte*)s + 8) = -1;   // index
+    }
+
+    internal unsafe static bom* kvg(bod* s) {
+        return ((bom*)s);
+    }
+
+    internal unsafe static void jaf(bod* s) {
+        if ((int)jbp(s) == *((int*)s + 1)) {
+            deo();
+        }
+    }
+
+    internal unsafe static bol* jag(bpi* s, uint _Count) {
+        // At 60 bytes per element, 71582788 is the ceiling; jaw reports this same figure as the
+        // maximum capacity.
+        if (_Count > 71582788) {
+            dav();
+        }
+        var _Size_bytes = (uint)(_Count * 60);
+        void* _Allocated_ptr;
+        if (_Size_bytes == 0) {
+            _Allocated_ptr = ((void*)0);
+        }
+        else if (_Size_bytes >= 4096) {
+            _Allocated_ptr = dee(_Size_bytes);
+        }
+        else {
+            _Allocated_ptr = @new(_Size_bytes);
+        }
+        return ((bol*)_Allocated_ptr);
+    }
+
+    internal unsafe static void jah(afz* s) {
+        ffs(s);
+        *((sbyte*)s + 16) = -1;   // index
+    }
+
+    internal unsafe static void jaj(bqz* s) {
+        jaq(((bqm*)s));
+    }
+
+    internal unsafe static void jak(bra* s) {
+        jar(((bqo*)s));
+    }
+
+    internal unsafe static void jal(brb* s) {
+        jas(((bqq*)s));
+    }
+
+    internal unsafe static void jam(brc* s) {
+        jat(((bqs*)s));
+    }
+
+    internal unsafe static void jao(bqv* s) {
+    }
+
+    internal unsafe static _Container_base12* jap(_Container_base12* s) {
+        *((int*)s + 0) = 0;
+        return s;
+    }
+
+    internal unsafe static void jaq(bqm* s) {
+        // A null pointer means ownership was already taken, for example by iyu, and nothing gets
+        // freed.
+        var t = (uint)(*((int*)s + 1));
+        if (t != 0) {
+            // This release size has to match the 60-byte node size allocated in jag.
+            delete(((void*)t), (uint)(60));
+        }
+    }
+
+    internal unsafe static void jar(bqo* s) {
+        var t = (uint)(*((int*)s + 1));
+        if (t != 0) {
+            delete(((void*)t), (uint)(52));
+        }
+    }
+
+    internal unsafe static void jas(bqq* s) {
+        var t = (uint)(*((int*)s + 1));
+        if (t != 0) {
+            delete(((void*)t), (uint)(52));
+        }
+    }
+
+    internal unsafe static void jat(bqs* s) {
+        var t = (uint)(*((int*)s + 1));
+        if (t != 0) {
+            // This release size has to match the 76-byte node size allocated in izu.
+            delete(((void*)t), (uint)(76));
+        }
+    }
+
+    internal unsafe static void jav(bnh* s, uint _Newcapacity) {
+        var t = jki(((boy*)s), _Newcapacity);
+        *((int*)s + 0) = (int)t;   // first
+        *((int*)s + 1) = (int)t;   // last
+        *((int*)s + 2) = (int)((int)_Newcapacity * 60 + ((int)t));   // end
+    }
+
+    internal unsafe static uint jaw(bnh* s) {
+        return 71582788;
+    }
+
+    internal unsafe static void jay(bng* s, uint _Newcapacity) {
+        var t = jkm(((bpa*)s), _Newcapacity);
+        *((int*)s + 0) = (int)t;   // first
+        *((int*)s + 1) = (int)t;   // last
+        *((int*)s + 2) = (int)((int)_Newcapacity * 36 + ((int)t));   // end
+    }
+
+    internal unsafe static uint jaz(bng* s) {
+        return 119304647;
+    }
+
+    internal unsafe static uint jbb(bnu* s) {
+        return 89478485;
+    }
+
+    internal unsafe static uint jbe(bnv* s) {
+        return 56512727;
+    }
+
+    internal unsafe static void jbf(bnx* s, uint _Idx) {
+        *((sbyte*)s + 32) = (sbyte)(_Idx);
+    }
+}
