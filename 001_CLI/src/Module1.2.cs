@@ -5,9 +5,18 @@ using System.Security;
 
 internal partial class Module1
 {
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    /// <summary>
+    /// Frees a block from @new; the heap frees by address alone, so the size is only the caller's
+    /// record of the block. A null pointer is ignored.
+    /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void delete(void* p0, uint p1);
+    internal unsafe static void delete(void* p0, uint p1)
+    {
+        if (p0 != null)
+        {
+            Marshal.FreeHGlobal((IntPtr)p0);
+        }
+    }
 
     internal unsafe static void ConstructSyncObserverAdapter(MeldeTo.CLI.NativeSyncObserverAdapter* _Obj, MeldeTo.CLI.IGacsSyncObserverCLI* observer, GalretiaUtils.CLI.IGalretiaUtilsLoggerDelegateCLI* logger)
     {
@@ -778,10 +787,10 @@ internal partial class Module1
     internal unsafe static GalretiaNetworking.UrlComponents* assign(GalretiaNetworking.UrlComponents* s, GalretiaNetworking.UrlComponents* A_0)
     {
         *(int*)s = *(int*)A_0;
-        // Offsets 4 and 28 are the two string members, copied with dgt. The integer fields at 0
+        // Offsets 4 and 28 are the two string members, copied with dhv. The integer fields at 0
         // and 52 are copied directly, and the list at 56 goes through its own assign.
-        dgt((std.fm*)((nint)s + 4), (std.fm*)((nint)A_0 + 4));
-        dgt((std.fm*)((nint)s + 28), (std.fm*)((nint)A_0 + 28));
+        dhv((std.fm*)((nint)s + 4), (std.fm*)((nint)A_0 + 4));
+        dhv((std.fm*)((nint)s + 28), (std.fm*)((nint)A_0 + 28));
         *(int*)((nint)s + 52) = *(int*)((nint)A_0 + 52);
         assign((std.gw*)((nint)s + 56), (std.gw*)((nint)A_0 + 56));
         return s;
@@ -851,15 +860,15 @@ internal partial class Module1
 
     internal unsafe static std.gw* assign(std.gw* s, std.gw* _Right)
     {
-        // Self-assignment returns early, because hxk would otherwise clear the source before dzr
-        // copied from it.
+        // Self-assignment returns early, because the clear would otherwise empty the source before
+        // the copy read it.
         if ((nint)s == (nint)_Right)
         {
             return s;
         }
 
-        hxk(s);
-        dzr(s, _Right);
+        ClearQueryMap((std.QueryMap*)s);
+        CopyQueryMapContents((std.QueryMap*)s, (std.QueryMap*)_Right);
         return s;
     }
 
@@ -1134,7 +1143,7 @@ internal partial class Module1
         // begin equal to last, so the buffer starts out empty.
         if (_Newcapacity > max_size(s))
         {
-            iaw();
+            ThrowWideStringVectorTooLong();
         }
 
         _Buy_raw(s, _Newcapacity);

@@ -76,14 +76,14 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Asking for more than the maximum size ieh reports calls iee before any allocation. The
+    /// Asking for more than the maximum size max_size reports throws before any allocation. The
     /// capacity check must stay ahead of the allocation.
     /// </summary>
     internal static unsafe void iim(std.zb* s, uint _Newcapacity)
     {
-        if (_Newcapacity > ieh(s))
+        if (_Newcapacity > max_size(s))
         {
-            iee();
+            ThrowWideStringVectorTooLong();
         }
         iin(s, _Newcapacity);
     }
@@ -92,7 +92,7 @@ internal partial class Module1
     {
         // After allocation the vector is empty: first and last both point at the buffer, and end
         // sits capacity*136 bytes further on. For a capacity of 2 at buffer 5000, end is 5272.
-        ServiceURL* buffer = iet((std.apl*)s, _Newcapacity);
+        ServiceURL* buffer = allocate((std.apl*)s, _Newcapacity);
         *(int*)s = (int)buffer;
         *(int*)((nint)s + 4) = (int)buffer;
         *(int*)((nint)s + 8) = (int)((int)_Newcapacity * 136 + (nint)buffer);

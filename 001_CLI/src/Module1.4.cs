@@ -684,9 +684,9 @@ internal unsafe partial class Module1 {
     }
 
     internal unsafe static MeldeTo.to* iyr(MeldeTo.to* s, MeldeTo.to* A_0) {
-        // The base part is copied by dgt, and after it the two flag bytes at 24 and 25 and the int
+        // The base part is copied by dhv, and after it the two flag bytes at 24 and 25 and the int
         // at offset 28 are copied separately.
-        dgt(((fm*)s), ((fm*)A_0));
+        dhv(((fm*)s), ((fm*)A_0));
         *((byte*)s + 24) = *((byte*)A_0 + 24);
         *((byte*)s + 25) = *((byte*)A_0 + 25);
         *((int*)s + 7) = *((int*)A_0 + 7);
@@ -783,9 +783,9 @@ internal unsafe partial class Module1 {
     }
 
     internal unsafe static void izk(bnh* s, uint _Newcapacity) {
-        // A capacity above jaw's maximum of 71582788 calls jau before anything is allocated.
+        // A capacity above jaw's maximum of 71582788 throws before anything is allocated.
         if (_Newcapacity > jaw(s)) {
-            jau();
+            ThrowWideStringVectorTooLong();
         }
         jav(s, _Newcapacity);
         return;
@@ -804,7 +804,7 @@ internal unsafe partial class Module1 {
 
     internal unsafe static void izm(bng* s, uint _Newcapacity) {
         if (_Newcapacity > jaz(s)) {
-            jax();
+            ThrowWideStringVectorTooLong();
         }
         jay(s, _Newcapacity);
         return;

@@ -319,7 +319,7 @@ internal partial class Module1
 		uint reference = (uint)(*(int*)((nint)self + 4));
 		if (reference != 0u)
 		{
-			ReleaseReference(reference);
+			del(reference);
 		}
 		if ((flags & 1u) != 0u)
 		{
@@ -336,7 +336,7 @@ internal partial class Module1
 		uint reference = (uint)(*(int*)((nint)self + 4));
 		if (reference != 0u)
 		{
-			ReleaseReference(reference);
+			del(reference);
 		}
 	}
 
@@ -379,7 +379,7 @@ internal partial class Module1
 	internal unsafe static msclr.HeaderProviderRoot* ConstructHeaderProviderRoot(msclr.HeaderProviderRoot* self, MeldeTo.CLI.IGalretiaHttpHeaderProviderServiceCLI provider)
 	{
 		nint handleValue = (nint)GCHandle.Alloc(provider);
-		*(int*)self = (int)handleValue.ToPointer();
+		*(int*)self = (int)((IntPtr)handleValue).ToPointer();
 		return self;
 	}
 
@@ -393,7 +393,7 @@ internal partial class Module1
 		uint reference = (uint)(*(int*)((nint)self + 4));
 		if (reference != 0u)
 		{
-			ReleaseReference(reference);
+			del(reference);
 		}
 	}
 
@@ -589,7 +589,7 @@ internal partial class Module1
 		uint reference = (uint)(*(int*)((nint)self + 4));
 		if (reference != 0u)
 		{
-			ReleaseReference(reference);
+			del(reference);
 		}
 		if ((flags & 1u) != 0u)
 		{
@@ -871,10 +871,10 @@ internal partial class Module1
 		{
 			do
 			{
-				EraseQueryMapSubtree((std.QueryMapTree*)self, (std.QueryMapNodeAllocator*)self, (std.QueryMapNode*)*(int*)((nint)node + 8));
+				EraseStringTree((std.StringTreeImpl*)self, (std.StringTreeNodeAllocator*)self, (std.StringTreeNode*)*(int*)((nint)node + 8));
 				std.QueryMapNode* erased = node;
 				node = (std.QueryMapNode*)*(int*)node;
-				FreeQueryMapNode((std.QueryMapNodeAllocator*)self, erased);
+				FreeStringTreeNode((std.StringTreeNodeAllocator*)self, (std.StringTreeNode*)erased);
 			}
 			while (*(sbyte*)((nint)node + 13) == 0);
 		}
@@ -1086,7 +1086,7 @@ internal partial class Module1
 		}
 		else if (byteCount >= 4096u)
 		{
-			block = AllocateLargeBlock(byteCount);
+			block = dee(byteCount);
 		}
 		else
 		{
@@ -1118,7 +1118,7 @@ internal partial class Module1
 		uint reference = (uint)(*(int*)((nint)self + 4));
 		if (reference != 0u)
 		{
-			ReleaseReference(reference);
+			del(reference);
 		}
 		if ((flags & 1u) != 0u)
 		{
@@ -1132,7 +1132,7 @@ internal partial class Module1
 		uint reference = (uint)(*(int*)((nint)self + 4));
 		if (reference != 0u)
 		{
-			ReleaseReference(reference);
+			del(reference);
 		}
 	}
 
@@ -1174,7 +1174,7 @@ internal partial class Module1
 	internal unsafe static SyncObserverRoot* ConstructSyncObserverRoot(SyncObserverRoot* self, MeldeTo.CLI.IGacsSyncObserverCLI observer)
 	{
 		nint handleValue = (nint)GCHandle.Alloc(observer);
-		*(int*)self = (int)handleValue.ToPointer();
+		*(int*)self = (int)((IntPtr)handleValue).ToPointer();
 		return self;
 	}
 
@@ -1183,7 +1183,7 @@ internal partial class Module1
 		uint reference = (uint)(*(int*)((nint)self + 4));
 		if (reference != 0u)
 		{
-			ReleaseReference(reference);
+			del(reference);
 		}
 	}
 

@@ -1,0 +1,340 @@
+// x86 layouts of the mock client's native types: its fetch-call queues, the delayed-callback deque, the
+// trees of mock data with their variants, and the std::function impls. Every pointer is a 4-byte word.
+using System.Runtime.InteropServices;
+
+namespace MeldeTo
+{
+    internal partial struct MockNativeGacsRpcClient
+    {
+        /// <summary>The requested URL (string) at 0, the completion's shared pointer at 24, a plain word at 32.</summary>
+        [StructLayout(LayoutKind.Explicit, Size = 36)]
+        internal partial struct AsyncFetchDiscoveryDocumentCall { }
+
+        /// <summary>Strings at 0 and 24, the completion's shared pointer at 48, a plain word at 56.</summary>
+        [StructLayout(LayoutKind.Explicit, Size = 60)]
+        internal partial struct AsyncFetchPublicDocumentCall { }
+
+        /// <summary>The due time point at 0, the std::function&lt;void()&gt; to run at 8.</summary>
+        [StructLayout(LayoutKind.Explicit, Size = 48)]
+        internal partial struct DelayedCallback { }
+    }
+
+    // The delayed-callback lambdas: the captured continuation (a std::function<void()>) at 0 and the
+    // shared pointer that keeps the reported result alive at 40.
+    internal partial struct bz
+    {
+        internal partial struct __l5 { [StructLayout(LayoutKind.Explicit, Size = 48)] internal partial struct bmx { } }
+        internal partial struct __l8 { [StructLayout(LayoutKind.Explicit, Size = 48)] internal partial struct bmz { } }
+        internal partial struct __l10 { [StructLayout(LayoutKind.Explicit, Size = 48)] internal partial struct bna { } }
+    }
+    internal partial struct ca
+    {
+        internal partial struct __l5 { [StructLayout(LayoutKind.Explicit, Size = 48)] internal partial struct bnb { } }
+        internal partial struct __l8 { [StructLayout(LayoutKind.Explicit, Size = 48)] internal partial struct bnd { } }
+        internal partial struct __l10 { [StructLayout(LayoutKind.Explicit, Size = 48)] internal partial struct bne { } }
+    }
+
+    /// <summary>The flag setting: value byte at 0, two flag bytes at 1 and 2, a word at 4 (as in to).</summary>
+    [StructLayout(LayoutKind.Explicit, Size = 8)]
+    internal partial struct tp { }
+
+    /// <summary>The number setting: value word at 0, two flag bytes at 4 and 5, a word at 8 (as in to).</summary>
+    [StructLayout(LayoutKind.Explicit, Size = 12)]
+    internal partial struct tq { }
+}
+
+namespace std
+{
+    /// <summary>shared_ptr&lt;IGacsPublicDocumentResponse&gt;.</summary>
+    [StructLayout(LayoutKind.Explicit, Size = 8)]
+    internal unsafe partial struct agm
+    {
+        [FieldOffset(0)] internal MeldeTo.IGacsPublicDocumentResponse* _Ptr;
+        [FieldOffset(4)] internal _Ref_count_base* _Rep;
+    }
+
+    /// <summary>shared_ptr&lt;GalretiaError&gt;.</summary>
+    [StructLayout(LayoutKind.Explicit, Size = 8)]
+    internal unsafe partial struct lz
+    {
+        [FieldOffset(0)] internal GalretiaUtils.GalretiaError* _Myptr;
+        [FieldOffset(4)] internal _Ref_count_base* _Myrep;
+    }
+
+    /// <summary>vector&lt;AsyncFetchDiscoveryDocumentCall&gt;.</summary>
+    [StructLayout(LayoutKind.Explicit, Size = 12)]
+    internal unsafe partial struct bng
+    {
+        [FieldOffset(0)] internal MeldeTo.MockNativeGacsRpcClient.AsyncFetchDiscoveryDocumentCall* _Myfirst;
+        [FieldOffset(4)] internal MeldeTo.MockNativeGacsRpcClient.AsyncFetchDiscoveryDocumentCall* _Mylast;
+        [FieldOffset(8)] internal MeldeTo.MockNativeGacsRpcClient.AsyncFetchDiscoveryDocumentCall* _Myend;
+    }
+
+    /// <summary>vector&lt;AsyncFetchPublicDocumentCall&gt;.</summary>
+    [StructLayout(LayoutKind.Explicit, Size = 12)]
+    internal unsafe partial struct bnh
+    {
+        [FieldOffset(0)] internal MeldeTo.MockNativeGacsRpcClient.AsyncFetchPublicDocumentCall* _Myfirst;
+        [FieldOffset(4)] internal MeldeTo.MockNativeGacsRpcClient.AsyncFetchPublicDocumentCall* _Mylast;
+        [FieldOffset(8)] internal MeldeTo.MockNativeGacsRpcClient.AsyncFetchPublicDocumentCall* _Myend;
+    }
+
+    /// <summary>Construction backout over discovery calls; _Myend holds the allocator's address.</summary>
+    [StructLayout(LayoutKind.Explicit, Size = 12)]
+    internal unsafe partial struct brm
+    {
+        [FieldOffset(0)] internal MeldeTo.MockNativeGacsRpcClient.AsyncFetchDiscoveryDocumentCall* _Myfirst;
+        [FieldOffset(4)] internal MeldeTo.MockNativeGacsRpcClient.AsyncFetchDiscoveryDocumentCall* _Mylast;
+        [FieldOffset(8)] internal void* _Myend;
+    }
+
+    /// <summary>Construction backout over public-document calls; _Myend holds the allocator's address.</summary>
+    [StructLayout(LayoutKind.Explicit, Size = 12)]
+    internal unsafe partial struct brn
+    {
+        [FieldOffset(0)] internal MeldeTo.MockNativeGacsRpcClient.AsyncFetchPublicDocumentCall* _Myfirst;
+        [FieldOffset(4)] internal MeldeTo.MockNativeGacsRpcClient.AsyncFetchPublicDocumentCall* _Mylast;
+        [FieldOffset(8)] internal void* _Myend;
+    }
+
+    // The mock-data variants: storage at 0, the tag byte after it (-1 when valueless).
+    /// <summary>DiscoveryMockData: act {client handle zw at 0, response ts at 8} or the error mm; tag at 16.</summary>
+    [StructLayout(LayoutKind.Explicit, Size = 20)]
+    internal partial struct acs { }
+
+    /// <summary>PublicDocMockData: tv (shared response) or mm; tag at 8.</summary>
+    [StructLayout(LayoutKind.Explicit, Size = 12)]
+    internal partial struct adc { }
+
+    /// <summary>FinalizeConfigMockData: zw (shared client handle) or mm; tag at 8.</summary>
+    [StructLayout(LayoutKind.Explicit, Size = 12)]
+    internal partial struct adm { }
+
+    /// <summary>SettingMockData: tp, tq, to or mm in 32 bytes; tag at 32.</summary>
+    [StructLayout(LayoutKind.Explicit, Size = 36)]
+    internal partial struct bmq { }
+
+    // Tree values: pair<const string, mock data>, the key at 0 and the data at 24.
+    [StructLayout(LayoutKind.Explicit, Size = 60)]
+    internal partial struct bns
+    {
+        [FieldOffset(0)] internal fm first;
+        [FieldOffset(24)] internal bmq second;
+    }
+
+    [StructLayout(LayoutKind.Explicit, Size = 36)]
+    internal partial struct bnj
+    {
+        [FieldOffset(0)] internal fm first;
+        [FieldOffset(24)] internal adm second;
+    }
+
+    [StructLayout(LayoutKind.Explicit, Size = 36)]
+    internal partial struct bnm
+    {
+        [FieldOffset(0)] internal fm first;
+        [FieldOffset(24)] internal adc second;
+    }
+
+    [StructLayout(LayoutKind.Explicit, Size = 44)]
+    internal partial struct bnp
+    {
+        [FieldOffset(0)] internal fm first;
+        [FieldOffset(24)] internal acs second;
+    }
+
+    // Tree nodes: links at 0, 4 and 8, color at 12 (1 black), nil flag at 13, value at 16.
+    [StructLayout(LayoutKind.Explicit, Size = 76)]
+    internal unsafe partial struct bof
+    {
+        [FieldOffset(0)] internal bof* _Left;
+        [FieldOffset(4)] internal bof* _Parent;
+        [FieldOffset(8)] internal bof* _Right;
+        [FieldOffset(12)] internal sbyte _Color;
+        [FieldOffset(13)] internal sbyte _Isnil;
+        [FieldOffset(16)] internal bns _Myval;
+    }
+
+    [StructLayout(LayoutKind.Explicit, Size = 52)]
+    internal unsafe partial struct boh
+    {
+        [FieldOffset(0)] internal boh* _Left;
+        [FieldOffset(4)] internal boh* _Parent;
+        [FieldOffset(8)] internal boh* _Right;
+        [FieldOffset(12)] internal sbyte _Color;
+        [FieldOffset(13)] internal sbyte _Isnil;
+        [FieldOffset(16)] internal bnj _Myval;
+    }
+
+    [StructLayout(LayoutKind.Explicit, Size = 52)]
+    internal unsafe partial struct boj
+    {
+        [FieldOffset(0)] internal boj* _Left;
+        [FieldOffset(4)] internal boj* _Parent;
+        [FieldOffset(8)] internal boj* _Right;
+        [FieldOffset(12)] internal sbyte _Color;
+        [FieldOffset(13)] internal sbyte _Isnil;
+        [FieldOffset(16)] internal bnm _Myval;
+    }
+
+    [StructLayout(LayoutKind.Explicit, Size = 60)]
+    internal unsafe partial struct bol
+    {
+        [FieldOffset(0)] internal bol* _Left;
+        [FieldOffset(4)] internal bol* _Parent;
+        [FieldOffset(8)] internal bol* _Right;
+        [FieldOffset(12)] internal sbyte _Color;
+        [FieldOffset(13)] internal sbyte _Isnil;
+        [FieldOffset(16)] internal bnp _Myval;
+    }
+
+    // pair<iterator, bool> results of the trees.
+    [StructLayout(LayoutKind.Explicit, Size = 8)]
+    internal unsafe partial struct bpz
+    {
+        [FieldOffset(0)] internal bof* _Val1;
+        [FieldOffset(4)] internal bool _Val2;
+    }
+
+    [StructLayout(LayoutKind.Explicit, Size = 8)]
+    internal unsafe partial struct bqa
+    {
+        [FieldOffset(0)] internal boh* _Val1;
+        [FieldOffset(4)] internal bool _Val2;
+    }
+
+    [StructLayout(LayoutKind.Explicit, Size = 8)]
+    internal unsafe partial struct bqb
+    {
+        [FieldOffset(0)] internal boj* _Val1;
+        [FieldOffset(4)] internal bool _Val2;
+    }
+
+    [StructLayout(LayoutKind.Explicit, Size = 8)]
+    internal unsafe partial struct bqc
+    {
+        [FieldOffset(0)] internal bol* _Val1;
+        [FieldOffset(4)] internal bool _Val2;
+    }
+
+    // The trees' head-and-size words.
+    [StructLayout(LayoutKind.Explicit, Size = 8)]
+    internal partial struct bpn
+    {
+        [FieldOffset(0)] internal int _Mycont;
+        [FieldOffset(4)] internal int _Myproxy;
+    }
+
+    [StructLayout(LayoutKind.Explicit, Size = 8)]
+    internal partial struct bpo
+    {
+        [FieldOffset(0)] internal int _Mycont;
+        [FieldOffset(4)] internal int _Myproxy;
+    }
+
+    [StructLayout(LayoutKind.Explicit, Size = 8)]
+    internal partial struct bpp
+    {
+        [FieldOffset(0)] internal int _Mycont;
+        [FieldOffset(4)] internal int _Myproxy;
+    }
+
+    [StructLayout(LayoutKind.Explicit, Size = 8)]
+    internal partial struct bpq
+    {
+        [FieldOffset(0)] internal int _Mycont;
+        [FieldOffset(4)] internal int _Myproxy;
+    }
+
+    /// <summary>The 8-byte proxy of the delayed-callback deque.</summary>
+    [StructLayout(LayoutKind.Explicit, Size = 8)]
+    internal unsafe partial struct _Container_proxy
+    {
+        [FieldOffset(0)] internal _Container_base12* _Mycont;
+        [FieldOffset(4)] internal void* _Mynextiter;
+    }
+
+    /// <summary>std::function&lt;void()&gt;: 36 bytes of inline storage, the impl pointer at 36.</summary>
+    [StructLayout(LayoutKind.Explicit, Size = 40)]
+    internal unsafe partial struct axk
+    {
+        [FieldOffset(36)] internal ayo* _Fn10;
+    }
+
+    // Variant construct visitors: the variant being built.
+    [StructLayout(LayoutKind.Explicit, Size = 4)]
+    internal unsafe partial struct bqf
+    {
+        [FieldOffset(0)] internal bnx* _Self;
+    }
+
+    [StructLayout(LayoutKind.Explicit, Size = 4)]
+    internal unsafe partial struct bqi
+    {
+        [FieldOffset(0)] internal afv* _Self;
+    }
+
+    [StructLayout(LayoutKind.Explicit, Size = 4)]
+    internal unsafe partial struct bqk
+    {
+        [FieldOffset(0)] internal afz* _Self;
+    }
+
+    // The delayed-callback function impls: the kind word at 0, the lambda at 8 (it holds a
+    // std::function, so it is 8-aligned), 56 bytes in all.
+    [StructLayout(LayoutKind.Explicit, Size = 56)]
+    internal partial struct bro
+    {
+        [FieldOffset(8)] internal Callee _Myval2;
+
+        [StructLayout(LayoutKind.Explicit, Size = 48)]
+        internal struct Callee { [FieldOffset(0)] internal MeldeTo.bz.__l5.bmx second; }
+    }
+
+    [StructLayout(LayoutKind.Explicit, Size = 56)]
+    internal partial struct brp
+    {
+        [FieldOffset(8)] internal Callee _Myval2;
+
+        [StructLayout(LayoutKind.Explicit, Size = 48)]
+        internal struct Callee { [FieldOffset(0)] internal MeldeTo.bz.__l8.bmz second; }
+    }
+
+    [StructLayout(LayoutKind.Explicit, Size = 56)]
+    internal partial struct brq
+    {
+        [FieldOffset(8)] internal Callee _Myval2;
+
+        [StructLayout(LayoutKind.Explicit, Size = 48)]
+        internal struct Callee { [FieldOffset(0)] internal MeldeTo.bz.__l10.bna second; }
+    }
+
+    [StructLayout(LayoutKind.Explicit, Size = 56)]
+    internal partial struct brr
+    {
+        [FieldOffset(8)] internal Callee _Myval2;
+
+        [StructLayout(LayoutKind.Explicit, Size = 48)]
+        internal struct Callee { [FieldOffset(0)] internal MeldeTo.ca.__l5.bnb second; }
+    }
+}
+
+namespace std.chrono
+{
+    /// <summary>A steady-clock time point: its nanosecond duration at 0.</summary>
+    [StructLayout(LayoutKind.Explicit, Size = 8)]
+    internal partial struct vt
+    {
+        [FieldOffset(0)] internal Nanoseconds _MyDur;
+
+        [StructLayout(LayoutKind.Explicit, Size = 8)]
+        internal struct Nanoseconds { [FieldOffset(0)] internal long _MyRep; }
+    }
+
+    /// <summary>A millisecond duration.</summary>
+    [StructLayout(LayoutKind.Explicit, Size = 8)]
+    internal partial struct xl
+    {
+        [FieldOffset(0)] internal long _MyRep;
+    }
+}

@@ -1,0 +1,176 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Reflection.Emit;
+using GalretiaNetworking.CLI;
+using GalretiaUtils.CLI;
+using Xunit;
+
+namespace MeldeTo.CLI.Tests
+{
+    public class ManagedWrapperTests
+    {
+        private sealed class Error : IGalretiaErrorCLI { }
+
+        private sealed class Handle : IGacsClientHandleCLI { }
+
+        private static UrlComponentsCLI Url(int port) =>
+            new UrlComponentsCLI(1, "store.example", "/gacs", port, new Dictionary<string, string> { { "b", "2" }, { "a", "1" } });
+
+        [Fact] // job 1
+        public void PluginIsValidatedPrintedAndCompared()
+        {
+            Assert.Throws<ArgumentException>(() => new GacsPluginCLI(null, "1.0"));
+            Assert.Throws<ArgumentException>(() => new GacsPluginCLI("Store", ""));
+            var plugin = new GacsPluginCLI("Store", "1.2");
+            Assert.Equal("Store v1.2", plugin.ToString());
+            Assert.Equal(plugin, new GacsPluginCLI("Store", "1.2"));
+            Assert.Equal(plugin.GetHashCode(), new GacsPluginCLI("Store", "1.2").GetHashCode());
+            Assert.NotEqual(plugin, new GacsPluginCLI("Store", "1.3"));
+            Assert.NotEqual(plugin, new GacsPluginCLI("store", "1.2"));
+            Assert.False(plugin.Equals(null));
+        }
+
+        [Fact] // job 3
+        public void ServiceUrlRefusesNullUrlAndEmptiesOptionalStrings()
+        {
+            Assert.Throws<ArgumentNullException>(() => new ServiceURLCLI(null, "m", "s", "t"));
+            var service = new ServiceURLCLI(Url(443), null, "", "Allow");
+            Assert.Equal(string.Empty, service.Match);
+            Assert.Equal(string.Empty, service.SettingsAvailability);
+            Assert.Equal("ServiceURL: 1://store.example:443/gacs?a=1&b=2, Match: , SettingsAvailability: , StoreAdditionAllowType: Allow", service.ToString());
+            var same = new ServiceURLCLI(Url(443), "", null, "Allow");
+            Assert.Equal(service, same);
+            Assert.Equal(service.GetHashCode(), same.GetHashCode());
+            Assert.NotEqual(service, new ServiceURLCLI(Url(80), "", "", "Allow"));
+            Assert.NotEqual(service, new ServiceURLCLI(Url(443), "", "", "Deny"));
+        }
+
+        [Fact] // job 5
+        public void MigrationUrlInfoIsValidatedPrintedAndCompared()
+        {
+            var until = new DateTime(2027, 1, 2, 3, 4, 5, DateTimeKind.Utc);
+            Assert.Throws<ArgumentNullException>(() => new MigrationUrlCLI(until, null));
+            Assert.Throws<ArgumentNullException>(() => new GacsUrlInfoCLI("id", null));
+            List<MigrationUrlCLI> Urls() => new List<MigrationUrlCLI> { new MigrationUrlCLI(until, "https://a"), new MigrationUrlCLI(until.AddDays(1), "https://b") };
+            var info = new GacsUrlInfoCLI(null, Urls());
+            Assert.Equal("GacsUrlInfo: Name=, MigrationUrls.Count=2", info.ToString());
+            Assert.Equal($"MigrationUrl: Url=https://a, ValidUntil={until}", info.MigrationUrls[0].ToString());
+            var same = new GacsUrlInfoCLI("", Urls());
+            Assert.Equal(info, same);
+            Assert.Equal(info.GetHashCode(), same.GetHashCode());
+            var reversed = Urls();
+            reversed.Reverse();
+            Assert.NotEqual(info, new GacsUrlInfoCLI("", reversed));
+            Assert.NotEqual(info, new GacsUrlInfoCLI("other", Urls()));
+            Assert.NotEqual(info.MigrationUrls[0], new MigrationUrlCLI(until.AddSeconds(1), "https://a"));
+        }
+
+        [Fact] // job 7
+        public void ResultsCarryWhatTheirFactoriesGiveThem()
+        {
+            var error = new Error();
+            var document = new GacsDiscoveryDocumentResponseCLI();
+            var handle = new Handle();
+            var discovery = GacsFetchDiscoveryDocumentResultCLI.CreateSuccess(document, handle);
+            Assert.True(discovery.IsSuccess);
+            Assert.Same(document, discovery.Document);
+            Assert.Same(handle, discovery.ClientHandle);
+            Assert.Null(discovery.Error);
+            discovery = GacsFetchDiscoveryDocumentResultCLI.CreateError(error);
+            Assert.False(discovery.IsSuccess);
+            Assert.Null(discovery.Document);
+            Assert.Null(discovery.ClientHandle);
+            Assert.Same(error, discovery.Error);
+
+            var publicDocument = new GacsPublicDocumentResponseCLI();
+            var fetched = GacsFetchPublicDocumentResultCLI.CreateSuccess(publicDocument);
+            Assert.True(fetched.IsSuccess);
+            Assert.Same(publicDocument, fetched.Document);
+            Assert.Null(fetched.Error);
+            fetched = GacsFetchPublicDocumentResultCLI.CreateError(error);
+            Assert.False(fetched.IsSuccess);
+            Assert.Null(fetched.Document);
+            Assert.Same(error, fetched.Error);
+
+            var got = GacsGetDocumentResultCLI<int>.CreateSuccess(5);
+            Assert.True(got.IsSuccess);
+            Assert.Equal(5, got.Document);
+            Assert.Null(got.Error);
+            got = GacsGetDocumentResultCLI<int>.CreateError(error);
+            Assert.False(got.IsSuccess);
+            Assert.Equal(0, got.Document);
+            Assert.Same(error, got.Error);
+
+            Assert.True(GacsSyncDocumentsResultCLI.CreateSuccess().IsSuccess);
+            Assert.Null(GacsSyncDocumentsResultCLI.CreateSuccess().Error);
+            var synced = GacsSyncDocumentsResultCLI.CreateError(error);
+            Assert.False(synced.IsSuccess);
+            Assert.Same(error, synced.Error);
+        }
+
+        [Fact] // job 8
+        public void StoreTypesMapBothWaysAndUnknownOnesAreRefused()
+        {
+            var pairs = new[]
+            {
+                (GacsStoreType.StorefrontOnPrem, GacsStoreTypeCLI.StorefrontOnPrem),
+                (GacsStoreType.StorefrontCloud, GacsStoreTypeCLI.StorefrontCloud),
+                (GacsStoreType.CustomPortal, GacsStoreTypeCLI.CustomPortal),
+            };
+            foreach (var (native, managed) in pairs)
+            {
+                Assert.Equal(managed, Module1.ConvertToManagedType(native));
+                Assert.Equal(native, Module1.ConvertToNativeType(managed));
+            }
+            Assert.Throws<ArgumentException>(() => Module1.ConvertToManagedType((GacsStoreType)7));
+            Assert.Throws<ArgumentException>(() => Module1.ConvertToNativeType((GacsStoreTypeCLI)7));
+        }
+
+        /// <summary>
+        /// Stores a native block in a wrapper's private pointer field, as its native owner would.
+        /// </summary>
+        private static unsafe void SetPointer(FieldInfo field, object wrapper, void* block)
+        {
+            var setter = new DynamicMethod("SetPointer", null, new[] { typeof(object), typeof(IntPtr) }, typeof(ManagedWrapperTests).Module, true);
+            ILGenerator il = setter.GetILGenerator();
+            il.Emit(OpCodes.Ldarg_0);
+            il.Emit(OpCodes.Castclass, field.DeclaringType);
+            il.Emit(OpCodes.Ldarg_1);
+            il.Emit(OpCodes.Stfld, field);
+            il.Emit(OpCodes.Ret);
+            ((Action<object, IntPtr>)setter.CreateDelegate(typeof(Action<object, IntPtr>)))(wrapper, (IntPtr)block);
+        }
+
+        [Fact] // job 9
+        public unsafe void DisposingReleasesTheNativeReferenceOnce()
+        {
+            var wrappers = new IDisposable[]
+            {
+                new GacsDiscoveryDocumentResponseCLI(), new GacsPublicDocumentResponseCLI(),
+                new GalretiaHttpHeaderProviderServiceCLI(), new GalretiaAuthenticatingHttpDelegateCLI(), new GacsSyncObserverCLI(),
+            };
+            foreach (var wrapper in wrappers)
+            {
+                int* shared = NativeInput.SharedStore();
+                int* control = (int*)shared[1];
+                FieldInfo field = wrapper.GetType().GetField("m_pNativeResponse", BindingFlags.NonPublic | BindingFlags.Instance)
+                    ?? wrapper.GetType().GetField("m_nativeAdapter", BindingFlags.NonPublic | BindingFlags.Instance);
+                SetPointer(field, wrapper, shared);
+
+                wrapper.Dispose();
+                wrapper.Dispose();
+
+                // One use released, once: the second Dispose finds the block already gone.
+                Assert.Equal(1, control[1]);
+                Module1.del((uint)control);
+            }
+
+            var holder = new AdapterHolder(new GalretiaHttpHeaderProviderServiceCLI(), new GalretiaAuthenticatingHttpDelegateCLI());
+            holder.Dispose();
+            holder.Dispose();
+            Assert.Null(holder.headerProviderAdapter);
+            Assert.Null(holder.authDelegateAdapter);
+        }
+    }
+}
