@@ -93,6 +93,43 @@ internal partial class Module1
         *(int*)((nint)adapter + 4) = (int)GCHandle.ToIntPtr(GCHandle.Alloc(logger));
     }
 
+    internal static readonly int SyncObserverAdapterKind = (int)GCHandle.ToIntPtr(GCHandle.Alloc((Action<uint>)DestroySyncObserverAdapter));
+    internal static readonly int HeaderProviderAdapterKind = (int)GCHandle.ToIntPtr(GCHandle.Alloc((Action<uint>)DestroyHeaderProviderAdapter));
+    internal static readonly int AuthAdapterKind = (int)GCHandle.ToIntPtr(GCHandle.Alloc((Action<uint>)DestroyAuthAdapter));
+
+    /// <summary>
+    /// A control block of the given kind with one use, owning the adapter at offset 12.
+    /// </summary>
+    internal unsafe static std._Ref_count_base* ConstructAdapterRefCount(int kind, void* adapter)
+    {
+        int* words = (int*)@new(16u);
+        words[0] = kind;
+        words[1] = 1;
+        words[2] = 1;
+        words[3] = (int)adapter;
+        return (std._Ref_count_base*)words;
+    }
+
+    private unsafe static void DestroySyncObserverAdapter(uint rep)
+    {
+        int* adapter = (int*)((int*)rep)[3];
+        FreeSyncObserverRoot((SyncObserverRoot*)adapter);
+        GCHandle.FromIntPtr((IntPtr)adapter[1]).Free();
+        delete(adapter, (uint)sizeof(MeldeTo.CLI.NativeSyncObserverAdapter));
+    }
+
+    private unsafe static void DestroyHeaderProviderAdapter(uint rep)
+    {
+        void* adapter = (void*)((int*)rep)[3];
+        FreeHeaderProviderRoot((msclr.HeaderProviderRoot*)adapter);
+        delete(adapter, (uint)sizeof(MeldeTo.CLI.NativeHttpHeaderProviderServiceAdapter));
+    }
+
+    private unsafe static void DestroyAuthAdapter(uint rep)
+    {
+        InvokeAuthDeleter((uint)((int*)rep)[3], 0);
+    }
+
     /// <summary>
     /// The default deleter of the authenticating adapter: frees its root, then the adapter.
     /// </summary>

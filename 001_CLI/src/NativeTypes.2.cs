@@ -45,6 +45,10 @@ namespace MeldeTo
 
 namespace std
 {
+    /// <summary>shared_ptr&lt;NativeSyncObserverAdapter&gt;: adapter at 0, control block at 4.</summary>
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal partial struct SyncObserverAdapterPtr { }
+
     /// <summary>shared_ptr&lt;IGacsPublicDocumentResponse&gt;.</summary>
     [StructLayout(LayoutKind.Explicit, Size = 8)]
     internal unsafe partial struct agm

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Reflection.Emit;
+using System.Runtime.InteropServices;
 using GalretiaNetworking.CLI;
 using GalretiaUtils.CLI;
 using Xunit;
@@ -13,6 +14,8 @@ namespace MeldeTo.CLI.Tests
         private sealed class Error : IGalretiaErrorCLI { }
 
         private sealed class Handle : IGacsClientHandleCLI { }
+
+        private sealed class Managed : IGacsSyncObserverCLI, IGalretiaHttpHeaderProviderServiceCLI, IGalretiaAuthenticatingHttpDelegateCLI, IGalretiaUtilsLoggerDelegateCLI { }
 
         private static UrlComponentsCLI Url(int port) =>
             new UrlComponentsCLI(1, "store.example", "/gacs", port, new Dictionary<string, string> { { "b", "2" }, { "a", "1" } });
@@ -127,19 +130,30 @@ namespace MeldeTo.CLI.Tests
             Assert.Throws<ArgumentException>(() => Module1.ConvertToNativeType((GacsStoreTypeCLI)7));
         }
 
+        private static FieldInfo PointerField(object wrapper) =>
+            wrapper.GetType().GetField("m_pNativeResponse", BindingFlags.NonPublic | BindingFlags.Instance)
+            ?? wrapper.GetType().GetField("m_nativeAdapter", BindingFlags.NonPublic | BindingFlags.Instance);
+
         /// <summary>
-        /// Stores a native block in a wrapper's private pointer field, as its native owner would.
+        /// Reads or writes a wrapper's private native pointer, as its native owner would; Mono's
+        /// reflection refuses pointer fields.
         /// </summary>
-        private static unsafe void SetPointer(FieldInfo field, object wrapper, void* block)
+        private static unsafe int* Pointer(object wrapper, void* block = null)
         {
-            var setter = new DynamicMethod("SetPointer", null, new[] { typeof(object), typeof(IntPtr) }, typeof(ManagedWrapperTests).Module, true);
-            ILGenerator il = setter.GetILGenerator();
+            FieldInfo field = PointerField(wrapper);
+            var access = new DynamicMethod("Pointer", typeof(IntPtr), new[] { typeof(object), typeof(IntPtr) }, typeof(ManagedWrapperTests).Module, true);
+            ILGenerator il = access.GetILGenerator();
             il.Emit(OpCodes.Ldarg_0);
             il.Emit(OpCodes.Castclass, field.DeclaringType);
-            il.Emit(OpCodes.Ldarg_1);
-            il.Emit(OpCodes.Stfld, field);
+            if (block != null)
+            {
+                il.Emit(OpCodes.Dup);
+                il.Emit(OpCodes.Ldarg_1);
+                il.Emit(OpCodes.Stfld, field);
+            }
+            il.Emit(OpCodes.Ldfld, field);
             il.Emit(OpCodes.Ret);
-            ((Action<object, IntPtr>)setter.CreateDelegate(typeof(Action<object, IntPtr>)))(wrapper, (IntPtr)block);
+            return (int*)((Func<object, IntPtr, IntPtr>)access.CreateDelegate(typeof(Func<object, IntPtr, IntPtr>)))(wrapper, (IntPtr)block);
         }
 
         [Fact] // job 9
@@ -148,15 +162,18 @@ namespace MeldeTo.CLI.Tests
             var wrappers = new IDisposable[]
             {
                 new GacsDiscoveryDocumentResponseCLI(), new GacsPublicDocumentResponseCLI(),
-                new GalretiaHttpHeaderProviderServiceCLI(), new GalretiaAuthenticatingHttpDelegateCLI(), new GacsSyncObserverCLI(),
+                new GalretiaHttpHeaderProviderServiceCLI(new Managed()), new GalretiaAuthenticatingHttpDelegateCLI(new Managed()),
+                new GacsSyncObserverCLI(new Managed(), new Managed()),
             };
             foreach (var wrapper in wrappers)
             {
-                int* shared = NativeInput.SharedStore();
+                int* shared = Pointer(wrapper);
+                if (shared == null)
+                {
+                    shared = Pointer(wrapper, NativeInput.SharedStore());
+                }
                 int* control = (int*)shared[1];
-                FieldInfo field = wrapper.GetType().GetField("m_pNativeResponse", BindingFlags.NonPublic | BindingFlags.Instance)
-                    ?? wrapper.GetType().GetField("m_nativeAdapter", BindingFlags.NonPublic | BindingFlags.Instance);
-                SetPointer(field, wrapper, shared);
+                control[1] += 1; // a second use, held by the test
 
                 wrapper.Dispose();
                 wrapper.Dispose();
@@ -166,11 +183,31 @@ namespace MeldeTo.CLI.Tests
                 Module1.del((uint)control);
             }
 
-            var holder = new AdapterHolder(new GalretiaHttpHeaderProviderServiceCLI(), new GalretiaAuthenticatingHttpDelegateCLI());
+            var holder = new AdapterHolder(new GalretiaHttpHeaderProviderServiceCLI(new Managed()), new GalretiaAuthenticatingHttpDelegateCLI(new Managed()));
             holder.Dispose();
             holder.Dispose();
             Assert.Null(holder.headerProviderAdapter);
             Assert.Null(holder.authDelegateAdapter);
+        }
+
+        [Fact] // job 13
+        public unsafe void AdapterWrappersRootTheirManagedObjects()
+        {
+            Managed provider = new Managed(), authDelegate = new Managed(), observer = new Managed();
+            var providerWrapper = new GalretiaHttpHeaderProviderServiceCLI(provider);
+            var authWrapper = new GalretiaAuthenticatingHttpDelegateCLI(authDelegate);
+            var observerWrapper = new GacsSyncObserverCLI(observer, new Managed());
+
+            Assert.Same(provider, Module1.GetHeaderProvider((msclr.HeaderProviderRoot*)*Pointer(providerWrapper)));
+            Assert.Same(authDelegate, GCHandle.FromIntPtr((IntPtr)(*(int*)*Pointer(authWrapper))).Target);
+            Assert.Same(observer, Module1.GetSyncObserver((SyncObserverRoot*)*Pointer(observerWrapper)));
+            foreach (IDisposable wrapper in new IDisposable[] { providerWrapper, authWrapper, observerWrapper })
+            {
+                wrapper.Dispose();
+                wrapper.Dispose();
+                Assert.True(Pointer(wrapper) == null);
+            }
+            Assert.Same(observer, observerWrapper.GetManagedObserver());
         }
     }
 }

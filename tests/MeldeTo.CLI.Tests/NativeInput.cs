@@ -86,15 +86,13 @@ namespace MeldeTo.CLI.Tests
         }
 
         /// <summary>
-        /// A shared pointer to a store, made as ConstructGacsStorePtr makes it, with a second use held
-        /// by the caller.
+        /// A shared pointer to a store, made as ConstructGacsStorePtr makes it.
         /// </summary>
         public static int* SharedStore()
         {
             int unique = (int)Module1.@new(4u);
             int* shared = (int*)Module1.@new(8u);
             Module1.ConstructGacsStorePtr((std.GacsStorePtr*)shared, (std.GacsStoreUniquePtr*)&unique);
-            ((int*)shared[1])[1] += 1;
             return shared;
         }
     }

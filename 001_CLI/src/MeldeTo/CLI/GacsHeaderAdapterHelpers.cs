@@ -13,6 +13,14 @@ namespace MeldeTo.CLI
         /// </summary>
         private unsafe std.tx* m_nativeAdapter;
 
+        public unsafe GalretiaHttpHeaderProviderServiceCLI(IGalretiaHttpHeaderProviderServiceCLI provider)
+        {
+            var adapter = (NativeHttpHeaderProviderServiceAdapter*)Module1.@new((uint)sizeof(NativeHttpHeaderProviderServiceAdapter));
+            Module1.ConstructHeaderProviderAdapter(adapter, &provider);
+            m_nativeAdapter = (std.tx*)Module1.@new(8u);
+            Module1.SetHeaderProviderAdapterPtr((std.HeaderProviderAdapterPtr*)m_nativeAdapter, adapter, Module1.ConstructAdapterRefCount(Module1.HeaderProviderAdapterKind, adapter));
+        }
+
         /// <summary>
         /// The finalizer frees the native adapter if Dispose was never called.
         /// </summary>
@@ -75,6 +83,14 @@ namespace MeldeTo.CLI
         /// </summary>
         private unsafe std.ty* m_nativeAdapter;
 
+        public unsafe GalretiaAuthenticatingHttpDelegateCLI(IGalretiaAuthenticatingHttpDelegateCLI authDelegate)
+        {
+            var adapter = (NativeAuthenticatedHttpDelegateAdapter*)Module1.@new((uint)sizeof(NativeAuthenticatedHttpDelegateAdapter));
+            Module1.ConstructAuthAdapter(adapter, &authDelegate);
+            m_nativeAdapter = (std.ty*)Module1.@new(8u);
+            Module1.SetAuthAdapterPtr((std.AuthDelegateAdapterPtr*)m_nativeAdapter, adapter, Module1.ConstructAdapterRefCount(Module1.AuthAdapterKind, adapter));
+        }
+
         ~GalretiaAuthenticatingHttpDelegateCLI() {
             Dispose(false);
         }
@@ -135,6 +151,17 @@ namespace MeldeTo.CLI
         /// adapter is freed.
         /// </summary>
         private IGacsSyncObserverCLI m_managedObserver;
+
+        public unsafe GacsSyncObserverCLI(IGacsSyncObserverCLI observer, GalretiaUtils.CLI.IGalretiaUtilsLoggerDelegateCLI logger)
+        {
+            m_managedObserver = observer;
+            var adapter = (NativeSyncObserverAdapter*)Module1.@new((uint)sizeof(NativeSyncObserverAdapter));
+            Module1.ConstructSyncObserverAdapter(adapter, &observer, &logger);
+            std.SyncObserverAdapterPtr adapterPtr;
+            Module1.SetSyncObserverAdapterPtr(&adapterPtr, adapter, Module1.ConstructAdapterRefCount(Module1.SyncObserverAdapterKind, adapter));
+            m_nativeAdapter = (std.zc*)Module1.@new(8u);
+            Module1.MoveIntoSyncObserverOwner((std.SyncObserverOwner*)m_nativeAdapter, &adapterPtr);
+        }
 
         /// <summary>
         /// The finalizer frees the native adapter if Dispose was never called.
