@@ -623,10 +623,11 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Only clears the flag; the stored components are not destroyed here.
+	/// Destroys the stored components, if any, and clears the flag.
 	/// </summary>
 	internal unsafe static std.OptionalUrlComponents* ResetOptionalUrlComponents(std.OptionalUrlComponents* self, std.nullopt_t none)
 	{
+		DestroyOptionalUrlComponents((std.OptionalUrlComponentsMoveBase*)self);
 		*(sbyte*)((nint)self + 64) = 0;
 		return self;
 	}

@@ -167,7 +167,7 @@ namespace MeldeTo.CLI.Tests
         [Fact]
         public void StringMapIsCopiedWholeAndClearedToItsHead()
         {
-            byte* source = stackalloc byte[64];
+            byte* source = stackalloc byte[68];
             byte* copy = stackalloc byte[64];
             NativeInput.Url(source, 1, "h", "/p", 1, "a", "1", "b", LongText, "c", "3");
             Module1.CopyConstructUrlComponents((GalretiaNetworking.UrlComponents*)copy, (GalretiaNetworking.UrlComponents*)source);
@@ -182,7 +182,11 @@ namespace MeldeTo.CLI.Tests
             Assert.Equal(expected, UrlComponentsCLI.ConvertFromNative((GalretiaNetworking.UrlComponents*)copy));
             Module1.AssignUrlComponents((GalretiaNetworking.UrlComponents*)source, (GalretiaNetworking.UrlComponents*)copy);
             Assert.Equal(expected, UrlComponentsCLI.ConvertFromNative((GalretiaNetworking.UrlComponents*)source));
-            Module1.DestroyUrlComponents((GalretiaNetworking.UrlComponents*)source);
+            source[64] = 1;
+            Module1.ResetOptionalUrlComponents((std.OptionalUrlComponents*)source, default);
+            Assert.False(Module1.HasUrlComponents((std.OptionalUrlComponents*)source));
+            Assert.Equal(0, *(int*)(source + 60));
+            Assert.Equal(string.Empty, Module1.MarshalWideString((std.WideString*)(source + 28)));
             Module1.DestroyUrlComponents((GalretiaNetworking.UrlComponents*)copy);
         }
     }
