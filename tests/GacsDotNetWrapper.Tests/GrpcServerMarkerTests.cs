@@ -6,7 +6,7 @@ namespace GacsDotNetWrapperTests
     [Collection(SharedStore.Name)]
     public class GrpcServerMarkerTests
     {
-        [Fact] // job 11
+        [Fact]
         public void StartsOnceAndStopsOnce()
         {
             var wrapper = new Wrapper();

@@ -8,7 +8,7 @@ namespace GacsDotNetWrapperTests
     [Collection(SharedStore.Name)]
     public class ReadingSettingsTests
     {
-        [Fact] // job 10
+        [Fact]
         public void ReadsThroughTheSharedStoreOrTheCoreLibraryAsTheFlagSays()
         {
             const string path = @"Software\Job10";

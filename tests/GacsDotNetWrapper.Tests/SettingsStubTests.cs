@@ -7,7 +7,7 @@ namespace GacsDotNetWrapperTests
     [Collection(SharedStore.Name)]
     public class SettingsStubTests
     {
-        [Fact] // job 12
+        [Fact]
         public void ManagesSettingsInTheSharedStore()
         {
             const uint category = 12;

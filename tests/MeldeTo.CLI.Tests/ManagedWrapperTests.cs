@@ -20,7 +20,7 @@ namespace MeldeTo.CLI.Tests
         private static UrlComponentsCLI Url(int port) =>
             new UrlComponentsCLI(1, "store.example", "/gacs", port, new Dictionary<string, string> { { "b", "2" }, { "a", "1" } });
 
-        [Fact] // job 1
+        [Fact]
         public void PluginIsValidatedPrintedAndCompared()
         {
             Assert.Throws<ArgumentException>(() => new GacsPluginCLI(null, "1.0"));
@@ -34,7 +34,7 @@ namespace MeldeTo.CLI.Tests
             Assert.False(plugin.Equals(null));
         }
 
-        [Fact] // job 3
+        [Fact]
         public void ServiceUrlRefusesNullUrlAndEmptiesOptionalStrings()
         {
             Assert.Throws<ArgumentNullException>(() => new ServiceURLCLI(null, "m", "s", "t"));
@@ -49,7 +49,7 @@ namespace MeldeTo.CLI.Tests
             Assert.NotEqual(service, new ServiceURLCLI(Url(443), "", "", "Deny"));
         }
 
-        [Fact] // job 5
+        [Fact]
         public void MigrationUrlInfoIsValidatedPrintedAndCompared()
         {
             var until = new DateTime(2027, 1, 2, 3, 4, 5, DateTimeKind.Utc);
@@ -69,7 +69,7 @@ namespace MeldeTo.CLI.Tests
             Assert.NotEqual(info.MigrationUrls[0], new MigrationUrlCLI(until.AddSeconds(1), "https://a"));
         }
 
-        [Fact] // job 7
+        [Fact]
         public void ResultsCarryWhatTheirFactoriesGiveThem()
         {
             var error = new Error();
@@ -112,7 +112,7 @@ namespace MeldeTo.CLI.Tests
             Assert.Same(error, synced.Error);
         }
 
-        [Fact] // job 8
+        [Fact]
         public void StoreTypesMapBothWaysAndUnknownOnesAreRefused()
         {
             var pairs = new[]
@@ -156,7 +156,7 @@ namespace MeldeTo.CLI.Tests
             return (int*)((Func<object, IntPtr, IntPtr>)access.CreateDelegate(typeof(Func<object, IntPtr, IntPtr>)))(wrapper, (IntPtr)block);
         }
 
-        [Fact] // job 9
+        [Fact]
         public unsafe void DisposingReleasesTheNativeReferenceOnce()
         {
             var wrappers = new IDisposable[]
@@ -190,7 +190,7 @@ namespace MeldeTo.CLI.Tests
             Assert.Null(holder.authDelegateAdapter);
         }
 
-        [Fact] // job 13
+        [Fact]
         public unsafe void AdapterWrappersRootTheirManagedObjects()
         {
             Managed provider = new Managed(), authDelegate = new Managed(), observer = new Managed();

@@ -10,7 +10,7 @@ namespace MeldeTo.CLI.Tests
     {
         private static readonly string LongText = new string('x', 40);
 
-        [Fact] // job 2
+        [Fact]
         public void PluginVectorGivesEveryPluginInOrder()
         {
             string[] names = { "Store", "A plugin named past sixteen chars", "Sync" };
@@ -34,7 +34,7 @@ namespace MeldeTo.CLI.Tests
             Module1.delete(plugins, 144u);
         }
 
-        [Fact] // job 4
+        [Fact]
         public void ServiceUrlVectorGivesEachUrlAndItsStrings()
         {
             byte* url = stackalloc byte[64];
@@ -61,7 +61,7 @@ namespace MeldeTo.CLI.Tests
             Assert.Equal(0u, Module1.size(vector));
         }
 
-        [Fact] // job 6
+        [Fact]
         public void UrlInfoGivesItsIdAndEveryMigrationUrl()
         {
             byte* info = stackalloc byte[36];
