@@ -27,7 +27,7 @@ internal partial class Module1
 
     internal unsafe static void* @new(uint __unnamed000, void* _Where, ah.__clr_placement_new_t __unnamed002) => _Where;
 
-    internal unsafe static uint size(std.aqh* s)
+    internal unsafe static uint size(std.MigrationUrlVector* s)
     {
         // Returns the number of MigrationUrl elements between the begin and end pointers, with
         // each element 32 bytes wide, hence the shift by 5. For example, begin 0x1000 and end
@@ -35,22 +35,22 @@ internal partial class Module1
         return (uint)(*(int*)((nint)s + 4) - *(int*)s >> 5);
     }
 
-    internal unsafe static MeldeTo.MigrationUrl* end(std.aqh* s)
+    internal unsafe static MeldeTo.MigrationUrl* end(std.MigrationUrlVector* s)
     {
         return (MeldeTo.MigrationUrl*)(*(int*)((nint)s + 4));
     }
 
-    internal unsafe static MeldeTo.MigrationUrl* begin(std.aqh* s)
+    internal unsafe static MeldeTo.MigrationUrl* begin(std.MigrationUrlVector* s)
     {
         return (MeldeTo.MigrationUrl*)(*(int*)s);
     }
 
-    internal unsafe static void push_back(std.aqh* s, MeldeTo.MigrationUrl* _Val)
+    internal unsafe static void push_back(std.MigrationUrlVector* s, MeldeTo.MigrationUrl* _Val)
     {
         emplace_back(s, _Val);
     }
 
-    internal unsafe static std.aqh* assign(std.aqh* s, std.aqh* _Right)
+    internal unsafe static std.MigrationUrlVector* assign(std.MigrationUrlVector* s, std.MigrationUrlVector* _Right)
     {
         // Every field of the source is read and cleared before the destination is written. This
         // move leaves the source as an empty vector, and whatever buffer the destination held is
@@ -67,7 +67,7 @@ internal partial class Module1
         return s;
     }
 
-    internal unsafe static std.aqh* vector(std.aqh* s)
+    internal unsafe static std.MigrationUrlVector* vector(std.MigrationUrlVector* s)
     {
         *(int*)s = 0;
         *(int*)((nint)s + 4) = 0;
@@ -75,17 +75,17 @@ internal partial class Module1
         return s;
     }
 
-    internal unsafe static uint capacity(std.aqh* s)
+    internal unsafe static uint capacity(std.MigrationUrlVector* s)
     {
         return (uint)(*(int*)((nint)s + 8) - *(int*)s >> 5);
     }
 
-    internal unsafe static uint max_size(std.aqh* s)
+    internal unsafe static uint max_size(std.MigrationUrlVector* s)
     {
         return 134217727u;
     }
 
-    internal unsafe static std.aqj* _Getal(std.aqh* s)
+    internal unsafe static std.aqj* _Getal(std.MigrationUrlVector* s)
     {
         return (std.aqj*)s;
     }
@@ -110,7 +110,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal unsafe static MeldeTo.MigrationUrl* emplace_back(std.aqh* s, MeldeTo.MigrationUrl* _Val)
+    internal unsafe static MeldeTo.MigrationUrl* emplace_back(std.MigrationUrlVector* s, MeldeTo.MigrationUrl* _Val)
     {
         uint mylast = (uint)(*(int*)((nint)s + 4));
         // When the last pointer differs from the capacity end, there is spare room and the element
@@ -159,7 +159,7 @@ internal partial class Module1
         return s;
     }
 
-    internal unsafe static std.aqz* _Vector_val(std.aqz* s, MeldeTo.MigrationUrl* _First, MeldeTo.MigrationUrl* _Last, MeldeTo.MigrationUrl* _End)
+    internal unsafe static std.MigrationUrlVectorData* _Vector_val(std.MigrationUrlVectorData* s, MeldeTo.MigrationUrl* _First, MeldeTo.MigrationUrl* _Last, MeldeTo.MigrationUrl* _End)
     {
         *(int*)s = (int)_First;
         *(int*)((nint)s + 4) = (int)_Last;
@@ -167,7 +167,7 @@ internal partial class Module1
         return s;
     }
 
-    internal unsafe static std.aqz* _Vector_val(std.aqz* s)
+    internal unsafe static std.MigrationUrlVectorData* _Vector_val(std.MigrationUrlVectorData* s)
     {
         *(int*)s = 0;
         *(int*)((nint)s + 4) = 0;
@@ -220,11 +220,11 @@ internal partial class Module1
         return s;
     }
 
-    internal unsafe static void _Orphan_range(std.aqh* s, MeldeTo.MigrationUrl* A_0, MeldeTo.MigrationUrl* A_1)
+    internal unsafe static void _Orphan_range(std.MigrationUrlVector* s, MeldeTo.MigrationUrl* A_0, MeldeTo.MigrationUrl* A_1)
     {
     }
 
-    internal unsafe static uint _Calculate_growth(std.aqh* s, uint _Newsize)
+    internal unsafe static uint _Calculate_growth(std.MigrationUrlVector* s, uint _Newsize)
     {
         // Capacity is measured from begin to the end-of-storage pointer at offset 8, not to the
         // last-element pointer at offset 4. That is why it can exceed size().
@@ -366,7 +366,7 @@ internal partial class Module1
         return (MeldeTo.IGacsUser*)old;
     }
 
-    internal unsafe static std.bjj* _Ptr_base(std.bjj* s, MeldeTo.IGacsUser* _Ptr_)
+    internal unsafe static std.GacsUserPtrBase* _Ptr_base(std.GacsUserPtrBase* s, MeldeTo.IGacsUser* _Ptr_)
     {
         *(int*)s = (int)_Ptr_;
         return s;
@@ -407,7 +407,7 @@ internal partial class Module1
     internal unsafe static MeldeTo.MigrationUrl* ConstructMigrationUrl(MeldeTo.MigrationUrl* s)
     {
         *(long*)s = 0L;
-        dcl((std.fm*)((nint)s + 8));
+        dcl((std.NarrowString*)((nint)s + 8));
         return s;
     }
 
@@ -470,29 +470,29 @@ internal partial class Module1
 
     internal unsafe static void* @new(uint __unnamed000, void* _Where, g.__clr_placement_new_t __unnamed002) => _Where;
 
-    internal unsafe static uint size(std.zb* s)
+    internal unsafe static uint size(std.ServiceUrlVector* s)
     {
         // ServiceURL elements are 136 bytes each, so the byte span is divided rather than shifted.
         // For example, a span of 408 bytes holds 3 elements.
         return (uint)((*(int*)((nint)s + 4) - *(int*)s) / 136);
     }
 
-    internal unsafe static MeldeTo.ServiceURL* end(std.zb* s)
+    internal unsafe static MeldeTo.ServiceURL* end(std.ServiceUrlVector* s)
     {
         return (MeldeTo.ServiceURL*)(*(int*)((nint)s + 4));
     }
 
-    internal unsafe static MeldeTo.ServiceURL* begin(std.zb* s)
+    internal unsafe static MeldeTo.ServiceURL* begin(std.ServiceUrlVector* s)
     {
         return (MeldeTo.ServiceURL*)(*(int*)s);
     }
 
-    internal unsafe static void push_back(std.zb* s, MeldeTo.ServiceURL* _Val)
+    internal unsafe static void push_back(std.ServiceUrlVector* s, MeldeTo.ServiceURL* _Val)
     {
         emplace_back(s, _Val);
     }
 
-    internal unsafe static std.zb* assign(std.zb* s, std.zb* _Right)
+    internal unsafe static std.ServiceUrlVector* assign(std.ServiceUrlVector* s, std.ServiceUrlVector* _Right)
     {
         MeldeTo.ServiceURL* ptr = (MeldeTo.ServiceURL*)(*(int*)((nint)_Right + 8));
         *(int*)((nint)_Right + 8) = 0;
@@ -506,7 +506,7 @@ internal partial class Module1
         return s;
     }
 
-    internal unsafe static std.zb* vector(std.zb* s)
+    internal unsafe static std.ServiceUrlVector* vector(std.ServiceUrlVector* s)
     {
         *(int*)s = 0;
         *(int*)((nint)s + 4) = 0;
@@ -524,7 +524,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal unsafe static MeldeTo.ServiceURL* emplace_back(std.zb* s, MeldeTo.ServiceURL* _Val)
+    internal unsafe static MeldeTo.ServiceURL* emplace_back(std.ServiceUrlVector* s, MeldeTo.ServiceURL* _Val)
     {
         uint num = (uint)(*(int*)((nint)s + 4));
         if ((int)num != *(int*)((nint)s + 8))
@@ -570,7 +570,7 @@ internal partial class Module1
         return s;
     }
 
-    internal unsafe static std.aps* _Vector_val(std.aps* s, MeldeTo.ServiceURL* _First, MeldeTo.ServiceURL* _Last, MeldeTo.ServiceURL* _End)
+    internal unsafe static std.ServiceUrlVectorData* _Vector_val(std.ServiceUrlVectorData* s, MeldeTo.ServiceURL* _First, MeldeTo.ServiceURL* _Last, MeldeTo.ServiceURL* _End)
     {
         *(int*)s = (int)_First;
         *(int*)((nint)s + 4) = (int)_Last;
@@ -578,7 +578,7 @@ internal partial class Module1
         return s;
     }
 
-    internal unsafe static std.aps* _Vector_val(std.aps* s)
+    internal unsafe static std.ServiceUrlVectorData* _Vector_val(std.ServiceUrlVectorData* s)
     {
         *(int*)s = 0;
         *(int*)((nint)s + 4) = 0;
@@ -596,7 +596,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal unsafe static MeldeTo.ServiceURL* _Emplace_back_with_unused_capacity(std.zb* s, MeldeTo.ServiceURL* _Val)
+    internal unsafe static MeldeTo.ServiceURL* _Emplace_back_with_unused_capacity(std.ServiceUrlVector* s, MeldeTo.ServiceURL* _Val)
     {
         // The element is copy-constructed into the slot at the last pointer before last is
         // advanced by 136. If kum throws, the size therefore stays unchanged.
@@ -617,11 +617,11 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal unsafe static void _Orphan_range(std.zb* s, MeldeTo.ServiceURL* A_0, MeldeTo.ServiceURL* A_1)
+    internal unsafe static void _Orphan_range(std.ServiceUrlVector* s, MeldeTo.ServiceURL* A_0, MeldeTo.ServiceURL* A_1)
     {
     }
 
-    internal unsafe static uint _Calculate_growth(std.zb* s, uint _Newsize)
+    internal unsafe static uint _Calculate_growth(std.ServiceUrlVector* s, uint _Newsize)
     {
         uint oldCapacity = (uint)((*(int*)((nint)s + 8) - *(int*)s) / 136);
         uint maxSize = max_size(s);
@@ -640,18 +640,18 @@ internal partial class Module1
         return newCapacity;
     }
 
-    internal unsafe static uint max_size(std.zb* s)
+    internal unsafe static uint max_size(std.ServiceUrlVector* s)
     {
         // 31580641 is the largest count whose size in bytes, count * 136, still fits in 32 bits.
         return 31580641u;
     }
 
-    internal unsafe static std.apl* _Getal(std.zb* s)
+    internal unsafe static std.apl* _Getal(std.ServiceUrlVector* s)
     {
         return (std.apl*)s;
     }
 
-    internal unsafe static uint capacity(std.zb* s)
+    internal unsafe static uint capacity(std.ServiceUrlVector* s)
     {
         return (uint)((*(int*)((nint)s + 8) - *(int*)s) / 136);
     }
@@ -789,10 +789,10 @@ internal partial class Module1
         *(int*)s = *(int*)A_0;
         // Offsets 4 and 28 are the two string members, copied with dhv. The integer fields at 0
         // and 52 are copied directly, and the list at 56 goes through its own assign.
-        dhv((std.fm*)((nint)s + 4), (std.fm*)((nint)A_0 + 4));
-        dhv((std.fm*)((nint)s + 28), (std.fm*)((nint)A_0 + 28));
+        dhv((std.NarrowString*)((nint)s + 4), (std.NarrowString*)((nint)A_0 + 4));
+        dhv((std.NarrowString*)((nint)s + 28), (std.NarrowString*)((nint)A_0 + 28));
         *(int*)((nint)s + 52) = *(int*)((nint)A_0 + 52);
-        assign((std.gw*)((nint)s + 56), (std.gw*)((nint)A_0 + 56));
+        assign((std.UrlQueryMap*)((nint)s + 56), (std.UrlQueryMap*)((nint)A_0 + 56));
         return s;
     }
 
@@ -821,24 +821,24 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static MeldeTo.ServiceURL* _Unchecked_end(std.zb* s)
+    internal unsafe static MeldeTo.ServiceURL* _Unchecked_end(std.ServiceUrlVector* s)
     {
         return (MeldeTo.ServiceURL*)(*(int*)((nint)s + 4));
     }
 
-    internal unsafe static MeldeTo.ServiceURL* _Unchecked_begin(std.zb* s)
+    internal unsafe static MeldeTo.ServiceURL* _Unchecked_begin(std.ServiceUrlVector* s)
     {
         return (MeldeTo.ServiceURL*)(*(int*)s);
     }
 
-    internal unsafe static void push_back_moved(std.zb* s, MeldeTo.ServiceURL* _Val)
+    internal unsafe static void push_back_moved(std.ServiceUrlVector* s, MeldeTo.ServiceURL* _Val)
     {
         emplace_back_moved(s, _Val);
     }
 
-    internal unsafe static std.fq* assign(std.fq* s, std.fq* _Right)
+    internal unsafe static std.UrlQueryMapBase* assign(std.UrlQueryMapBase* s, std.UrlQueryMapBase* _Right)
     {
-        assign((std.gw*)s, (std.gw*)_Right);
+        assign((std.UrlQueryMap*)s, (std.UrlQueryMap*)_Right);
         return s;
     }
 
@@ -858,7 +858,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static std.gw* assign(std.gw* s, std.gw* _Right)
+    internal unsafe static std.UrlQueryMap* assign(std.UrlQueryMap* s, std.UrlQueryMap* _Right)
     {
         // Self-assignment returns early, because the clear would otherwise empty the source before
         // the copy read it.
@@ -878,12 +878,12 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool IsEqual(std.fm* _Left, sbyte* _Right)
+    internal unsafe static bool IsEqual(std.NarrowString* _Left, sbyte* _Right)
     {
         return _Equal(_Left, _Right);
     }
 
-    internal unsafe static MeldeTo.ServiceURL* emplace_back_moved(std.zb* s, MeldeTo.ServiceURL* _Val)
+    internal unsafe static MeldeTo.ServiceURL* emplace_back_moved(std.ServiceUrlVector* s, MeldeTo.ServiceURL* _Val)
     {
         uint num = (uint)(*(int*)((nint)s + 4));
         if ((int)num != *(int*)((nint)s + 8))
@@ -895,12 +895,12 @@ internal partial class Module1
         return igc(s, num2, _Val);
     }
 
-    internal unsafe static std.gw* move(std.gw* _Val)
+    internal unsafe static std.UrlQueryMap* move(std.UrlQueryMap* _Val)
     {
         return _Val;
     }
 
-    internal unsafe static void _Swap_proxy(std.hq* _Left, std.hq* _Right)
+    internal unsafe static void _Swap_proxy(std.EmptyContainerBase* _Left, std.EmptyContainerBase* _Right)
     {
     }
 
@@ -926,7 +926,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool _Equal(std.fm* s, sbyte* _Ptr)
+    internal unsafe static bool _Equal(std.NarrowString* s, sbyte* _Ptr)
     {
         sbyte* cursor = _Ptr;
         // Measures the length of the C string up to its terminating zero. An empty string gives
@@ -941,10 +941,10 @@ internal partial class Module1
 
         int length = (int)((nint)cursor - (nint)_Ptr);
         uint ownLength = (uint)(*(int*)((nint)s + 16));
-        return eur(dcs((std.hm*)s), ownLength, _Ptr, (uint)length);
+        return eur(dcs((std.NarrowStringData*)s), ownLength, _Ptr, (uint)length);
     }
 
-    internal unsafe static std.zb* forward(std.zb* _Arg)
+    internal unsafe static std.ServiceUrlVector* forward(std.ServiceUrlVector* _Arg)
     {
         return _Arg;
     }
@@ -970,7 +970,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal unsafe static MeldeTo.ServiceURL* _Emplace_back_moved_with_unused_capacity(std.zb* s, MeldeTo.ServiceURL* _Val)
+    internal unsafe static MeldeTo.ServiceURL* _Emplace_back_moved_with_unused_capacity(std.ServiceUrlVector* s, MeldeTo.ServiceURL* _Val)
     {
         idj((MeldeTo.ServiceURL*)(*(int*)((nint)s + 4)), _Val);
         int num = *(int*)((nint)s + 4);
@@ -992,7 +992,7 @@ internal partial class Module1
         *(int*)((nint)_Right + 4) = 0;
     }
 
-    internal unsafe static void ConstructDiscoveryDocumentResponse(MeldeTo.MockNativeGacsDiscoveryDocumentResponse* _Obj, MeldeTo.ServiceURL* serviceUrl, std.zb* serviceUrls, std.zb* otherServiceUrls, std.fm* firstText, std.fm* secondText, GalretiaNetworking.UrlComponents* firstComponents, GalretiaNetworking.UrlComponents* secondComponents, bool* flag, std.fm* thirdText)
+    internal unsafe static void ConstructDiscoveryDocumentResponse(MeldeTo.MockNativeGacsDiscoveryDocumentResponse* _Obj, MeldeTo.ServiceURL* serviceUrl, std.ServiceUrlVector* serviceUrls, std.ServiceUrlVector* otherServiceUrls, std.NarrowString* firstText, std.NarrowString* secondText, GalretiaNetworking.UrlComponents* firstComponents, GalretiaNetworking.UrlComponents* secondComponents, bool* flag, std.NarrowString* thirdText)
     {
         // The flag is read as a byte and treated as true when it is nonzero.
         iht(_Obj, serviceUrl, serviceUrls, otherServiceUrls, firstText, secondText, firstComponents, secondComponents, *(byte*)flag != 0, thirdText);
@@ -1101,12 +1101,12 @@ internal partial class Module1
     }
 
     [SpecialName]
-    internal unsafe static std.aqh* vector(std.aqh* s, std.aqh* _Right)
+    internal unsafe static std.MigrationUrlVector* vector(std.MigrationUrlVector* s, std.MigrationUrlVector* _Right)
     {
         *(int*)s = 0;
         *(int*)((nint)s + 4) = 0;
         *(int*)((nint)s + 8) = 0;
-        std.aqh* rightLast = (std.aqh*)((nint)_Right + 4);
+        std.MigrationUrlVector* rightLast = (std.MigrationUrlVector*)((nint)_Right + 4);
         // The element count is taken from the source's last minus first, shifted right by 5 for
         // the 32-byte stride. The destination is zeroed first, so a failure inside ihi leaves it
         // as a valid empty vector.
@@ -1137,7 +1137,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void _Buy_nonzero(std.aqh* s, uint _Newcapacity)
+    internal unsafe static void _Buy_nonzero(std.MigrationUrlVector* s, uint _Newcapacity)
     {
         // The max_size check here runs before _Buy_raw, which then fills all three pointers with
         // begin equal to last, so the buffer starts out empty.
@@ -1149,7 +1149,7 @@ internal partial class Module1
         _Buy_raw(s, _Newcapacity);
     }
 
-    internal unsafe static void _Buy_raw(std.aqh* s, uint _Newcapacity)
+    internal unsafe static void _Buy_raw(std.MigrationUrlVector* s, uint _Newcapacity)
     {
         MeldeTo.MigrationUrl* first = allocate((std.aqj*)s, _Newcapacity);
         *(int*)s = (int)first;

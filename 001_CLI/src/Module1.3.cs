@@ -7,9 +7,9 @@ using static MeldeTo.MockNativeGacsPublicDocumentResponse;
 using static MeldeTo.MockNativeGacsRpcClient.AsyncFetchPublicDocumentCall;
 using static MeldeTo.MockNativeGacsRpcClient.AsyncFetchDiscoveryDocumentCall;
 using static MeldeTo.MockNativeGacsRpcClient;
-using static MeldeTo.tp;
-using static MeldeTo.to;
-using static MeldeTo.tq;
+using static MeldeTo.FlagSetting;
+using static MeldeTo.StringSetting;
+using static MeldeTo.NumberSetting;
 using static MeldeTo.MockNativeGacsRpcClient.DiscoveryMockData;
 using static MeldeTo.MockNativeGacsRpcClient.FinalizeConfigMockData;
 using static MeldeTo.MockNativeGacsRpcClient.PublicDocMockData;
@@ -35,12 +35,12 @@ internal partial class Module1
     /// partway.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.zb* ido(std.zb* s, std.zb* _Right)
+    internal static unsafe std.ServiceUrlVector* ido(std.ServiceUrlVector* s, std.ServiceUrlVector* _Right)
     {
         *(int*)s = 0;
         *(int*)((nint)s + 4) = 0;
         *(int*)((nint)s + 8) = 0;
-        std.zb* last = (std.zb*)((nint)_Right + 4);
+        std.ServiceUrlVector* last = (std.ServiceUrlVector*)((nint)_Right + 4);
         // The element count is the byte span of the source divided by the 136-byte stride, e.g.
         // first=1000 and last=1408 give 408 / 136 = 3 elements. An empty source gives 0.
         iik(s, (uint)((*(int*)last - *(int*)_Right) / 136), (ServiceURL**)_Right, (ServiceURL**)last);
@@ -66,7 +66,7 @@ internal partial class Module1
     /// <summary>
     /// A zero handle means nothing is held, so gux is only called for a nonzero value.
     /// </summary>
-    internal static unsafe void iil(std.blr* s)
+    internal static unsafe void iil(std.ServiceUrlVectorGuard* s)
     {
         uint handle = (uint)(*(int*)s);
         if (handle != 0u)
@@ -79,7 +79,7 @@ internal partial class Module1
     /// Asking for more than the maximum size max_size reports throws before any allocation. The
     /// capacity check must stay ahead of the allocation.
     /// </summary>
-    internal static unsafe void iim(std.zb* s, uint _Newcapacity)
+    internal static unsafe void iim(std.ServiceUrlVector* s, uint _Newcapacity)
     {
         if (_Newcapacity > max_size(s))
         {
@@ -88,7 +88,7 @@ internal partial class Module1
         iin(s, _Newcapacity);
     }
 
-    internal static unsafe void iin(std.zb* s, uint _Newcapacity)
+    internal static unsafe void iin(std.ServiceUrlVector* s, uint _Newcapacity)
     {
         // After allocation the vector is empty: first and last both point at the buffer, and end
         // sits capacity*136 bytes further on. For a capacity of 2 at buffer 5000, end is 5272.
@@ -157,7 +157,7 @@ internal partial class Module1
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool ijl(MockNativeGacsRpcClient* s, IGacsClientHandle* handle, std.mm* error)
+    internal static unsafe bool ijl(MockNativeGacsRpcClient* s, IGacsClientHandle* handle, std.IGalretiaErrorUniquePtr* error)
     {
         // Always reports failure. The handle and the error are not written.
         return false;
@@ -181,7 +181,7 @@ internal partial class Module1
     /// result is always false.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool ijz(MockNativeGacsRpcClient* s, IGacsClientHandle* A_0, std.zc* A_1, std.mm* A_2)
+    internal static unsafe bool ijz(MockNativeGacsRpcClient* s, IGacsClientHandle* A_0, std.SyncObserverSharedPtr* A_1, std.IGalretiaErrorUniquePtr* A_2)
     {
         uint target = (uint)(*(int*)((nint)A_1 + 4));
         if (target != 0u)
@@ -196,7 +196,7 @@ internal partial class Module1
     /// result is always false.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool ika(MockNativeGacsRpcClient* s, IGacsClientHandle* A_0, std.zc* A_1, std.mm* A_2)
+    internal static unsafe bool ika(MockNativeGacsRpcClient* s, IGacsClientHandle* A_0, std.SyncObserverSharedPtr* A_1, std.IGalretiaErrorUniquePtr* A_2)
     {
         uint target = (uint)(*(int*)((nint)A_1 + 4));
         if (target != 0u)
@@ -218,17 +218,17 @@ internal partial class Module1
 
     internal static unsafe void iki(std.bmm* s)
     {
-        ipw((std.bod*)s);
+        ipw((std.DiscoveryMockTree*)s);
     }
 
     internal static unsafe void ikj(std.bmn* s)
     {
-        ipq((std.boc*)s);
+        ipq((std.PublicDocMockTree*)s);
     }
 
     internal static unsafe void ikk(std.bmo* s)
     {
-        ipl((std.bob*)s);
+        ipl((std.FinalizeConfigMockTree*)s);
     }
 
     internal static unsafe void ikl(std.bmp* s)
@@ -243,147 +243,147 @@ internal partial class Module1
 
     internal static unsafe DiscoveryMockData* ikp(DiscoveryMockData* s)
     {
-        iuc((std.acs*)s);
+        iuc((std.DiscoveryMockVariant*)s);
         return s;
     }
 
     internal static unsafe DiscoveryMockData* ikr(DiscoveryMockData* s, DiscoveryMockData* A_0)
     {
-        ist((std.afz*)s, (std.afz*)A_0);
+        ist((std.DiscoveryMockVariantBase*)s, (std.DiscoveryMockVariantBase*)A_0);
         return s;
     }
 
-    internal static unsafe std.acs* iks(std.acs* s, std.acs* A_0)
+    internal static unsafe std.DiscoveryMockVariant* iks(std.DiscoveryMockVariant* s, std.DiscoveryMockVariant* A_0)
     {
-        ist((std.afz*)s, (std.afz*)A_0);
+        ist((std.DiscoveryMockVariantBase*)s, (std.DiscoveryMockVariantBase*)A_0);
         return s;
     }
 
     internal static unsafe PublicDocMockData* ikv(PublicDocMockData* s)
     {
-        iud((std.adc*)s);
+        iud((std.PublicDocMockVariant*)s);
         return s;
     }
 
     internal static unsafe PublicDocMockData* ikx(PublicDocMockData* s, PublicDocMockData* A_0)
     {
-        isp((std.afv*)s, (std.afv*)A_0);
+        isp((std.PublicDocMockVariantBase*)s, (std.PublicDocMockVariantBase*)A_0);
         return s;
     }
 
-    internal static unsafe std.adc* iky(std.adc* s, std.adc* A_0)
+    internal static unsafe std.PublicDocMockVariant* iky(std.PublicDocMockVariant* s, std.PublicDocMockVariant* A_0)
     {
-        isp((std.afv*)s, (std.afv*)A_0);
+        isp((std.PublicDocMockVariantBase*)s, (std.PublicDocMockVariantBase*)A_0);
         return s;
     }
 
     internal static unsafe FinalizeConfigMockData* ilb(FinalizeConfigMockData* s)
     {
-        fkb((std.adm*)s);
+        fkb((std.FinalizeConfigMockVariant*)s);
         return s;
     }
 
     internal static unsafe FinalizeConfigMockData* ild(FinalizeConfigMockData* s, FinalizeConfigMockData* A_0)
     {
-        fez((std.afr*)s, (std.afr*)A_0);
+        fez((std.FinalizeConfigMockVariantBase*)s, (std.FinalizeConfigMockVariantBase*)A_0);
         return s;
     }
 
     internal static unsafe SettingMockData* ili(SettingMockData* s)
     {
-        iue((std.bmq*)s);
+        iue((std.SettingMockVariant*)s);
         return s;
     }
 
     internal static unsafe SettingMockData* ill(SettingMockData* s, SettingMockData* A_0)
     {
-        irx((std.bnx*)s, (std.bnx*)A_0);
+        irx((std.SettingMockVariantBase*)s, (std.SettingMockVariantBase*)A_0);
         return s;
     }
 
-    internal static unsafe std.bmq* ilm(std.bmq* s, std.bmq* A_0)
+    internal static unsafe std.SettingMockVariant* ilm(std.SettingMockVariant* s, std.SettingMockVariant* A_0)
     {
-        irx((std.bnx*)s, (std.bnx*)A_0);
+        irx((std.SettingMockVariantBase*)s, (std.SettingMockVariantBase*)A_0);
         return s;
     }
 
-    internal static unsafe to* hgo(to* s)
+    internal static unsafe StringSetting* hgo(StringSetting* s)
     {
-        dcl((std.fm*)s);
+        dcl((std.NarrowString*)s);
         return s;
     }
 
-    internal static unsafe tp* ilz(std.bmq* _Var)
+    internal static unsafe FlagSetting* ilz(std.SettingMockVariant* _Var)
     {
         return ima(_Var);
     }
 
     /// <summary>
     /// Variant access by index. The active-alternative tag is the byte at offset 32. Tag 0 returns
-    /// the storage as tp. Any other tag calls euv and yields null.
+    /// the storage as FlagSetting. Any other tag calls euv and yields null.
     /// </summary>
-    internal static unsafe tp* ima(std.bmq* _Var)
+    internal static unsafe FlagSetting* ima(std.SettingMockVariant* _Var)
     {
         if (*(sbyte*)((nint)_Var + 32) == 0)
         {
-            return (tp*)_Var;
+            return (FlagSetting*)_Var;
         }
         euv();
         return null;
     }
 
-    internal static unsafe tp* imb(std.bmv* _Obj)
+    internal static unsafe FlagSetting* imb(std.SettingMockVariantStorage* _Obj)
     {
-        return (tp*)_Obj;
+        return (FlagSetting*)_Obj;
     }
 
-    internal static unsafe std.mm* imc(std.bmq* _Var)
+    internal static unsafe std.IGalretiaErrorUniquePtr* imc(std.SettingMockVariant* _Var)
     {
         return imd(_Var);
     }
 
     /// <summary>
-    /// Tag 3 at offset 32 selects the std.mm error alternative. A mismatch goes to euv.
+    /// Tag 3 at offset 32 selects the std.IGalretiaErrorUniquePtr error alternative. A mismatch goes to euv.
     /// </summary>
-    internal static unsafe std.mm* imd(std.bmq* _Var)
+    internal static unsafe std.IGalretiaErrorUniquePtr* imd(std.SettingMockVariant* _Var)
     {
         if (*(sbyte*)((nint)_Var + 32) == 3)
         {
-            return (std.mm*)_Var;
+            return (std.IGalretiaErrorUniquePtr*)_Var;
         }
         euv();
         return null;
     }
 
-    internal static unsafe std.mm* ime(std.bmv* _Obj)
+    internal static unsafe std.IGalretiaErrorUniquePtr* ime(std.SettingMockVariantStorage* _Obj)
     {
-        return (std.mm*)_Obj;
+        return (std.IGalretiaErrorUniquePtr*)_Obj;
     }
 
-    internal static unsafe tq* img(std.bmq* _Var)
+    internal static unsafe NumberSetting* img(std.SettingMockVariant* _Var)
     {
         return imh(_Var);
     }
 
     /// <summary>
-    /// Tag 1 at offset 32 selects tq. A mismatch goes to euv.
+    /// Tag 1 at offset 32 selects NumberSetting. A mismatch goes to euv.
     /// </summary>
-    internal static unsafe tq* imh(std.bmq* _Var)
+    internal static unsafe NumberSetting* imh(std.SettingMockVariant* _Var)
     {
         if (*(sbyte*)((nint)_Var + 32) == 1)
         {
-            return (tq*)_Var;
+            return (NumberSetting*)_Var;
         }
         euv();
         return null;
     }
 
-    internal static unsafe tq* imi(std.bmv* _Obj)
+    internal static unsafe NumberSetting* imi(std.SettingMockVariantStorage* _Obj)
     {
-        return (tq*)_Obj;
+        return (NumberSetting*)_Obj;
     }
 
-    internal static unsafe to* imk(std.bmq* _Var)
+    internal static unsafe StringSetting* imk(std.SettingMockVariant* _Var)
     {
         return iml(_Var);
     }
@@ -391,19 +391,19 @@ internal partial class Module1
     /// <summary>
     /// Tag 2 at offset 32 selects to. A mismatch goes to euv.
     /// </summary>
-    internal static unsafe to* iml(std.bmq* _Var)
+    internal static unsafe StringSetting* iml(std.SettingMockVariant* _Var)
     {
         if (*(sbyte*)((nint)_Var + 32) == 2)
         {
-            return (to*)_Var;
+            return (StringSetting*)_Var;
         }
         euv();
         return null;
     }
 
-    internal static unsafe to* imm(std.bmv* _Obj)
+    internal static unsafe StringSetting* imm(std.SettingMockVariantStorage* _Obj)
     {
-        return (to*)_Obj;
+        return (StringSetting*)_Obj;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
@@ -422,51 +422,51 @@ internal partial class Module1
         hkq((std.axk*)callback);
     }
 
-    internal static unsafe std.zw* kpc(std.adm* _Var)
+    internal static unsafe std.ClientHandlePtr* kpc(std.FinalizeConfigMockVariant* _Var)
     {
         return kpd(_Var);
     }
 
     /// <summary>
-    /// A smaller variant whose tag byte sits at offset 8. Tag 0 gives std.zw. Any other tag calls
+    /// A smaller variant whose tag byte sits at offset 8. Tag 0 gives std.ClientHandlePtr. Any other tag calls
     /// euv.
     /// </summary>
-    internal static unsafe std.zw* kpd(std.adm* _Var)
+    internal static unsafe std.ClientHandlePtr* kpd(std.FinalizeConfigMockVariant* _Var)
     {
         if (*(sbyte*)((nint)_Var + 8) == 0)
         {
-            return (std.zw*)_Var;
+            return (std.ClientHandlePtr*)_Var;
         }
         euv();
         return null;
     }
 
-    internal static unsafe std.zw* ino(std.adn* _Obj)
+    internal static unsafe std.ClientHandlePtr* ino(std.FinalizeConfigMockVariantStorage* _Obj)
     {
-        return (std.zw*)_Obj;
+        return (std.ClientHandlePtr*)_Obj;
     }
 
-    internal static unsafe std.mm* kpe(std.adm* _Var)
+    internal static unsafe std.IGalretiaErrorUniquePtr* kpe(std.FinalizeConfigMockVariant* _Var)
     {
         return kpf(_Var);
     }
 
     /// <summary>
-    /// Tag 1 at offset 8 gives the std.mm error alternative. A mismatch goes to euv.
+    /// Tag 1 at offset 8 gives the std.IGalretiaErrorUniquePtr error alternative. A mismatch goes to euv.
     /// </summary>
-    internal static unsafe std.mm* kpf(std.adm* _Var)
+    internal static unsafe std.IGalretiaErrorUniquePtr* kpf(std.FinalizeConfigMockVariant* _Var)
     {
         if (*(sbyte*)((nint)_Var + 8) == 1)
         {
-            return (std.mm*)_Var;
+            return (std.IGalretiaErrorUniquePtr*)_Var;
         }
         euv();
         return null;
     }
 
-    internal static unsafe std.mm* inp(std.adn* _Obj)
+    internal static unsafe std.IGalretiaErrorUniquePtr* inp(std.FinalizeConfigMockVariantStorage* _Obj)
     {
-        return (std.mm*)_Obj;
+        return (std.IGalretiaErrorUniquePtr*)_Obj;
     }
 
     /// <summary>
@@ -482,48 +482,48 @@ internal partial class Module1
     /// <summary>
     /// A list iterator holds a node pointer; the stored value starts 16 bytes into the node.
     /// </summary>
-    internal static unsafe std.bnj* inx(std.bni* s)
+    internal static unsafe std.FinalizeConfigMockValue* inx(std.FinalizeConfigMockIterator* s)
     {
-        return (std.bnj*)(*(int*)s + 16);
+        return (std.FinalizeConfigMockValue*)(*(int*)s + 16);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool iny(std.bnk* s, std.bnk* _Right)
+    internal static unsafe bool iny(std.FinalizeConfigMockConstIterator* s, std.FinalizeConfigMockConstIterator* _Right)
     {
         // Iterator inequality: true when the node pointers in the first word differ.
         return (byte)((byte)(*(int*)s == *(int*)_Right ? 1 : 0) == 0 ? 1 : 0) != 0;
     }
 
-    internal static unsafe std.bnm* inz(std.bnl* s)
+    internal static unsafe std.PublicDocMockValue* inz(std.PublicDocMockIterator* s)
     {
-        return (std.bnm*)(*(int*)s + 16);
+        return (std.PublicDocMockValue*)(*(int*)s + 16);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool ioa(std.bnn* s, std.bnn* _Right)
+    internal static unsafe bool ioa(std.PublicDocMockConstIterator* s, std.PublicDocMockConstIterator* _Right)
     {
         // Iterator equality compares only the node pointers in the first word.
         return (byte)(*(int*)s == *(int*)_Right ? 1 : 0) != 0;
     }
 
-    internal static unsafe std.bnp* iob(std.bno* s)
+    internal static unsafe std.DiscoveryMockValue* iob(std.DiscoveryMockIterator* s)
     {
-        return (std.bnp*)(*(int*)s + 16);
+        return (std.DiscoveryMockValue*)(*(int*)s + 16);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool ioc(std.bnq* s, std.bnq* _Right)
+    internal static unsafe bool ioc(std.DiscoveryMockConstIterator* s, std.DiscoveryMockConstIterator* _Right)
     {
         return (byte)(*(int*)s == *(int*)_Right ? 1 : 0) != 0;
     }
 
-    internal static unsafe std.bns* iod(std.bnr* s)
+    internal static unsafe std.SettingMockValue* iod(std.SettingMockIterator* s)
     {
-        return (std.bns*)(*(int*)s + 16);
+        return (std.SettingMockValue*)(*(int*)s + 16);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool ioe(std.bnt* s, std.bnt* _Right)
+    internal static unsafe bool ioe(std.SettingMockConstIterator* s, std.SettingMockConstIterator* _Right)
     {
         return (byte)((byte)(*(int*)s == *(int*)_Right ? 1 : 0) == 0 ? 1 : 0) != 0;
     }
@@ -694,7 +694,7 @@ internal partial class Module1
     /// <summary>
     /// Stores the node found by ixf for the key as a single-word iterator.
     /// </summary>
-    internal static unsafe std.bnr* ioy(std.bnv* s, std.bnr* t, std.fm* _Keyval)
+    internal static unsafe std.SettingMockIterator* ioy(std.bnv* s, std.SettingMockIterator* t, std.NarrowString* _Keyval)
     {
         *(int*)t = ixf(s, _Keyval);
         return t;
@@ -703,7 +703,7 @@ internal partial class Module1
     /// <summary>
     /// Uses the first word of the container, its head node, as the iterator.
     /// </summary>
-    internal static unsafe std.bnr* ioz(std.bnv* s, std.bnr* t)
+    internal static unsafe std.SettingMockIterator* ioz(std.bnv* s, std.SettingMockIterator* t)
     {
         *(int*)t = *(int*)s;
         return t;
@@ -714,9 +714,9 @@ internal partial class Module1
         ixg((std.bog*)s, (std.bpe*)s);
     }
 
-    internal static unsafe std.bmr* ipb(std.bmr* s, std.bmr* _That)
+    internal static unsafe std.SettingMockVariantLayer* ipb(std.SettingMockVariantLayer* s, std.SettingMockVariantLayer* _That)
     {
-        irx((std.bnx*)s, (std.bnx*)_That);
+        irx((std.SettingMockVariantBase*)s, (std.SettingMockVariantBase*)_That);
         return s;
     }
 
@@ -724,24 +724,24 @@ internal partial class Module1
     /// Returns the tag byte at offset 32 as the active index. It is read as sbyte, so a negative
     /// byte sign-extends to a very large uint.
     /// </summary>
-    internal static unsafe uint ipd(std.bnx* s)
+    internal static unsafe uint ipd(std.SettingMockVariantBase* s)
     {
         return (uint)(*(sbyte*)((nint)s + 32));
     }
 
-    internal static unsafe std.bmv* ipe(std.bnx* s)
+    internal static unsafe std.SettingMockVariantStorage* ipe(std.SettingMockVariantBase* s)
     {
-        return (std.bmv*)s;
+        return (std.SettingMockVariantStorage*)s;
     }
 
-    internal static unsafe tp* ipf(std.bmv* s)
+    internal static unsafe FlagSetting* ipf(std.SettingMockVariantStorage* s)
     {
-        return (tp*)s;
+        return (FlagSetting*)s;
     }
 
-    internal static unsafe tq* ipg(std.bny* s)
+    internal static unsafe NumberSetting* ipg(std.SettingMockVariantTail* s)
     {
-        return (tq*)s;
+        return (NumberSetting*)s;
     }
 
     /// <summary>
@@ -751,35 +751,35 @@ internal partial class Module1
     {
         *(int*)s = 0;
         *(int*)((nint)s + 4) = 0;
-        itq((std.bob*)s);
+        itq((std.FinalizeConfigMockTree*)s);
         return s;
     }
 
-    internal static unsafe std.bni* ipj(std.bob* s, std.bni* t, std.fm* _Keyval)
+    internal static unsafe std.FinalizeConfigMockIterator* ipj(std.FinalizeConfigMockTree* s, std.FinalizeConfigMockIterator* t, std.NarrowString* _Keyval)
     {
         *(int*)t = ixi(s, _Keyval);
         return t;
     }
 
-    internal static unsafe std.bni* ipk(std.bob* s, std.bni* t)
+    internal static unsafe std.FinalizeConfigMockIterator* ipk(std.FinalizeConfigMockTree* s, std.FinalizeConfigMockIterator* t)
     {
         *(int*)t = *(int*)s;
         return t;
     }
 
-    internal static unsafe void ipl(std.bob* s)
+    internal static unsafe void ipl(std.FinalizeConfigMockTree* s)
     {
-        ixj((std.boi*)s, (std.bpg*)s);
+        ixj((std.FinalizeConfigMockTreeImpl*)s, (std.FinalizeConfigMockNodeAllocator*)s);
     }
 
-    internal static unsafe std.adn* kpu(std.afr* s)
+    internal static unsafe std.FinalizeConfigMockVariantStorage* kpu(std.FinalizeConfigMockVariantBase* s)
     {
-        return (std.adn*)s;
+        return (std.FinalizeConfigMockVariantStorage*)s;
     }
 
-    internal static unsafe std.zw* kpw(std.adn* s)
+    internal static unsafe std.ClientHandlePtr* kpw(std.FinalizeConfigMockVariantStorage* s)
     {
-        return (std.zw*)s;
+        return (std.ClientHandlePtr*)s;
     }
 
     /// <summary>
@@ -789,30 +789,30 @@ internal partial class Module1
     {
         *(int*)s = 0;
         *(int*)((nint)s + 4) = 0;
-        its((std.boc*)s);
+        its((std.PublicDocMockTree*)s);
         return s;
     }
 
-    internal static unsafe std.bnl* ipo(std.boc* s, std.bnl* t, std.fm* _Keyval)
+    internal static unsafe std.PublicDocMockIterator* ipo(std.PublicDocMockTree* s, std.PublicDocMockIterator* t, std.NarrowString* _Keyval)
     {
         *(int*)t = ixl(s, _Keyval);
         return t;
     }
 
-    internal static unsafe std.bnl* ipp(std.boc* s, std.bnl* t)
+    internal static unsafe std.PublicDocMockIterator* ipp(std.PublicDocMockTree* s, std.PublicDocMockIterator* t)
     {
         *(int*)t = *(int*)s;
         return t;
     }
 
-    internal static unsafe void ipq(std.boc* s)
+    internal static unsafe void ipq(std.PublicDocMockTree* s)
     {
-        ixm((std.bok*)s, (std.bph*)s);
+        ixm((std.PublicDocMockTreeImpl*)s, (std.PublicDocMockNodeAllocator*)s);
     }
 
-    internal static unsafe std.adg* ipr(std.adg* s, std.adg* _That)
+    internal static unsafe std.PublicDocMockVariantLayer* ipr(std.PublicDocMockVariantLayer* s, std.PublicDocMockVariantLayer* _That)
     {
-        isp((std.afv*)s, (std.afv*)_That);
+        isp((std.PublicDocMockVariantBase*)s, (std.PublicDocMockVariantBase*)_That);
         return s;
     }
 
@@ -823,37 +823,37 @@ internal partial class Module1
     {
         *(int*)s = 0;
         *(int*)((nint)s + 4) = 0;
-        itu((std.bod*)s);
+        itu((std.DiscoveryMockTree*)s);
         return s;
     }
 
-    internal static unsafe std.bno* ipu(std.bod* s, std.bno* t, std.fm* _Keyval)
+    internal static unsafe std.DiscoveryMockIterator* ipu(std.DiscoveryMockTree* s, std.DiscoveryMockIterator* t, std.NarrowString* _Keyval)
     {
         *(int*)t = ixo(s, _Keyval);
         return t;
     }
 
-    internal static unsafe std.bno* ipv(std.bod* s, std.bno* t)
+    internal static unsafe std.DiscoveryMockIterator* ipv(std.DiscoveryMockTree* s, std.DiscoveryMockIterator* t)
     {
         *(int*)t = *(int*)s;
         return t;
     }
 
-    internal static unsafe void ipw(std.bod* s)
+    internal static unsafe void ipw(std.DiscoveryMockTree* s)
     {
-        ixp((std.bom*)s, (std.bpi*)s);
+        ixp((std.DiscoveryMockTreeImpl*)s, (std.DiscoveryMockNodeAllocator*)s);
     }
 
-    internal static unsafe std.acw* ipx(std.acw* s, std.acw* _That)
+    internal static unsafe std.DiscoveryMockVariantLayer* ipx(std.DiscoveryMockVariantLayer* s, std.DiscoveryMockVariantLayer* _That)
     {
-        ist((std.afz*)s, (std.afz*)_That);
+        ist((std.DiscoveryMockVariantBase*)s, (std.DiscoveryMockVariantBase*)_That);
         return s;
     }
 
     /// <summary>
-    /// The error object's pointer is held in the first word of std.mm.
+    /// The error object's pointer is held in the first word of std.IGalretiaErrorUniquePtr.
     /// </summary>
-    internal static unsafe GalretiaUtils.IGalretiaError* ipy(std.mm* s)
+    internal static unsafe GalretiaUtils.IGalretiaError* ipy(std.IGalretiaErrorUniquePtr* s)
     {
         return (GalretiaUtils.IGalretiaError*)(*(int*)s);
     }
@@ -889,7 +889,7 @@ internal partial class Module1
     /// Measures a NUL-terminated string by scanning to the first zero byte. An empty string skips
     /// the loop and passes length 0 on.
     /// </summary>
-    internal static unsafe std.fm* dhv(std.fm* s, sbyte* _Ptr)
+    internal static unsafe std.NarrowString* dhv(std.NarrowString* s, sbyte* _Ptr)
     {
         sbyte* end = _Ptr;
         if (*_Ptr != 0)
@@ -903,139 +903,139 @@ internal partial class Module1
         return dhv(s, _Ptr, (uint)length);
     }
 
-    internal static unsafe std.fm* dhv(std.fm* s, std.fm* _Right)
+    internal static unsafe std.NarrowString* dhv(std.NarrowString* s, std.NarrowString* _Right)
     {
         sbyte* text;
         // The source string's length is read from offset 16, and its character pointer comes from
         // dcs.
         uint length = (uint)(*(int*)((nint)_Right + 16));
-        text = dcs((std.hm*)_Right);
+        text = dcs((std.NarrowStringData*)_Right);
         return dhv(s, text, length);
     }
 
-    internal static unsafe std.bnr* iqk(std.bnr* s, std.bof* A_0, std.bog* A_1)
+    internal static unsafe std.SettingMockIterator* iqk(std.SettingMockIterator* s, std.SettingMockNode* A_0, std.bog* A_1)
     {
         *(int*)s = (int)A_0;
         return s;
     }
 
-    internal static unsafe void iql(std.bnx* s)
+    internal static unsafe void iql(std.SettingMockVariantBase* s)
     {
     }
 
-    internal static unsafe std.bni* iqm(std.bni* s, std.boh* A_0, std.boi* A_1)
-    {
-        *(int*)s = (int)A_0;
-        return s;
-    }
-
-    internal static unsafe std.bnl* iqn(std.bnl* s, std.boj* A_0, std.bok* A_1)
+    internal static unsafe std.FinalizeConfigMockIterator* iqm(std.FinalizeConfigMockIterator* s, std.FinalizeConfigMockNode* A_0, std.FinalizeConfigMockTreeImpl* A_1)
     {
         *(int*)s = (int)A_0;
         return s;
     }
 
-    internal static unsafe std.bno* iqo(std.bno* s, std.bol* A_0, std.bom* A_1)
+    internal static unsafe std.PublicDocMockIterator* iqn(std.PublicDocMockIterator* s, std.PublicDocMockNode* A_0, std.PublicDocMockTreeImpl* A_1)
     {
         *(int*)s = (int)A_0;
         return s;
     }
 
-    internal static unsafe std.bnt* iqp(std.bnt* s, std.bof* A_0, std.bog* A_1)
+    internal static unsafe std.DiscoveryMockIterator* iqo(std.DiscoveryMockIterator* s, std.DiscoveryMockNode* A_0, std.DiscoveryMockTreeImpl* A_1)
     {
         *(int*)s = (int)A_0;
         return s;
     }
 
-    internal static unsafe std.bnk* iqq(std.bnk* s, std.boh* A_0, std.boi* A_1)
+    internal static unsafe std.SettingMockConstIterator* iqp(std.SettingMockConstIterator* s, std.SettingMockNode* A_0, std.bog* A_1)
     {
         *(int*)s = (int)A_0;
         return s;
     }
 
-    internal static unsafe std.bnn* iqr(std.bnn* s, std.boj* A_0, std.bok* A_1)
+    internal static unsafe std.FinalizeConfigMockConstIterator* iqq(std.FinalizeConfigMockConstIterator* s, std.FinalizeConfigMockNode* A_0, std.FinalizeConfigMockTreeImpl* A_1)
     {
         *(int*)s = (int)A_0;
         return s;
     }
 
-    internal static unsafe std.bnq* iqs(std.bnq* s, std.bol* A_0, std.bom* A_1)
+    internal static unsafe std.PublicDocMockConstIterator* iqr(std.PublicDocMockConstIterator* s, std.PublicDocMockNode* A_0, std.PublicDocMockTreeImpl* A_1)
     {
         *(int*)s = (int)A_0;
         return s;
     }
 
-    internal static unsafe std.bns* iqt(std.bns* _Val)
+    internal static unsafe std.DiscoveryMockConstIterator* iqs(std.DiscoveryMockConstIterator* s, std.DiscoveryMockNode* A_0, std.DiscoveryMockTreeImpl* A_1)
+    {
+        *(int*)s = (int)A_0;
+        return s;
+    }
+
+    internal static unsafe std.SettingMockValue* iqt(std.SettingMockValue* _Val)
     {
         return _Val;
     }
 
-    internal static unsafe std.bnp* iqu(std.bnp* _Val)
+    internal static unsafe std.DiscoveryMockValue* iqu(std.DiscoveryMockValue* _Val)
     {
         return _Val;
     }
 
-    internal static unsafe std.bnm* iqv(std.bnm* _Val)
+    internal static unsafe std.PublicDocMockValue* iqv(std.PublicDocMockValue* _Val)
     {
         return _Val;
     }
 
-    internal static unsafe std.bnj* iqw(std.bnj* _Val)
+    internal static unsafe std.FinalizeConfigMockValue* iqw(std.FinalizeConfigMockValue* _Val)
     {
         return _Val;
     }
 
-    internal static unsafe std.bnj* iqx(std.bni* s)
+    internal static unsafe std.FinalizeConfigMockValue* iqx(std.FinalizeConfigMockIterator* s)
     {
-        return (std.bnj*)(*(int*)s + 16);
+        return (std.FinalizeConfigMockValue*)(*(int*)s + 16);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool iqy(std.bnk* s, std.bnk* _Right)
+    internal static unsafe bool iqy(std.FinalizeConfigMockConstIterator* s, std.FinalizeConfigMockConstIterator* _Right)
     {
         return (byte)(*(int*)s == *(int*)_Right ? 1 : 0) != 0;
     }
 
-    internal static unsafe std.bor* iqz(std.bor* s, std.boh* _Pnode, std.boi* _Plist)
+    internal static unsafe std.FinalizeConfigMockUncheckedIterator* iqz(std.FinalizeConfigMockUncheckedIterator* s, std.FinalizeConfigMockNode* _Pnode, std.FinalizeConfigMockTreeImpl* _Plist)
     {
         *(int*)s = (int)_Pnode;
         return s;
     }
 
-    internal static unsafe std.bnm* ira(std.bnl* s)
+    internal static unsafe std.PublicDocMockValue* ira(std.PublicDocMockIterator* s)
     {
-        return (std.bnm*)(*(int*)s + 16);
+        return (std.PublicDocMockValue*)(*(int*)s + 16);
     }
 
-    internal static unsafe std.bos* irb(std.bos* s, std.boj* _Pnode, std.bok* _Plist)
+    internal static unsafe std.PublicDocMockUncheckedIterator* irb(std.PublicDocMockUncheckedIterator* s, std.PublicDocMockNode* _Pnode, std.PublicDocMockTreeImpl* _Plist)
     {
         *(int*)s = (int)_Pnode;
         return s;
     }
 
-    internal static unsafe std.bnp* irc(std.bno* s)
+    internal static unsafe std.DiscoveryMockValue* irc(std.DiscoveryMockIterator* s)
     {
-        return (std.bnp*)(*(int*)s + 16);
+        return (std.DiscoveryMockValue*)(*(int*)s + 16);
     }
 
-    internal static unsafe std.bot* ird(std.bot* s, std.bol* _Pnode, std.bom* _Plist)
+    internal static unsafe std.DiscoveryMockUncheckedIterator* ird(std.DiscoveryMockUncheckedIterator* s, std.DiscoveryMockNode* _Pnode, std.DiscoveryMockTreeImpl* _Plist)
     {
         *(int*)s = (int)_Pnode;
         return s;
     }
 
-    internal static unsafe std.bns* ire(std.bnr* s)
+    internal static unsafe std.SettingMockValue* ire(std.SettingMockIterator* s)
     {
-        return (std.bns*)(*(int*)s + 16);
+        return (std.SettingMockValue*)(*(int*)s + 16);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool irf(std.bnt* s, std.bnt* _Right)
+    internal static unsafe bool irf(std.SettingMockConstIterator* s, std.SettingMockConstIterator* _Right)
     {
         return (byte)(*(int*)s == *(int*)_Right ? 1 : 0) != 0;
     }
 
-    internal static unsafe std.bou* irg(std.bou* s, std.bof* _Pnode, std.bog* _Plist)
+    internal static unsafe std.SettingMockUncheckedIterator* irg(std.SettingMockUncheckedIterator* s, std.SettingMockNode* _Pnode, std.bog* _Plist)
     {
         *(int*)s = (int)_Pnode;
         return s;
@@ -1125,7 +1125,7 @@ internal partial class Module1
         return (std.bpe*)s;
     }
 
-    internal static unsafe std.bnv* irw(std.bnv* s, std.hr* _Parg)
+    internal static unsafe std.bnv* irw(std.bnv* s, std.StringLess* _Parg)
     {
         *(int*)s = 0;
         *(int*)((nint)s + 4) = 0;
@@ -1133,53 +1133,53 @@ internal partial class Module1
         return s;
     }
 
-    internal static unsafe tp* iry(std.bmv* _Obj)
+    internal static unsafe FlagSetting* iry(std.SettingMockVariantStorage* _Obj)
     {
-        return (tp*)_Obj;
+        return (FlagSetting*)_Obj;
     }
 
-    internal static unsafe tq* irz(std.bmv* _Obj)
+    internal static unsafe NumberSetting* irz(std.SettingMockVariantStorage* _Obj)
     {
-        return (tq*)_Obj;
+        return (NumberSetting*)_Obj;
     }
 
-    internal static unsafe to* isa(std.bmv* _Obj)
+    internal static unsafe StringSetting* isa(std.SettingMockVariantStorage* _Obj)
     {
-        return (to*)_Obj;
+        return (StringSetting*)_Obj;
     }
 
-    internal static unsafe std.mm* isb(std.bmv* _Obj)
+    internal static unsafe std.IGalretiaErrorUniquePtr* isb(std.SettingMockVariantStorage* _Obj)
     {
-        return (std.mm*)_Obj;
+        return (std.IGalretiaErrorUniquePtr*)_Obj;
     }
 
-    internal static unsafe void isd(std.cj.__l3.bpf* s, std.aci _Ref)
-    {
-    }
-
-    internal static unsafe void ise(std.cj.__l3.bpf* s, std.bmf _Ref)
+    internal static unsafe void isd(std.SettingMockDestroyScope.DestroyLambdaScope.SettingMockDestroyVisitor* s, std.ValuelessSettingTaggedRef _Ref)
     {
     }
 
-    internal static unsafe void isf(std.cj.__l3.bpf* s, std.bmg _Ref)
+    internal static unsafe void ise(std.SettingMockDestroyScope.DestroyLambdaScope.SettingMockDestroyVisitor* s, std.FlagSettingTaggedRef _Ref)
     {
     }
 
-    internal static unsafe void isi(std.bmv* s)
+    internal static unsafe void isf(std.SettingMockDestroyScope.DestroyLambdaScope.SettingMockDestroyVisitor* s, std.NumberSettingTaggedRef _Ref)
     {
     }
 
-    internal static unsafe std.boi* isj(std.bob* s)
+    internal static unsafe void isi(std.SettingMockVariantStorage* s)
     {
-        return (std.boi*)s;
     }
 
-    internal static unsafe std.bpg* isk(std.bob* s)
+    internal static unsafe std.FinalizeConfigMockTreeImpl* isj(std.FinalizeConfigMockTree* s)
     {
-        return (std.bpg*)s;
+        return (std.FinalizeConfigMockTreeImpl*)s;
     }
 
-    internal static unsafe std.bob* isl(std.bob* s, std.hr* _Parg)
+    internal static unsafe std.FinalizeConfigMockNodeAllocator* isk(std.FinalizeConfigMockTree* s)
+    {
+        return (std.FinalizeConfigMockNodeAllocator*)s;
+    }
+
+    internal static unsafe std.FinalizeConfigMockTree* isl(std.FinalizeConfigMockTree* s, std.StringLess* _Parg)
     {
         *(int*)s = 0;
         *(int*)((nint)s + 4) = 0;
@@ -1187,17 +1187,17 @@ internal partial class Module1
         return s;
     }
 
-    internal static unsafe std.bok* ism(std.boc* s)
+    internal static unsafe std.PublicDocMockTreeImpl* ism(std.PublicDocMockTree* s)
     {
-        return (std.bok*)s;
+        return (std.PublicDocMockTreeImpl*)s;
     }
 
-    internal static unsafe std.bph* isn(std.boc* s)
+    internal static unsafe std.PublicDocMockNodeAllocator* isn(std.PublicDocMockTree* s)
     {
-        return (std.bph*)s;
+        return (std.PublicDocMockNodeAllocator*)s;
     }
 
-    internal static unsafe std.boc* iso(std.boc* s, std.hr* _Parg)
+    internal static unsafe std.PublicDocMockTree* iso(std.PublicDocMockTree* s, std.StringLess* _Parg)
     {
         *(int*)s = 0;
         *(int*)((nint)s + 4) = 0;
@@ -1205,13 +1205,13 @@ internal partial class Module1
         return s;
     }
 
-    internal static unsafe std.bom* isq(std.bod* s)
+    internal static unsafe std.DiscoveryMockTreeImpl* isq(std.DiscoveryMockTree* s)
     {
-        return (std.bom*)s;
+        return (std.DiscoveryMockTreeImpl*)s;
     }
 
-    internal static unsafe std.bpi* isr(std.bod* s)
+    internal static unsafe std.DiscoveryMockNodeAllocator* isr(std.DiscoveryMockTree* s)
     {
-        return (std.bpi*)s;
+        return (std.DiscoveryMockNodeAllocator*)s;
     }
 }

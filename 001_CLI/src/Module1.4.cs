@@ -2,7 +2,7 @@ using std;
 using static MeldeTo.MockNativeGacsRpcClient;
 
 internal unsafe partial class Module1 {
-    internal unsafe static bod* iss(bod* s, hr* _Parg) {
+    internal unsafe static DiscoveryMockTree* iss(DiscoveryMockTree* s, StringLess* _Parg) {
         *((int*)s + 0) = 0;
         *((int*)s + 1) = 0;   // count
         itu(s);
@@ -19,20 +19,20 @@ internal unsafe partial class Module1 {
         return s;
     }
 
-    internal unsafe static bnj* isw(bnk* s) {
-        return (bnj*)(*((int*)s + 0) + 16);
+    internal unsafe static FinalizeConfigMockValue* isw(FinalizeConfigMockConstIterator* s) {
+        return (FinalizeConfigMockValue*)(*((int*)s + 0) + 16);
     }
 
-    internal unsafe static bnm* isx(bnn* s) {
-        return (bnm*)(*((int*)s + 0) + 16);
+    internal unsafe static PublicDocMockValue* isx(PublicDocMockConstIterator* s) {
+        return (PublicDocMockValue*)(*((int*)s + 0) + 16);
     }
 
-    internal unsafe static bnp* isy(bnq* s) {
-        return (bnp*)(*((int*)s + 0) + 16);
+    internal unsafe static DiscoveryMockValue* isy(DiscoveryMockConstIterator* s) {
+        return (DiscoveryMockValue*)(*((int*)s + 0) + 16);
     }
 
-    internal unsafe static bns* isz(bnt* s) {
-        return (bns*)(*((int*)s + 0) + 16);
+    internal unsafe static SettingMockValue* isz(SettingMockConstIterator* s) {
+        return (SettingMockValue*)(*((int*)s + 0) + 16);
     }
 
     internal unsafe static boy* ita(bpk* s) {
@@ -83,40 +83,40 @@ internal unsafe partial class Module1 {
         *((int*)s + 0) = (int)iyn(((bpe*)s));   // head
     }
 
-    internal unsafe static bmv* kut(bnx* s) {
-        return ((bmv*)s);
+    internal unsafe static SettingMockVariantStorage* kut(SettingMockVariantBase* s) {
+        return ((SettingMockVariantStorage*)s);
     }
 
-    internal unsafe static MeldeTo.tp* kuu(bmv* s) {
-        return ((MeldeTo.tp*)s);
+    internal unsafe static MeldeTo.FlagSetting* kuu(SettingMockVariantStorage* s) {
+        return ((MeldeTo.FlagSetting*)s);
     }
 
-    internal unsafe static MeldeTo.tq* kuv(bny* s) {
-        return ((MeldeTo.tq*)s);
+    internal unsafe static MeldeTo.NumberSetting* kuv(SettingMockVariantTail* s) {
+        return ((MeldeTo.NumberSetting*)s);
     }
 
-    internal unsafe static bpg* itp(bpo* s) {
-        return ((bpg*)s);
+    internal unsafe static FinalizeConfigMockNodeAllocator* itp(FinalizeConfigMockTreePair* s) {
+        return ((FinalizeConfigMockNodeAllocator*)s);
     }
 
-    internal unsafe static void itq(bob* s) {
-        *((int*)s + 0) = (int)iyo(((bpg*)s));   // head
+    internal unsafe static void itq(FinalizeConfigMockTree* s) {
+        *((int*)s + 0) = (int)iyo(((FinalizeConfigMockNodeAllocator*)s));   // head
     }
 
-    internal unsafe static bph* itr(bpp* s) {
-        return ((bph*)s);
+    internal unsafe static PublicDocMockNodeAllocator* itr(PublicDocMockTreePair* s) {
+        return ((PublicDocMockNodeAllocator*)s);
     }
 
-    internal unsafe static void its(boc* s) {
-        *((int*)s + 0) = (int)iyp(((bph*)s));   // head
+    internal unsafe static void its(PublicDocMockTree* s) {
+        *((int*)s + 0) = (int)iyp(((PublicDocMockNodeAllocator*)s));   // head
     }
 
-    internal unsafe static bpi* itt(bpq* s) {
-        return ((bpi*)s);
+    internal unsafe static DiscoveryMockNodeAllocator* itt(DiscoveryMockTreePair* s) {
+        return ((DiscoveryMockNodeAllocator*)s);
     }
 
-    internal unsafe static void itu(bod* s) {
-        *((int*)s + 0) = (int)iyq(((bpi*)s));   // head
+    internal unsafe static void itu(DiscoveryMockTree* s) {
+        *((int*)s + 0) = (int)iyq(((DiscoveryMockNodeAllocator*)s));   // head
     }
 
     internal unsafe static int itv(bnu* s) {
@@ -142,69 +142,69 @@ internal unsafe partial class Module1 {
         return s;
     }
 
-    internal unsafe static acs* iuc(acs* s) {
+    internal unsafe static DiscoveryMockVariant* iuc(DiscoveryMockVariant* s) {
         var _Tag = ciw;
         juv(((acz*)s), _Tag);
         return s;
     }
 
-    internal unsafe static adc* iud(adc* s) {
+    internal unsafe static PublicDocMockVariant* iud(PublicDocMockVariant* s) {
         var _Tag = ciw;
-        jxe(((afv*)s), _Tag);
+        jxe(((PublicDocMockVariantBase*)s), _Tag);
         return s;
     }
 
-    internal unsafe static bmq* iue(bmq* s) {
+    internal unsafe static SettingMockVariant* iue(SettingMockVariant* s) {
         var _Tag = ciw;
         jwi(((bnw*)s), _Tag);
         return s;
     }
 
-    internal unsafe static adm* iug(adm* s, pq* _Obj) {
+    internal unsafe static FinalizeConfigMockVariant* iug(FinalizeConfigMockVariant* s, GalretiaErrorUniquePtr* _Obj) {
         var _Tag = cpg;
-        jxg(((afr*)s), _Tag, _Obj);
+        jxg(((FinalizeConfigMockVariantBase*)s), _Tag, _Obj);
         return s;
     }
 
-    internal unsafe static adu* iul(adu* s, pq* _Obj) {
+    internal unsafe static WordResult* iul(WordResult* s, GalretiaErrorUniquePtr* _Obj) {
         var _Tag = cpg;
-        jxh(((afn*)s), _Tag, _Obj);
+        jxh(((WordResultBase*)s), _Tag, _Obj);
         return s;
     }
 
-    internal unsafe static adc* iun(adc* s, pq* _Obj) {
+    internal unsafe static PublicDocMockVariant* iun(PublicDocMockVariant* s, GalretiaErrorUniquePtr* _Obj) {
         var _Tag = cpg;
-        jxi(((afv*)s), _Tag, _Obj);
+        jxi(((PublicDocMockVariantBase*)s), _Tag, _Obj);
         return s;
     }
 
-    internal unsafe static aav* iuq(aav* s, pq* _Obj) {
+    internal unsafe static FlagSettingResult* iuq(FlagSettingResult* s, GalretiaErrorUniquePtr* _Obj) {
         var _Tag = cpg;
         jxj(((afi*)s), _Tag, _Obj);
         return s;
     }
 
-    internal unsafe static aaw* iur(aaw* s, pq* _Obj) {
+    internal unsafe static NumberSettingResult* iur(NumberSettingResult* s, GalretiaErrorUniquePtr* _Obj) {
         var _Tag = cpg;
         jxk(((agh*)s), _Tag, _Obj);
         return s;
     }
 
-    internal unsafe static aax* iut(aax* s, pq* _Obj) {
+    internal unsafe static StringSettingResult* iut(StringSettingResult* s, GalretiaErrorUniquePtr* _Obj) {
         var _Tag = cpg;
         jxl(((agg*)s), _Tag, _Obj);
         return s;
     }
 
-    internal unsafe static acs* iux(acs* s, act* _Obj) {
+    internal unsafe static DiscoveryMockVariant* iux(DiscoveryMockVariant* s, ClientHandleResponseTuple* _Obj) {
         // The tag at byte 16 selects the case. When it is 0 the value is assigned in place; any
         // other tag first destroys the current contents and sets the tag to -1, so a failed
         // construction leaves the holder empty rather than half-built.
         if (*((sbyte*)s + 16) == 0) {   // index
-            jcc(((act*)s), _Obj);
+            jcc(((ClientHandleResponseTuple*)s), _Obj);
         }
         else {
-            ffs(((afz*)s));
+            ffs(((DiscoveryMockVariantBase*)s));
             *((sbyte*)s + 16) = -1;   // index
             jde(s, _Obj);
         }
@@ -215,38 +215,38 @@ internal unsafe partial class Module1 {
         return _Arg;
     }
 
-    internal unsafe static acs* iuz(acs* s, mm* _Obj) {
+    internal unsafe static DiscoveryMockVariant* iuz(DiscoveryMockVariant* s, IGalretiaErrorUniquePtr* _Obj) {
         // When the holder already has the error case (tag 1), the error pointer is moved out of
         // _Obj and its own slot is nulled, so only one owner remains.
         if (*((sbyte*)s + 16) == 1) {   // index
             var t = *((GalretiaUtils.IGalretiaError**)_Obj + 0);   // ptr
             *((GalretiaUtils.IGalretiaError**)_Obj + 0) = ((GalretiaUtils.IGalretiaError*)0);   // ptr
-            gid(((mm*)s), t);
+            gid(((IGalretiaErrorUniquePtr*)s), t);
         }
         else {
             // Any other tag means the active case is torn down first and the tag is set to -1
             // before jdf builds the new one.
-            ffs(((afz*)s));
+            ffs(((DiscoveryMockVariantBase*)s));
             *((sbyte*)s + 16) = -1;   // index
             jdf(s, _Obj);
         }
         return s;
     }
 
-    internal unsafe static acs* iva(acs* s, mm* _Obj) {
+    internal unsafe static DiscoveryMockVariant* iva(DiscoveryMockVariant* s, IGalretiaErrorUniquePtr* _Obj) {
         var _Tag = cpg;
-        jxm(((afz*)s), _Tag, _Obj);
+        jxm(((DiscoveryMockVariantBase*)s), _Tag, _Obj);
         return s;
     }
 
-    internal unsafe static adc* ivb(adc* s, tv* _Obj) {
+    internal unsafe static PublicDocMockVariant* ivb(PublicDocMockVariant* s, PublicDocumentResponsePtr* _Obj) {
         // Here the tag sits at byte 8; tag 0 allows assignment in place, and any other tag leads
         // to destroy, a -1 tag, and then rebuild.
         if (*((sbyte*)s + 8) == 0) {   // index
-            jad(((tv*)s), _Obj);
+            jad(((PublicDocumentResponsePtr*)s), _Obj);
         }
         else {
-            ffk(((afv*)s));
+            ffk(((PublicDocMockVariantBase*)s));
             *((sbyte*)s + 8) = -1;   // index
             jdh(s, _Obj);
         }
@@ -257,35 +257,35 @@ internal unsafe partial class Module1 {
         return _Arg;
     }
 
-    internal unsafe static adc* ivd(adc* s, mm* _Obj) {
+    internal unsafe static PublicDocMockVariant* ivd(PublicDocMockVariant* s, IGalretiaErrorUniquePtr* _Obj) {
         // For tag 1 the error pointer is taken over from _Obj and _Obj is left holding null.
         if (*((sbyte*)s + 8) == 1) {   // index
             var t = *((GalretiaUtils.IGalretiaError**)_Obj + 0);   // ptr
             *((GalretiaUtils.IGalretiaError**)_Obj + 0) = ((GalretiaUtils.IGalretiaError*)0);   // ptr
-            gid(((mm*)s), t);
+            gid(((IGalretiaErrorUniquePtr*)s), t);
         }
         else {
-            ffk(((afv*)s));
+            ffk(((PublicDocMockVariantBase*)s));
             *((sbyte*)s + 8) = -1;   // index
             jdi(s, _Obj);
         }
         return s;
     }
 
-    internal unsafe static adc* ive(adc* s, mm* _Obj) {
+    internal unsafe static PublicDocMockVariant* ive(PublicDocMockVariant* s, IGalretiaErrorUniquePtr* _Obj) {
         var _Tag = cpg;
-        jxn(((afv*)s), _Tag, _Obj);
+        jxn(((PublicDocMockVariantBase*)s), _Tag, _Obj);
         return s;
     }
 
-    internal unsafe static adm* ivf(adm* s, zw* _Obj) {
+    internal unsafe static FinalizeConfigMockVariant* ivf(FinalizeConfigMockVariant* s, ClientHandlePtr* _Obj) {
         // Tag 0 assigns through ksa; any other tag clears the holder and marks it -1 before jdk
         // constructs the value.
         if (*((sbyte*)s + 8) == 0) {   // index
-            ksa(((zw*)s), _Obj);
+            ksa(((ClientHandlePtr*)s), _Obj);
         }
         else {
-            ffc(((afr*)s));
+            ffc(((FinalizeConfigMockVariantBase*)s));
             *((sbyte*)s + 8) = -1;   // index
             jdk(s, _Obj);
         }
@@ -296,25 +296,25 @@ internal unsafe partial class Module1 {
         return _Arg;
     }
 
-    internal unsafe static adm* ivh(adm* s, mm* _Obj) {
+    internal unsafe static FinalizeConfigMockVariant* ivh(FinalizeConfigMockVariant* s, IGalretiaErrorUniquePtr* _Obj) {
         // For tag 1 the error is moved out and _Obj is left null, so it does not release the same
         // error a second time.
         if (*((sbyte*)s + 8) == 1) {   // index
             var t = *((GalretiaUtils.IGalretiaError**)_Obj + 0);   // ptr
             *((GalretiaUtils.IGalretiaError**)_Obj + 0) = ((GalretiaUtils.IGalretiaError*)0);   // ptr
-            gid(((mm*)s), t);
+            gid(((IGalretiaErrorUniquePtr*)s), t);
         }
         else {
-            ffc(((afr*)s));
+            ffc(((FinalizeConfigMockVariantBase*)s));
             *((sbyte*)s + 8) = -1;   // index
             jdl(s, _Obj);
         }
         return s;
     }
 
-    internal unsafe static adm* ivi(adm* s, mm* _Obj) {
+    internal unsafe static FinalizeConfigMockVariant* ivi(FinalizeConfigMockVariant* s, IGalretiaErrorUniquePtr* _Obj) {
         var _Tag = cpg;
-        jxo(((afr*)s), _Tag, _Obj);
+        jxo(((FinalizeConfigMockVariantBase*)s), _Tag, _Obj);
         return s;
     }
 
@@ -322,18 +322,18 @@ internal unsafe partial class Module1 {
         return _Arg;
     }
 
-    internal unsafe static bmq* ivl(bmq* s, mm* _Obj) {
+    internal unsafe static SettingMockVariant* ivl(SettingMockVariant* s, IGalretiaErrorUniquePtr* _Obj) {
         // In this holder the error case is tag 3 at byte 32; the other case checks look for tags
         // 0, 1 and 2.
         if (*((sbyte*)s + 32) == 3) {   // index
             var t = *((GalretiaUtils.IGalretiaError**)_Obj + 0);   // ptr
             *((GalretiaUtils.IGalretiaError**)_Obj + 0) = ((GalretiaUtils.IGalretiaError*)0);   // ptr
-            gid(((mm*)s), t);
+            gid(((IGalretiaErrorUniquePtr*)s), t);
         }
         else {
             // The current case is destroyed and the tag set to -1 before jdo runs, so the holder
             // never claims a case it does not hold.
-            isc(((bnx*)s));
+            isc(((SettingMockVariantBase*)s));
             *((sbyte*)s + 32) = -1;   // index
             jdo(s, _Obj);
         }
@@ -341,88 +341,88 @@ internal unsafe partial class Module1 {
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal unsafe static bool ivo(bmq* _Var) {
+    internal unsafe static bool ivo(SettingMockVariant* _Var) {
         // Tag 0 at byte 32 marks the first case; ivt, ivw and ivq test for 1, 2 and 3.
         return (*((sbyte*)_Var + 32) == 0);   // index
     }
 
-    internal unsafe static aav* ivp(aav* s, MeldeTo.tp* _Obj) {
-        jdr(((aee*)s), ciw, _Obj);
+    internal unsafe static FlagSettingResult* ivp(FlagSettingResult* s, MeldeTo.FlagSetting* _Obj) {
+        jdr(((FlagSettingResultLayer*)s), ciw, _Obj);
         return s;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal unsafe static bool ivq(bmq* _Var) {
+    internal unsafe static bool ivq(SettingMockVariant* _Var) {
         return (*((sbyte*)_Var + 32) == 3);   // index
     }
 
-    internal unsafe static aav* ivr(aav* s, mm* _Obj) {
+    internal unsafe static FlagSettingResult* ivr(FlagSettingResult* s, IGalretiaErrorUniquePtr* _Obj) {
         var _Tag = cpg;
         jxq(((afi*)s), _Tag, _Obj);
         return s;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal unsafe static bool ivt(bmq* _Var) {
+    internal unsafe static bool ivt(SettingMockVariant* _Var) {
         return (*((sbyte*)_Var + 32) == 1);   // index
     }
 
-    internal unsafe static aaw* ivu(aaw* s, MeldeTo.tq* _Obj) {
-        jdt(((aei*)s), ciw, _Obj);
+    internal unsafe static NumberSettingResult* ivu(NumberSettingResult* s, MeldeTo.NumberSetting* _Obj) {
+        jdt(((NumberSettingResultLayer*)s), ciw, _Obj);
         return s;
     }
 
-    internal unsafe static aaw* ivv(aaw* s, mm* _Obj) {
+    internal unsafe static NumberSettingResult* ivv(NumberSettingResult* s, IGalretiaErrorUniquePtr* _Obj) {
         var _Tag = cpg;
         jxs(((agh*)s), _Tag, _Obj);
         return s;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal unsafe static bool ivw(bmq* _Var) {
+    internal unsafe static bool ivw(SettingMockVariant* _Var) {
         return (*((sbyte*)_Var + 32) == 2);   // index
     }
 
-    internal unsafe static aax* ivx(aax* s, MeldeTo.to* _Obj) {
+    internal unsafe static StringSettingResult* ivx(StringSettingResult* s, MeldeTo.StringSetting* _Obj) {
         var _Tag = ciw;
         jxt(((agg*)s), _Tag, _Obj);
         return s;
     }
 
-    internal unsafe static aax* ivy(aax* s, mm* _Obj) {
+    internal unsafe static StringSettingResult* ivy(StringSettingResult* s, IGalretiaErrorUniquePtr* _Obj) {
         var _Tag = cpg;
         jxu(((agg*)s), _Tag, _Obj);
         return s;
     }
 
-    internal unsafe static acs* iwa(acs* _Arg) {
+    internal unsafe static DiscoveryMockVariant* iwa(DiscoveryMockVariant* _Arg) {
         return _Arg;
     }
 
-    internal unsafe static acs* iwc(acs* s, act* _Obj) {
+    internal unsafe static DiscoveryMockVariant* iwc(DiscoveryMockVariant* s, ClientHandleResponseTuple* _Obj) {
         var _Tag = ciw;
-        jxv(((afz*)s), _Tag, _Obj);
+        jxv(((DiscoveryMockVariantBase*)s), _Tag, _Obj);
         return s;
     }
 
-    internal unsafe static adc* iwf(adc* _Arg) {
+    internal unsafe static PublicDocMockVariant* iwf(PublicDocMockVariant* _Arg) {
         return _Arg;
     }
 
-    internal unsafe static adc* iwh(adc* s, tv* _Obj) {
+    internal unsafe static PublicDocMockVariant* iwh(PublicDocMockVariant* s, PublicDocumentResponsePtr* _Obj) {
         var _Tag = ciw;
-        jxw(((afv*)s), _Tag, _Obj);
+        jxw(((PublicDocMockVariantBase*)s), _Tag, _Obj);
         return s;
     }
 
-    internal unsafe static adm* iwk(adm* s, zw* _Obj) {
+    internal unsafe static FinalizeConfigMockVariant* iwk(FinalizeConfigMockVariant* s, ClientHandlePtr* _Obj) {
         var _Tag = ciw;
-        jxx(((afr*)s), _Tag, _Obj);
+        jxx(((FinalizeConfigMockVariantBase*)s), _Tag, _Obj);
         return s;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal unsafe static bool iwl(adm* _Var) {
+    internal unsafe static bool iwl(FinalizeConfigMockVariant* _Var) {
         // Tag 1 at byte 8 is the same tag that ivh treats as the error case.
         return (*((sbyte*)_Var + 8) == 1);   // index
     }
@@ -532,19 +532,19 @@ internal unsafe partial class Module1 {
         *((int*)_Mynode + 0) = (int)s;
     }
 
-    internal unsafe static bns* ixq(bns* _Val) {
+    internal unsafe static SettingMockValue* ixq(SettingMockValue* _Val) {
         return _Val;
     }
 
-    internal unsafe static bnp* ixr(bnp* _Val) {
+    internal unsafe static DiscoveryMockValue* ixr(DiscoveryMockValue* _Val) {
         return _Val;
     }
 
-    internal unsafe static bnm* ixs(bnm* _Val) {
+    internal unsafe static PublicDocMockValue* ixs(PublicDocMockValue* _Val) {
         return _Val;
     }
 
-    internal unsafe static bnj* ixt(bnj* _Val) {
+    internal unsafe static FinalizeConfigMockValue* ixt(FinalizeConfigMockValue* _Val) {
         return _Val;
     }
 
@@ -558,70 +558,70 @@ internal unsafe partial class Module1 {
         return _Val;
     }
 
-    internal unsafe static bqe* ixx(bqe* s, _One_then_variadic_args_t __unnamed000, hr* _Val1, _Zero_then_variadic_args_t* __param_3) {
+    internal unsafe static SettingMockTreeCompressedPair* ixx(SettingMockTreeCompressedPair* s, _One_then_variadic_args_t __unnamed000, StringLess* _Val1, _Zero_then_variadic_args_t* __param_3) {
         var __formal = *__param_3;
         *((int*)s + 0) = 0;
         *((int*)s + 1) = 0;
         return s;
     }
 
-    internal unsafe static bnx* ixy(bnx* _Arg) {
+    internal unsafe static SettingMockVariantBase* ixy(SettingMockVariantBase* _Arg) {
         return _Arg;
     }
 
-    internal unsafe static void ixz(uint _Idx, bmv* _Obj, bqf* _Func) {
+    internal unsafe static void ixz(uint _Idx, SettingMockVariantStorage* _Obj, SettingMockMoveVisitor* _Func) {
         // The index passed on is one past _Idx.
         var __formal = _Idx + 1;
         jgp(__formal, _Func, _Obj);
         return;
     }
 
-    internal unsafe static void iya(uint _Idx, bmv* _Obj, std.cj.__l3.bpf* _Func) {
+    internal unsafe static void iya(uint _Idx, SettingMockVariantStorage* _Obj, std.SettingMockDestroyScope.DestroyLambdaScope.SettingMockDestroyVisitor* _Func) {
         var __formal = _Idx + 1;
         jgq(__formal, _Func, _Obj);
         return;
     }
 
-    internal unsafe static boi* iyb(boi* _Val) {
+    internal unsafe static FinalizeConfigMockTreeImpl* iyb(FinalizeConfigMockTreeImpl* _Val) {
         return _Val;
     }
 
-    internal unsafe static bqg* iyc(bqg* s, _One_then_variadic_args_t __unnamed000, hr* _Val1, _Zero_then_variadic_args_t* __param_3) {
+    internal unsafe static FinalizeConfigMockTreeCompressedPair* iyc(FinalizeConfigMockTreeCompressedPair* s, _One_then_variadic_args_t __unnamed000, StringLess* _Val1, _Zero_then_variadic_args_t* __param_3) {
         var __formal = *__param_3;
         *((int*)s + 0) = 0;
         *((int*)s + 1) = 0;
         return s;
     }
 
-    internal unsafe static bok* iyd(bok* _Val) {
+    internal unsafe static PublicDocMockTreeImpl* iyd(PublicDocMockTreeImpl* _Val) {
         return _Val;
     }
 
-    internal unsafe static bqh* iye(bqh* s, _One_then_variadic_args_t __unnamed000, hr* _Val1, _Zero_then_variadic_args_t* __param_3) {
+    internal unsafe static PublicDocMockTreeCompressedPair* iye(PublicDocMockTreeCompressedPair* s, _One_then_variadic_args_t __unnamed000, StringLess* _Val1, _Zero_then_variadic_args_t* __param_3) {
         var __formal = *__param_3;
         *((int*)s + 0) = 0;
         *((int*)s + 1) = 0;
         return s;
     }
 
-    internal unsafe static void iyf(uint _Idx, ade* _Obj, bqi* _Func) {
+    internal unsafe static void iyf(uint _Idx, PublicDocMockVariantStorage* _Obj, PublicDocMockMoveVisitor* _Func) {
         var __formal = _Idx + 1;
         jgr(__formal, _Func, _Obj);
         return;
     }
 
-    internal unsafe static bom* iyg(bom* _Val) {
+    internal unsafe static DiscoveryMockTreeImpl* iyg(DiscoveryMockTreeImpl* _Val) {
         return _Val;
     }
 
-    internal unsafe static bqj* iyh(bqj* s, _One_then_variadic_args_t __unnamed000, hr* _Val1, _Zero_then_variadic_args_t* __param_3) {
+    internal unsafe static DiscoveryMockTreeCompressedPair* iyh(DiscoveryMockTreeCompressedPair* s, _One_then_variadic_args_t __unnamed000, StringLess* _Val1, _Zero_then_variadic_args_t* __param_3) {
         var __formal = *__param_3;
         *((int*)s + 0) = 0;
         *((int*)s + 1) = 0;
         return s;
     }
 
-    internal unsafe static void iyi(uint _Idx, acu* _Obj, bqk* _Func) {
+    internal unsafe static void iyi(uint _Idx, DiscoveryMockVariantStorage* _Obj, DiscoveryMockMoveVisitor* _Func) {
         var __formal = _Idx + 1;
         jgs(__formal, _Func, _Obj);
         return;
@@ -630,7 +630,7 @@ internal unsafe partial class Module1 {
     internal unsafe static void iyk(DelayedCallback** _Obj) {
     }
 
-    internal unsafe static bpx* iyl(bpx* s, bpd* A_0) {
+    internal unsafe static DelayedCallbackMapAllocator* iyl(DelayedCallbackMapAllocator* s, bpd* A_0) {
         return s;
     }
 
@@ -638,10 +638,10 @@ internal unsafe partial class Module1 {
         return _Ptr;
     }
 
-    internal unsafe static bof* iyn(bpe* _Al) {
+    internal unsafe static SettingMockNode* iyn(bpe* _Al) {
         // The sentinel node starts with all three links pointing at itself, and both flag bytes
         // are set to 1, so an empty tree can be recognised without needing a null root.
-        bof* _Head = izu(_Al, (uint)(1));
+        SettingMockNode* _Head = izu(_Al, (uint)(1));
         *((int*)_Head + 0) = (int)_Head;
         *((int*)_Head + 1) = (int)_Head;
         *((int*)_Head + 2) = (int)_Head;
@@ -650,9 +650,9 @@ internal unsafe partial class Module1 {
         return _Head;
     }
 
-    internal unsafe static boh* iyo(bpg* _Al) {
+    internal unsafe static FinalizeConfigMockNode* iyo(FinalizeConfigMockNodeAllocator* _Al) {
         // This builds the same self-linked sentinel as iyn, using 52-byte nodes from izy.
-        boh* _Head = izy(_Al, (uint)(1));
+        FinalizeConfigMockNode* _Head = izy(_Al, (uint)(1));
         *((int*)_Head + 0) = (int)_Head;
         *((int*)_Head + 1) = (int)_Head;
         *((int*)_Head + 2) = (int)_Head;
@@ -661,9 +661,9 @@ internal unsafe partial class Module1 {
         return _Head;
     }
 
-    internal unsafe static boj* iyp(bph* _Al) {
+    internal unsafe static PublicDocMockNode* iyp(PublicDocMockNodeAllocator* _Al) {
         // This is a self-linked sentinel again, built from 52-byte nodes allocated by jab.
-        boj* _Head = jab(_Al, (uint)(1));
+        PublicDocMockNode* _Head = jab(_Al, (uint)(1));
         *((int*)_Head + 0) = (int)_Head;
         *((int*)_Head + 1) = (int)_Head;
         *((int*)_Head + 2) = (int)_Head;
@@ -672,9 +672,9 @@ internal unsafe partial class Module1 {
         return _Head;
     }
 
-    internal unsafe static bol* iyq(bpi* _Al) {
+    internal unsafe static DiscoveryMockNode* iyq(DiscoveryMockNodeAllocator* _Al) {
         // This is a self-linked sentinel built from 60-byte nodes allocated by jag.
-        bol* _Head = jag(_Al, (uint)(1));
+        DiscoveryMockNode* _Head = jag(_Al, (uint)(1));
         *((int*)_Head + 0) = (int)_Head;
         *((int*)_Head + 1) = (int)_Head;
         *((int*)_Head + 2) = (int)_Head;
@@ -683,10 +683,10 @@ internal unsafe partial class Module1 {
         return _Head;
     }
 
-    internal unsafe static MeldeTo.to* iyr(MeldeTo.to* s, MeldeTo.to* A_0) {
+    internal unsafe static MeldeTo.StringSetting* iyr(MeldeTo.StringSetting* s, MeldeTo.StringSetting* A_0) {
         // The base part is copied by dhv, and after it the two flag bytes at 24 and 25 and the int
         // at offset 28 are copied separately.
-        dhv(((fm*)s), ((fm*)A_0));
+        dhv(((NarrowString*)s), ((NarrowString*)A_0));
         *((byte*)s + 24) = *((byte*)A_0 + 24);
         *((byte*)s + 25) = *((byte*)A_0 + 25);
         *((int*)s + 7) = *((int*)A_0 + 7);
@@ -706,33 +706,33 @@ internal unsafe partial class Module1 {
         return ((void*)s);
     }
 
-    internal unsafe static bol* iyu(bqm* s) {
+    internal unsafe static DiscoveryMockNode* iyu(bqm* s) {
         // The pointer is handed back and its slot cleared, so the holder's release in jaq no
         // longer frees it.
         var t = (uint)(*((int*)s + 1));
         *((int*)s + 1) = 0;
-        return (bol*)t;
+        return (DiscoveryMockNode*)t;
     }
 
-    internal unsafe static boj* iyw(bqo* s) {
+    internal unsafe static PublicDocMockNode* iyw(bqo* s) {
         var t = (uint)(*((int*)s + 1));
         *((int*)s + 1) = 0;
-        return (boj*)t;
+        return (PublicDocMockNode*)t;
     }
 
-    internal unsafe static boh* iyy(bqq* s) {
+    internal unsafe static FinalizeConfigMockNode* iyy(bqq* s) {
         var t = (uint)(*((int*)s + 1));
         *((int*)s + 1) = 0;
-        return (boh*)t;
+        return (FinalizeConfigMockNode*)t;
     }
 
-    internal unsafe static bof* iza(bqs* s) {
+    internal unsafe static SettingMockNode* iza(bqs* s) {
         var t = (uint)(*((int*)s + 1));
         *((int*)s + 1) = 0;
-        return (bof*)t;
+        return (SettingMockNode*)t;
     }
 
-    internal unsafe static void izb(bqt* s) {
+    internal unsafe static void izb(DiscoveryCallVectorGuard* s) {
         var t = (uint)(*((int*)s + 0));
         if (t != 0) {
             irl(t);
@@ -740,7 +740,7 @@ internal unsafe partial class Module1 {
         return;
     }
 
-    internal unsafe static void izc(bqu* s) {
+    internal unsafe static void izc(PublicDocCallVectorGuard* s) {
         var t = (uint)(*((int*)s + 0));
         if (t != 0) {
             iri(t);
@@ -748,7 +748,7 @@ internal unsafe partial class Module1 {
         return;
     }
 
-    internal unsafe static bqw* izh(bqw* s, GalretiaUtils.GalretiaError* _Ptr_) {
+    internal unsafe static GalretiaErrorTempOwner* izh(GalretiaErrorTempOwner* s, GalretiaUtils.GalretiaError* _Ptr_) {
         *((int*)s + 0) = (int)_Ptr_;   // val
         return s;
     }
@@ -795,7 +795,7 @@ internal unsafe partial class Module1 {
         return s;
     }
 
-    internal unsafe static bqy* izl(bqy* s) {
+    internal unsafe static DiscoveryCallVectorImpl* izl(DiscoveryCallVectorImpl* s) {
         *((int*)s + 0) = 0;   // first
         *((int*)s + 1) = 0;   // last
         *((int*)s + 2) = 0;   // end
@@ -866,7 +866,7 @@ internal unsafe partial class Module1 {
         }
     }
 
-    internal unsafe static bof* izu(bpe* s, uint _Count) {
+    internal unsafe static SettingMockNode* izu(bpe* s, uint _Count) {
         // 56512727 times 76 is the highest multiple of 76 that stays within 32 bits, so the size
         // computed below cannot wrap.
         if (_Count > 56512727) {
@@ -883,25 +883,25 @@ internal unsafe partial class Module1 {
         else {
             _Allocated_ptr = @new(_Size_bytes);
         }
-        return ((bof*)_Allocated_ptr);
+        return ((SettingMockNode*)_Allocated_ptr);
     }
 
-    internal unsafe static void izv(bnx* s) {
+    internal unsafe static void izv(SettingMockVariantBase* s) {
         isc(s);
         *((sbyte*)s + 32) = -1;   // index
     }
 
-    internal unsafe static boi* kvc(bob* s) {
-        return ((boi*)s);
+    internal unsafe static FinalizeConfigMockTreeImpl* kvc(FinalizeConfigMockTree* s) {
+        return ((FinalizeConfigMockTreeImpl*)s);
     }
 
-    internal unsafe static void izx(bob* s) {
+    internal unsafe static void izx(FinalizeConfigMockTree* s) {
         if ((int)jbi(s) == *((int*)s + 1)) {
             deo();
         }
     }
 
-    internal unsafe static boh* izy(bpg* s, uint _Count) {
+    internal unsafe static FinalizeConfigMockNode* izy(FinalizeConfigMockNodeAllocator* s, uint _Count) {
         // At 52 bytes per element, 82595524 is the largest count that keeps the byte size inside
         // 32 bits.
         if (_Count > 82595524) {
@@ -918,20 +918,20 @@ internal unsafe partial class Module1 {
         else {
             _Allocated_ptr = @new(_Size_bytes);
         }
-        return ((boh*)_Allocated_ptr);
+        return ((FinalizeConfigMockNode*)_Allocated_ptr);
     }
 
-    internal unsafe static bok* kve(boc* s) {
-        return ((bok*)s);
+    internal unsafe static PublicDocMockTreeImpl* kve(PublicDocMockTree* s) {
+        return ((PublicDocMockTreeImpl*)s);
     }
 
-    internal unsafe static void jaa(boc* s) {
+    internal unsafe static void jaa(PublicDocMockTree* s) {
         if ((int)jbl(s) == *((int*)s + 1)) {
             deo();
         }
     }
 
-    internal unsafe static boj* jab(bph* s, uint _Count) {
+    internal unsafe static PublicDocMockNode* jab(PublicDocMockNodeAllocator* s, uint _Count) {
         // This has the same 52-byte element limit as izy, and it has to change together with the
         // 52-byte release in jar.
         if (_Count > 82595524) {
@@ -948,25 +948,25 @@ internal unsafe partial class Module1 {
         else {
             _Allocated_ptr = @new(_Size_bytes);
         }
-        return ((boj*)_Allocated_ptr);
+        return ((PublicDocMockNode*)_Allocated_ptr);
     }
 
-    internal unsafe static void jac(afv* s) {
+    internal unsafe static void jac(PublicDocMockVariantBase* s) {
         ffk(s);
         *((sbyte*)s + 8) = -1;   // index
     }
 
-    internal unsafe static bom* kvg(bod* s) {
-        return ((bom*)s);
+    internal unsafe static DiscoveryMockTreeImpl* kvg(DiscoveryMockTree* s) {
+        return ((DiscoveryMockTreeImpl*)s);
     }
 
-    internal unsafe static void jaf(bod* s) {
+    internal unsafe static void jaf(DiscoveryMockTree* s) {
         if ((int)jbp(s) == *((int*)s + 1)) {
             deo();
         }
     }
 
-    internal unsafe static bol* jag(bpi* s, uint _Count) {
+    internal unsafe static DiscoveryMockNode* jag(DiscoveryMockNodeAllocator* s, uint _Count) {
         // At 60 bytes per element, 71582788 is the ceiling; jaw reports this same figure as the
         // maximum capacity.
         if (_Count > 71582788) {
@@ -983,10 +983,10 @@ internal unsafe partial class Module1 {
         else {
             _Allocated_ptr = @new(_Size_bytes);
         }
-        return ((bol*)_Allocated_ptr);
+        return ((DiscoveryMockNode*)_Allocated_ptr);
     }
 
-    internal unsafe static void jah(afz* s) {
+    internal unsafe static void jah(DiscoveryMockVariantBase* s) {
         ffs(s);
         *((sbyte*)s + 16) = -1;   // index
     }
@@ -1077,7 +1077,7 @@ internal unsafe partial class Module1 {
         return 56512727;
     }
 
-    internal unsafe static void jbf(bnx* s, uint _Idx) {
+    internal unsafe static void jbf(SettingMockVariantBase* s, uint _Idx) {
         *((sbyte*)s + 32) = (sbyte)(_Idx);
     }
 }

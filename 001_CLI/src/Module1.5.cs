@@ -6,15 +6,15 @@ internal partial class Module1
     /// Largest element count for this container. 82595524 * 52 = 4294967248 fits in a uint, which
     /// matches the 52-byte nodes freed by jfy and jgf.
     /// </summary>
-    internal static unsafe uint jbi(global::std.bob* s) => 82595524U;
+    internal static unsafe uint jbi(global::std.FinalizeConfigMockTree* s) => 82595524U;
 
-    internal static unsafe uint jbl(global::std.boc* s) => 82595524U;
+    internal static unsafe uint jbl(global::std.PublicDocMockTree* s) => 82595524U;
 
-    internal static unsafe void jbm(global::std.tv* s, global::std.tv* _Other) => jbz(
+    internal static unsafe void jbm(global::std.PublicDocumentResponsePtr* s, global::std.PublicDocumentResponsePtr* _Other) => jbz(
         (global::std.agm*)s,
         (global::std.agm*)_Other);
 
-    internal static unsafe uint jbp(global::std.bod* s) => 71582788U;
+    internal static unsafe uint jbp(global::std.DiscoveryMockTree* s) => 71582788U;
 
     /// <summary>
     /// Largest count of 60-byte AsyncFetchPublicDocumentCall elements, kept in step with the limit
@@ -39,13 +39,13 @@ internal partial class Module1
     /// </summary>
     internal static unsafe uint jbt(global::std.bpe* A_0) => 56512727U;
 
-    internal static unsafe global::std.bpg* kvd(global::std.bob* s) => (global::std.bpg*)s;
+    internal static unsafe global::std.FinalizeConfigMockNodeAllocator* kvd(global::std.FinalizeConfigMockTree* s) => (global::std.FinalizeConfigMockNodeAllocator*)s;
 
-    internal static unsafe uint jbv(global::std.bpg* A_0) => 82595524U;
+    internal static unsafe uint jbv(global::std.FinalizeConfigMockNodeAllocator* A_0) => 82595524U;
 
-    internal static unsafe global::std.bph* kvf(global::std.boc* s) => (global::std.bph*)s;
+    internal static unsafe global::std.PublicDocMockNodeAllocator* kvf(global::std.PublicDocMockTree* s) => (global::std.PublicDocMockNodeAllocator*)s;
 
-    internal static unsafe uint jbx(global::std.bph* A_0) => 82595524U;
+    internal static unsafe uint jbx(global::std.PublicDocMockNodeAllocator* A_0) => 82595524U;
 
     /// <summary>
     /// Swaps the object pointer and the control-block pointer as a pair, so each pointer stays with
@@ -64,31 +64,31 @@ internal partial class Module1
         _Right->_Rep = _Temp;
     }
 
-    internal static unsafe global::std.bpi* kvh(global::std.bod* s) => (global::std.bpi*)s;
+    internal static unsafe global::std.DiscoveryMockNodeAllocator* kvh(global::std.DiscoveryMockTree* s) => (global::std.DiscoveryMockNodeAllocator*)s;
 
-    internal static unsafe uint jca(global::std.bpi* A_0) => 71582788U;
+    internal static unsafe uint jca(global::std.DiscoveryMockNodeAllocator* A_0) => 71582788U;
 
     internal static unsafe global::std.bpd* kvk(global::std.bpm* s) => (global::std.bpd*)s;
 
     internal static unsafe global::std.bpe* kvm(global::std.bpn* s) => (global::std.bpe*)s;
 
-    internal static unsafe global::std.bpg* kvn(global::std.bpo* s) => (global::std.bpg*)s;
+    internal static unsafe global::std.FinalizeConfigMockNodeAllocator* kvn(global::std.FinalizeConfigMockTreePair* s) => (global::std.FinalizeConfigMockNodeAllocator*)s;
 
-    internal static unsafe global::std.bph* kvo(global::std.bpp* s) => (global::std.bph*)s;
+    internal static unsafe global::std.PublicDocMockNodeAllocator* kvo(global::std.PublicDocMockTreePair* s) => (global::std.PublicDocMockNodeAllocator*)s;
 
-    internal static unsafe global::std.bpi* kvp(global::std.bpq* s) => (global::std.bpi*)s;
+    internal static unsafe global::std.DiscoveryMockNodeAllocator* kvp(global::std.DiscoveryMockTreePair* s) => (global::std.DiscoveryMockNodeAllocator*)s;
 
     /// <summary>
     /// Assigns the member at offset 8 first and then the base part at offset 0, and returns the
     /// destination so assignments can be chained.
     /// </summary>
-    internal static unsafe global::std.act* jcc(global::std.act* s, global::std.act* _Right)
+    internal static unsafe global::std.ClientHandleResponseTuple* jcc(global::std.ClientHandleResponseTuple* s, global::std.ClientHandleResponseTuple* _Right)
     {
         jle(
             (global::std.ts*)((byte*)s + 8),
             (global::std.ts*)((byte*)_Right + 8));
 
-        gdg((global::std.zw*)s, (global::std.zw*)_Right);
+        gdg((global::std.ClientHandlePtr*)s, (global::std.ClientHandlePtr*)_Right);
 
         return s;
     }
@@ -103,30 +103,30 @@ internal partial class Module1
         return s;
     }
 
-    internal static unsafe global::std.bpo* jce(global::std.bpo* s, global::std._Zero_then_variadic_args_t A_0)
+    internal static unsafe global::std.FinalizeConfigMockTreePair* jce(global::std.FinalizeConfigMockTreePair* s, global::std._Zero_then_variadic_args_t A_0)
     {
         s->_Mycont = 0;
         s->_Myproxy = 0;
         return s;
     }
 
-    internal static unsafe global::std.bpp* jcf(global::std.bpp* s, global::std._Zero_then_variadic_args_t A_0)
+    internal static unsafe global::std.PublicDocMockTreePair* jcf(global::std.PublicDocMockTreePair* s, global::std._Zero_then_variadic_args_t A_0)
     {
         s->_Mycont = 0;
         s->_Myproxy = 0;
         return s;
     }
 
-    internal static unsafe global::std.bpq* jcg(global::std.bpq* s, global::std._Zero_then_variadic_args_t A_0)
+    internal static unsafe global::std.DiscoveryMockTreePair* jcg(global::std.DiscoveryMockTreePair* s, global::std._Zero_then_variadic_args_t A_0)
     {
         s->_Mycont = 0;
         s->_Myproxy = 0;
         return s;
     }
 
-    internal static unsafe global::std.acw* jch(global::std.acw* s, global::std.abx __param0)
+    internal static unsafe global::std.DiscoveryMockVariantLayer* jch(global::std.DiscoveryMockVariantLayer* s, global::std.InPlaceIndex0 __param0)
     {
-        global::std.abx t = __param0;
+        global::std.InPlaceIndex0 t = __param0;
 
         juv(
             (global::std.acz*)s,
@@ -135,20 +135,20 @@ internal partial class Module1
         return s;
     }
 
-    internal static unsafe global::std.adg* jci(global::std.adg* s, global::std.abx __param0)
+    internal static unsafe global::std.PublicDocMockVariantLayer* jci(global::std.PublicDocMockVariantLayer* s, global::std.InPlaceIndex0 __param0)
     {
-        global::std.abx t = __param0;
+        global::std.InPlaceIndex0 t = __param0;
 
         jxe(
-            (global::std.afv*)s,
+            (global::std.PublicDocMockVariantBase*)s,
             t);
 
         return s;
     }
 
-    internal static unsafe global::std.bmr* jcj(global::std.bmr* s, global::std.abx __param0)
+    internal static unsafe global::std.SettingMockVariantLayer* jcj(global::std.SettingMockVariantLayer* s, global::std.InPlaceIndex0 __param0)
     {
-        global::std.abx t = __param0;
+        global::std.InPlaceIndex0 t = __param0;
 
         jwi(
             (global::std.bnw*)s,
@@ -159,12 +159,12 @@ internal partial class Module1
 
     internal static unsafe global::a.atf* jck(global::a.atf* _Arg) => _Arg;
 
-    internal static unsafe global::std.adp* jcl(global::std.adp* s, global::std.atm __param0, global::std.pq* __param1)
+    internal static unsafe global::std.FinalizeConfigMockVariantLayer* jcl(global::std.FinalizeConfigMockVariantLayer* s, global::std.InPlaceIndex1 __param0, global::std.GalretiaErrorUniquePtr* __param1)
     {
-        global::std.atm t = __param0;
+        global::std.InPlaceIndex1 t = __param0;
 
         jxg(
-            (global::std.afr*)s,
+            (global::std.FinalizeConfigMockVariantBase*)s,
             t,
             __param1);
 
@@ -179,12 +179,12 @@ internal partial class Module1
 
     internal static unsafe global::a.abu* jcp(global::a.abu* _Arg) => _Arg;
 
-    internal static unsafe global::std.adx* jcq(global::std.adx* s, global::std.atm __param0, global::std.pq* __param1)
+    internal static unsafe global::std.WordResultLayer* jcq(global::std.WordResultLayer* s, global::std.InPlaceIndex1 __param0, global::std.GalretiaErrorUniquePtr* __param1)
     {
-        global::std.atm t = __param0;
+        global::std.InPlaceIndex1 t = __param0;
 
         jxh(
-            (global::std.afn*)s,
+            (global::std.WordResultBase*)s,
             t,
             __param1);
 
@@ -193,12 +193,12 @@ internal partial class Module1
 
     internal static unsafe global::a.abs* jcr(global::a.abs* _Arg) => _Arg;
 
-    internal static unsafe global::std.adg* jcs(global::std.adg* s, global::std.atm __param0, global::std.pq* __param1)
+    internal static unsafe global::std.PublicDocMockVariantLayer* jcs(global::std.PublicDocMockVariantLayer* s, global::std.InPlaceIndex1 __param0, global::std.GalretiaErrorUniquePtr* __param1)
     {
-        global::std.atm t = __param0;
+        global::std.InPlaceIndex1 t = __param0;
 
         jxi(
-            (global::std.afv*)s,
+            (global::std.PublicDocMockVariantBase*)s,
             t,
             __param1);
 
@@ -209,9 +209,9 @@ internal partial class Module1
 
     internal static unsafe global::a.abp* jcu(global::a.abp* _Arg) => _Arg;
 
-    internal static unsafe global::std.aee* jcv(global::std.aee* s, global::std.atm __param0, global::std.pq* __param1)
+    internal static unsafe global::std.FlagSettingResultLayer* jcv(global::std.FlagSettingResultLayer* s, global::std.InPlaceIndex1 __param0, global::std.GalretiaErrorUniquePtr* __param1)
     {
-        global::std.atm t = __param0;
+        global::std.InPlaceIndex1 t = __param0;
 
         jxj(
             (global::std.afi*)s,
@@ -221,9 +221,9 @@ internal partial class Module1
         return s;
     }
 
-    internal static unsafe global::std.aei* jcw(global::std.aei* s, global::std.atm __param0, global::std.pq* __param1)
+    internal static unsafe global::std.NumberSettingResultLayer* jcw(global::std.NumberSettingResultLayer* s, global::std.InPlaceIndex1 __param0, global::std.GalretiaErrorUniquePtr* __param1)
     {
-        global::std.atm t = __param0;
+        global::std.InPlaceIndex1 t = __param0;
 
         jxk(
             (global::std.agh*)s,
@@ -235,9 +235,9 @@ internal partial class Module1
 
     internal static unsafe global::a.abg* jcx(global::a.abg* _Arg) => _Arg;
 
-    internal static unsafe global::std.aem* jcy(global::std.aem* s, global::std.atm __param0, global::std.pq* __param1)
+    internal static unsafe global::std.StringSettingResultLayer* jcy(global::std.StringSettingResultLayer* s, global::std.InPlaceIndex1 __param0, global::std.GalretiaErrorUniquePtr* __param1)
     {
-        global::std.atm t = __param0;
+        global::std.InPlaceIndex1 t = __param0;
 
         jxl(
             (global::std.agg*)s,
@@ -253,47 +253,47 @@ internal partial class Module1
 
     internal static unsafe global::std.ts* jdb(global::std.ts* _Arg) => _Arg;
 
-    internal static unsafe global::std.zw* jdc(global::std.zw* _Arg) => _Arg;
+    internal static unsafe global::std.ClientHandlePtr* jdc(global::std.ClientHandlePtr* _Arg) => _Arg;
 
-    internal static unsafe global::std.acw* jdg(global::std.acw* s, global::std.atm __param0, global::std.mm* __param1)
+    internal static unsafe global::std.DiscoveryMockVariantLayer* jdg(global::std.DiscoveryMockVariantLayer* s, global::std.InPlaceIndex1 __param0, global::std.IGalretiaErrorUniquePtr* __param1)
     {
-        global::std.atm t = __param0;
+        global::std.InPlaceIndex1 t = __param0;
 
         jxm(
-            (global::std.afz*)s,
+            (global::std.DiscoveryMockVariantBase*)s,
             t,
             __param1);
 
         return s;
     }
 
-    internal static unsafe global::std.adg* jdj(global::std.adg* s, global::std.atm __param0, global::std.mm* __param1)
+    internal static unsafe global::std.PublicDocMockVariantLayer* jdj(global::std.PublicDocMockVariantLayer* s, global::std.InPlaceIndex1 __param0, global::std.IGalretiaErrorUniquePtr* __param1)
     {
-        global::std.atm t = __param0;
+        global::std.InPlaceIndex1 t = __param0;
 
         jxn(
-            (global::std.afv*)s,
+            (global::std.PublicDocMockVariantBase*)s,
             t,
             __param1);
 
         return s;
     }
 
-    internal static unsafe global::std.adp* jdm(global::std.adp* s, global::std.atm __param0, global::std.mm* __param1)
+    internal static unsafe global::std.FinalizeConfigMockVariantLayer* jdm(global::std.FinalizeConfigMockVariantLayer* s, global::std.InPlaceIndex1 __param0, global::std.IGalretiaErrorUniquePtr* __param1)
     {
-        global::std.atm t = __param0;
+        global::std.InPlaceIndex1 t = __param0;
 
         jxo(
-            (global::std.afr*)s,
+            (global::std.FinalizeConfigMockVariantBase*)s,
             t,
             __param1);
 
         return s;
     }
 
-    internal static unsafe global::std.aee* jds(global::std.aee* s, global::std.atm __param0, global::std.mm* __param1)
+    internal static unsafe global::std.FlagSettingResultLayer* jds(global::std.FlagSettingResultLayer* s, global::std.InPlaceIndex1 __param0, global::std.IGalretiaErrorUniquePtr* __param1)
     {
-        global::std.atm t = __param0;
+        global::std.InPlaceIndex1 t = __param0;
 
         jxq(
             (global::std.afi*)s,
@@ -303,9 +303,9 @@ internal partial class Module1
         return s;
     }
 
-    internal static unsafe global::std.aei* jdu(global::std.aei* s, global::std.atm __param0, global::std.mm* __param1)
+    internal static unsafe global::std.NumberSettingResultLayer* jdu(global::std.NumberSettingResultLayer* s, global::std.InPlaceIndex1 __param0, global::std.IGalretiaErrorUniquePtr* __param1)
     {
-        global::std.atm t = __param0;
+        global::std.InPlaceIndex1 t = __param0;
 
         jxs(
             (global::std.agh*)s,
@@ -315,9 +315,9 @@ internal partial class Module1
         return s;
     }
 
-    internal static unsafe global::std.aem* jdv(global::std.aem* s, global::std.abx __param0, global::MeldeTo.to* __param1)
+    internal static unsafe global::std.StringSettingResultLayer* jdv(global::std.StringSettingResultLayer* s, global::std.InPlaceIndex0 __param0, global::MeldeTo.StringSetting* __param1)
     {
-        global::std.abx t = __param0;
+        global::std.InPlaceIndex0 t = __param0;
 
         jxt(
             (global::std.agg*)s,
@@ -327,9 +327,9 @@ internal partial class Module1
         return s;
     }
 
-    internal static unsafe global::std.aem* jdw(global::std.aem* s, global::std.atm __param0, global::std.mm* __param1)
+    internal static unsafe global::std.StringSettingResultLayer* jdw(global::std.StringSettingResultLayer* s, global::std.InPlaceIndex1 __param0, global::std.IGalretiaErrorUniquePtr* __param1)
     {
-        global::std.atm t = __param0;
+        global::std.InPlaceIndex1 t = __param0;
 
         jxu(
             (global::std.agg*)s,
@@ -344,7 +344,7 @@ internal partial class Module1
     /// caller must pass ownership of one reference.
     /// </summary>
     internal static unsafe void jdx(
-        global::std.lz* s,
+        global::std.GalretiaErrorPtr* s,
         global::GalretiaUtils.GalretiaError* _Px,
         global::std._Ref_count_base* _Rx)
     {
@@ -360,79 +360,79 @@ internal partial class Module1
     internal static unsafe global::std.chrono.vt* jdy(
         global::std.chrono.vt* s,
         global::std.chrono.vt* _Left,
-        global::std.chrono.xl* _Right)
+        global::std.chrono.MillisecondDuration* _Right)
     {
         long _Ticks = _Right->_MyRep * 1000000L;
         s->_MyDur._MyRep = _Left->_MyDur._MyRep + _Ticks;
         return s;
     }
 
-    internal static unsafe global::MeldeTo.bz.__l5.bmx* jdz(global::MeldeTo.bz.__l5.bmx* _Arg) => _Arg;
+    internal static unsafe global::MeldeTo.bz.CallbackScope5.DelayedCallbackLambdaA5* jdz(global::MeldeTo.bz.CallbackScope5.DelayedCallbackLambdaA5* _Arg) => _Arg;
 
     internal static unsafe void jea(
         global::std.axk* s,
-        global::MeldeTo.bz.__l5.bmx* _Val) => s->_Fn10 = job(_Val);
+        global::MeldeTo.bz.CallbackScope5.DelayedCallbackLambdaA5* _Val) => s->_Fn10 = job(_Val);
 
-    internal static unsafe global::std.acw* jeb(global::std.acw* s, global::std.abx __param0, global::std.act* __param1)
+    internal static unsafe global::std.DiscoveryMockVariantLayer* jeb(global::std.DiscoveryMockVariantLayer* s, global::std.InPlaceIndex0 __param0, global::std.ClientHandleResponseTuple* __param1)
     {
-        global::std.abx t = __param0;
+        global::std.InPlaceIndex0 t = __param0;
 
         jxv(
-            (global::std.afz*)s,
+            (global::std.DiscoveryMockVariantBase*)s,
             t,
             __param1);
 
         return s;
     }
 
-    internal static unsafe global::MeldeTo.bz.__l8.bmz* jec(global::MeldeTo.bz.__l8.bmz* _Arg) => _Arg;
+    internal static unsafe global::MeldeTo.bz.CallbackScope8.DelayedCallbackLambdaA8* jec(global::MeldeTo.bz.CallbackScope8.DelayedCallbackLambdaA8* _Arg) => _Arg;
 
     internal static unsafe void jed(
         global::std.axk* s,
-        global::MeldeTo.bz.__l8.bmz* _Val) => s->_Fn10 = joe(_Val);
+        global::MeldeTo.bz.CallbackScope8.DelayedCallbackLambdaA8* _Val) => s->_Fn10 = joe(_Val);
 
-    internal static unsafe global::MeldeTo.bz.__l10.bna* jee(global::MeldeTo.bz.__l10.bna* _Arg) => _Arg;
+    internal static unsafe global::MeldeTo.bz.CallbackScope10.DelayedCallbackLambdaA10* jee(global::MeldeTo.bz.CallbackScope10.DelayedCallbackLambdaA10* _Arg) => _Arg;
 
     internal static unsafe void jef(
         global::std.axk* s,
-        global::MeldeTo.bz.__l10.bna* _Val) => s->_Fn10 = joh(_Val);
+        global::MeldeTo.bz.CallbackScope10.DelayedCallbackLambdaA10* _Val) => s->_Fn10 = joh(_Val);
 
-    internal static unsafe global::MeldeTo.ca.__l5.bnb* jeg(global::MeldeTo.ca.__l5.bnb* _Arg) => _Arg;
+    internal static unsafe global::MeldeTo.ca.CallbackScope5.DelayedCallbackLambdaB5* jeg(global::MeldeTo.ca.CallbackScope5.DelayedCallbackLambdaB5* _Arg) => _Arg;
 
     internal static unsafe void jeh(
         global::std.axk* s,
-        global::MeldeTo.ca.__l5.bnb* _Val) => s->_Fn10 = jok(_Val);
+        global::MeldeTo.ca.CallbackScope5.DelayedCallbackLambdaB5* _Val) => s->_Fn10 = jok(_Val);
 
-    internal static unsafe global::std.adg* jei(global::std.adg* s, global::std.abx __param0, global::std.tv* __param1)
+    internal static unsafe global::std.PublicDocMockVariantLayer* jei(global::std.PublicDocMockVariantLayer* s, global::std.InPlaceIndex0 __param0, global::std.PublicDocumentResponsePtr* __param1)
     {
-        global::std.abx t = __param0;
+        global::std.InPlaceIndex0 t = __param0;
 
         jxw(
-            (global::std.afv*)s,
+            (global::std.PublicDocMockVariantBase*)s,
             t,
             __param1);
 
         return s;
     }
 
-    internal static unsafe global::MeldeTo.ca.__l8.bnd* jej(global::MeldeTo.ca.__l8.bnd* _Arg) => _Arg;
+    internal static unsafe global::MeldeTo.ca.CallbackScope8.DelayedCallbackLambdaB8* jej(global::MeldeTo.ca.CallbackScope8.DelayedCallbackLambdaB8* _Arg) => _Arg;
 
     internal static unsafe void jek(
         global::std.axk* s,
-        global::MeldeTo.ca.__l8.bnd* _Val) => s->_Fn10 = jon(_Val);
+        global::MeldeTo.ca.CallbackScope8.DelayedCallbackLambdaB8* _Val) => s->_Fn10 = jon(_Val);
 
-    internal static unsafe global::MeldeTo.ca.__l10.bne* jel(global::MeldeTo.ca.__l10.bne* _Arg) => _Arg;
+    internal static unsafe global::MeldeTo.ca.CallbackScope10.DelayedCallbackLambdaB10* jel(global::MeldeTo.ca.CallbackScope10.DelayedCallbackLambdaB10* _Arg) => _Arg;
 
     internal static unsafe void jem(
         global::std.axk* s,
-        global::MeldeTo.ca.__l10.bne* _Val) => s->_Fn10 = joq(_Val);
+        global::MeldeTo.ca.CallbackScope10.DelayedCallbackLambdaB10* _Val) => s->_Fn10 = joq(_Val);
 
-    internal static unsafe global::std.adp* jen(global::std.adp* s, global::std.abx __param0, global::std.zw* __param1)
+    internal static unsafe global::std.FinalizeConfigMockVariantLayer* jen(global::std.FinalizeConfigMockVariantLayer* s, global::std.InPlaceIndex0 __param0, global::std.ClientHandlePtr* __param1)
     {
-        global::std.abx t = __param0;
+        global::std.InPlaceIndex0 t = __param0;
 
         jxx(
-            (global::std.afr*)s,
+            (global::std.FinalizeConfigMockVariantBase*)s,
             t,
             __param1);
 
@@ -531,11 +531,11 @@ internal partial class Module1
     /// reports no match.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool jfm(global::std.bnv* s, global::std.bof* _Bound, global::std.fm* _Keyval) => _Bound->_Isnil == 0 && !(dpv(_Keyval, &_Bound->_Myval.first) < 0);
+    internal static unsafe bool jfm(global::std.bnv* s, global::std.SettingMockNode* _Bound, global::std.NarrowString* _Keyval) => _Bound->_Isnil == 0 && !(dpv(_Keyval, &_Bound->_Myval.first) < 0);
 
     internal static unsafe global::std.bpz* jfn(
         global::std.bpz* s,
-        global::std.bof** _Val1,
+        global::std.SettingMockNode** _Val1,
         bool* _Val2)
     {
         s->_Val1 = *_Val1;
@@ -545,7 +545,7 @@ internal partial class Module1
 
     internal static unsafe global::std.bpz* jfp(
         global::std.bpz* s,
-        global::std.bof** _Val1,
+        global::std.SettingMockNode** _Val1,
         bool* _Val2)
     {
         s->_Val1 = *_Val1;
@@ -559,7 +559,7 @@ internal partial class Module1
     /// sentinel, which is never freed here. The node is saved before stepping left because jpl
     /// releases it, and reading _Left afterwards would touch freed memory.
     /// </summary>
-    internal static unsafe void jfq(global::std.bog* s, global::std.bpe* _Al, global::std.bof* _Rootnode)
+    internal static unsafe void jfq(global::std.bog* s, global::std.bpe* _Al, global::std.SettingMockNode* _Rootnode)
     {
         if (_Rootnode->_Isnil == 0)
         {
@@ -570,7 +570,7 @@ internal partial class Module1
                     _Al,
                     _Rootnode->_Right);
 
-                global::std.bof* _Myrightmost = _Rootnode;
+                global::std.SettingMockNode* _Myrightmost = _Rootnode;
 
                 _Rootnode = _Rootnode->_Left;
 
@@ -582,14 +582,14 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void jfr(global::std.bpe* _Al, global::std.bof* _Ptr) => delete(_Ptr, 76U);
+    internal static unsafe void jfr(global::std.bpe* _Al, global::std.SettingMockNode* _Ptr) => delete(_Ptr, 76U);
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool jft(global::std.bob* s, global::std.boh* _Bound, global::std.fm* _Keyval) => _Bound->_Isnil == 0 && !(dpv(_Keyval, &_Bound->_Myval.first) < 0);
+    internal static unsafe bool jft(global::std.FinalizeConfigMockTree* s, global::std.FinalizeConfigMockNode* _Bound, global::std.NarrowString* _Keyval) => _Bound->_Isnil == 0 && !(dpv(_Keyval, &_Bound->_Myval.first) < 0);
 
     internal static unsafe global::std.bqa* jfu(
         global::std.bqa* s,
-        global::std.boh** _Val1,
+        global::std.FinalizeConfigMockNode** _Val1,
         bool* _Val2)
     {
         s->_Val1 = *_Val1;
@@ -599,7 +599,7 @@ internal partial class Module1
 
     internal static unsafe global::std.bqa* jfw(
         global::std.bqa* s,
-        global::std.boh** _Val1,
+        global::std.FinalizeConfigMockNode** _Val1,
         bool* _Val2)
     {
         s->_Val1 = *_Val1;
@@ -611,7 +611,7 @@ internal partial class Module1
     /// Same subtree teardown for the 52-byte node tree: recurse right, then walk left, freeing each
     /// node only after its left link has been read.
     /// </summary>
-    internal static unsafe void jfx(global::std.boi* s, global::std.bpg* _Al, global::std.boh* _Rootnode)
+    internal static unsafe void jfx(global::std.FinalizeConfigMockTreeImpl* s, global::std.FinalizeConfigMockNodeAllocator* _Al, global::std.FinalizeConfigMockNode* _Rootnode)
     {
         if (_Rootnode->_Isnil == 0)
         {
@@ -622,7 +622,7 @@ internal partial class Module1
                     _Al,
                     _Rootnode->_Right);
 
-                global::std.boh* _Myrightmost = _Rootnode;
+                global::std.FinalizeConfigMockNode* _Myrightmost = _Rootnode;
 
                 _Rootnode = _Rootnode->_Left;
 
@@ -634,14 +634,14 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void jfy(global::std.bpg* _Al, global::std.boh* _Ptr) => delete(_Ptr, 52U);
+    internal static unsafe void jfy(global::std.FinalizeConfigMockNodeAllocator* _Al, global::std.FinalizeConfigMockNode* _Ptr) => delete(_Ptr, 52U);
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool jga(global::std.boc* s, global::std.boj* _Bound, global::std.fm* _Keyval) => _Bound->_Isnil == 0 && !(dpv(_Keyval, &_Bound->_Myval.first) < 0);
+    internal static unsafe bool jga(global::std.PublicDocMockTree* s, global::std.PublicDocMockNode* _Bound, global::std.NarrowString* _Keyval) => _Bound->_Isnil == 0 && !(dpv(_Keyval, &_Bound->_Myval.first) < 0);
 
     internal static unsafe global::std.bqb* jgb(
         global::std.bqb* s,
-        global::std.boj** _Val1,
+        global::std.PublicDocMockNode** _Val1,
         bool* _Val2)
     {
         s->_Val1 = *_Val1;
@@ -651,7 +651,7 @@ internal partial class Module1
 
     internal static unsafe global::std.bqb* jgd(
         global::std.bqb* s,
-        global::std.boj** _Val1,
+        global::std.PublicDocMockNode** _Val1,
         bool* _Val2)
     {
         s->_Val1 = *_Val1;
@@ -662,7 +662,7 @@ internal partial class Module1
     /// <summary>
     /// Same subtree teardown as jfx, for the other 52-byte node tree.
     /// </summary>
-    internal static unsafe void jge(global::std.bok* s, global::std.bph* _Al, global::std.boj* _Rootnode)
+    internal static unsafe void jge(global::std.PublicDocMockTreeImpl* s, global::std.PublicDocMockNodeAllocator* _Al, global::std.PublicDocMockNode* _Rootnode)
     {
         if (_Rootnode->_Isnil == 0)
         {
@@ -673,7 +673,7 @@ internal partial class Module1
                     _Al,
                     _Rootnode->_Right);
 
-                global::std.boj* _Myrightmost = _Rootnode;
+                global::std.PublicDocMockNode* _Myrightmost = _Rootnode;
 
                 _Rootnode = _Rootnode->_Left;
 
@@ -685,14 +685,14 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void jgf(global::std.bph* _Al, global::std.boj* _Ptr) => delete(_Ptr, 52U);
+    internal static unsafe void jgf(global::std.PublicDocMockNodeAllocator* _Al, global::std.PublicDocMockNode* _Ptr) => delete(_Ptr, 52U);
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool jgh(global::std.bod* s, global::std.bol* _Bound, global::std.fm* _Keyval) => _Bound->_Isnil == 0 && !(dpv(_Keyval, &_Bound->_Myval.first) < 0);
+    internal static unsafe bool jgh(global::std.DiscoveryMockTree* s, global::std.DiscoveryMockNode* _Bound, global::std.NarrowString* _Keyval) => _Bound->_Isnil == 0 && !(dpv(_Keyval, &_Bound->_Myval.first) < 0);
 
     internal static unsafe global::std.bqc* jgi(
         global::std.bqc* s,
-        global::std.bol** _Val1,
+        global::std.DiscoveryMockNode** _Val1,
         bool* _Val2)
     {
         s->_Val1 = *_Val1;
@@ -702,7 +702,7 @@ internal partial class Module1
 
     internal static unsafe global::std.bqc* jgk(
         global::std.bqc* s,
-        global::std.bol** _Val1,
+        global::std.DiscoveryMockNode** _Val1,
         bool* _Val2)
     {
         s->_Val1 = *_Val1;
@@ -714,7 +714,7 @@ internal partial class Module1
     /// Same subtree teardown for 60-byte nodes. The sentinel stays alive for the owning tree to
     /// reuse.
     /// </summary>
-    internal static unsafe void jgl(global::std.bom* s, global::std.bpi* _Al, global::std.bol* _Rootnode)
+    internal static unsafe void jgl(global::std.DiscoveryMockTreeImpl* s, global::std.DiscoveryMockNodeAllocator* _Al, global::std.DiscoveryMockNode* _Rootnode)
     {
         if (_Rootnode->_Isnil == 0)
         {
@@ -725,7 +725,7 @@ internal partial class Module1
                     _Al,
                     _Rootnode->_Right);
 
-                global::std.bol* _Myrightmost = _Rootnode;
+                global::std.DiscoveryMockNode* _Myrightmost = _Rootnode;
 
                 _Rootnode = _Rootnode->_Left;
 
@@ -737,7 +737,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void jgm(global::std.bpi* _Al, global::std.bol* _Ptr) => delete(_Ptr, 60U);
+    internal static unsafe void jgm(global::std.DiscoveryMockNodeAllocator* _Al, global::std.DiscoveryMockNode* _Ptr) => delete(_Ptr, 60U);
 
     internal static unsafe global::MeldeTo.MockNativeGacsRpcClient.DelayedCallback* jgn(
         global::MeldeTo.MockNativeGacsRpcClient.DelayedCallback* _Arg) => _Arg;
@@ -747,15 +747,15 @@ internal partial class Module1
         global::MeldeTo.MockNativeGacsRpcClient.DelayedCallback* _Ptr,
         global::MeldeTo.MockNativeGacsRpcClient.DelayedCallback* s) => kus(_Ptr, s);
 
-    internal static unsafe void jgt(global::std.bof** _Obj, global::std.bof** s) => *_Obj = *s;
+    internal static unsafe void jgt(global::std.SettingMockNode** _Obj, global::std.SettingMockNode** s) => *_Obj = *s;
 
-    internal static unsafe void jgu(global::std.boh** _Obj, global::std.boh** s) => *_Obj = *s;
+    internal static unsafe void jgu(global::std.FinalizeConfigMockNode** _Obj, global::std.FinalizeConfigMockNode** s) => *_Obj = *s;
 
-    internal static unsafe void jgv(global::std.boj** _Obj, global::std.boj** s) => *_Obj = *s;
+    internal static unsafe void jgv(global::std.PublicDocMockNode** _Obj, global::std.PublicDocMockNode** s) => *_Obj = *s;
 
-    internal static unsafe void jgw(global::std.bol** _Obj, global::std.bol** s) => *_Obj = *s;
+    internal static unsafe void jgw(global::std.DiscoveryMockNode** _Obj, global::std.DiscoveryMockNode** s) => *_Obj = *s;
 
-    internal static unsafe void jgx(global::std.bol** _Obj)
+    internal static unsafe void jgx(global::std.DiscoveryMockNode** _Obj)
     {
     }
 
@@ -763,43 +763,43 @@ internal partial class Module1
     /// Installs the new node pointer and returns the previous one, so the caller can still release
     /// the old node.
     /// </summary>
-    internal static unsafe global::std.bol* jgz(global::std.bol** _Val, void** _New_val)
+    internal static unsafe global::std.DiscoveryMockNode* jgz(global::std.DiscoveryMockNode** _Val, void** _New_val)
     {
         var s = *_Val;
-        *_Val = (global::std.bol*)*_New_val;
+        *_Val = (global::std.DiscoveryMockNode*)*_New_val;
         return s;
     }
 
-    internal static unsafe void jha(global::std.boj** _Obj)
+    internal static unsafe void jha(global::std.PublicDocMockNode** _Obj)
     {
     }
 
-    internal static unsafe global::std.boj* jhc(global::std.boj** _Val, void** _New_val)
+    internal static unsafe global::std.PublicDocMockNode* jhc(global::std.PublicDocMockNode** _Val, void** _New_val)
     {
         var s = *_Val;
-        *_Val = (global::std.boj*)*_New_val;
+        *_Val = (global::std.PublicDocMockNode*)*_New_val;
         return s;
     }
 
-    internal static unsafe void jhd(global::std.boh** _Obj)
+    internal static unsafe void jhd(global::std.FinalizeConfigMockNode** _Obj)
     {
     }
 
-    internal static unsafe global::std.boh* jhf(global::std.boh** _Val, void** _New_val)
+    internal static unsafe global::std.FinalizeConfigMockNode* jhf(global::std.FinalizeConfigMockNode** _Val, void** _New_val)
     {
         var s = *_Val;
-        *_Val = (global::std.boh*)*_New_val;
+        *_Val = (global::std.FinalizeConfigMockNode*)*_New_val;
         return s;
     }
 
-    internal static unsafe void jhg(global::std.bof** _Obj)
+    internal static unsafe void jhg(global::std.SettingMockNode** _Obj)
     {
     }
 
-    internal static unsafe global::std.bof* jhi(global::std.bof** _Val, void** _New_val)
+    internal static unsafe global::std.SettingMockNode* jhi(global::std.SettingMockNode** _Val, void** _New_val)
     {
         var s = *_Val;
-        *_Val = (global::std.bof*)*_New_val;
+        *_Val = (global::std.SettingMockNode*)*_New_val;
         return s;
     }
 
@@ -820,7 +820,7 @@ internal partial class Module1
     }
 
     internal static unsafe global::MeldeTo.MockNativeGacsRpcClient.DelayedCallback**
-        jhk(global::std.bpx* _Al, uint* _Count) => jkn(
+        jhk(global::std.DelayedCallbackMapAllocator* _Al, uint* _Count) => jkn(
             _Al,
             *_Count);
 
@@ -867,11 +867,11 @@ internal partial class Module1
         return s;
     }
 
-    internal static unsafe global::std.boi* jht(global::std.boi* _Val) => _Val;
+    internal static unsafe global::std.FinalizeConfigMockTreeImpl* jht(global::std.FinalizeConfigMockTreeImpl* _Val) => _Val;
 
-    internal static unsafe global::std.bok* jhu(global::std.bok* _Val) => _Val;
+    internal static unsafe global::std.PublicDocMockTreeImpl* jhu(global::std.PublicDocMockTreeImpl* _Val) => _Val;
 
-    internal static unsafe global::std.bom* jhv(global::std.bom* _Val) => _Val;
+    internal static unsafe global::std.DiscoveryMockTreeImpl* jhv(global::std.DiscoveryMockTreeImpl* _Val) => _Val;
 
     /// <summary>
     /// Same guard for 60-byte elements: 71582788 * 60 = 4294967280. This matches the 60-byte stride
@@ -1013,11 +1013,11 @@ internal partial class Module1
 
     internal static unsafe void jiu(global::std.bro* s) => ing(&s->_Myval2.second);
 
-    internal static unsafe global::std.ayo* jiv(global::std.bro* s, void* _Where) => null;
+    internal static unsafe global::std.CallbackFunctionImpl* jiv(global::std.bro* s, void* _Where) => null;
 
-    internal static unsafe global::std.ayo* jiw(
+    internal static unsafe global::std.CallbackFunctionImpl* jiw(
         global::std.bro* s,
-        void* _Where) => (global::std.ayo*)jqt(&s->_Myval2.second);
+        void* _Where) => (global::std.CallbackFunctionImpl*)jqt(&s->_Myval2.second);
 
     internal static unsafe void jix(global::std.brp* s, [MarshalAs(UnmanagedType.U1)] bool _Dealloc)
     {
@@ -1031,11 +1031,11 @@ internal partial class Module1
 
     internal static unsafe void* jiy(global::std.brp* s) => (byte*)&s->_Myval2.second;
 
-    internal static unsafe global::std.ayo* jjb(global::std.brp* s, void* _Where) => null;
+    internal static unsafe global::std.CallbackFunctionImpl* jjb(global::std.brp* s, void* _Where) => null;
 
-    internal static unsafe global::std.ayo* jjc(
+    internal static unsafe global::std.CallbackFunctionImpl* jjc(
         global::std.brp* s,
-        void* _Where) => (global::std.ayo*)jqx(&s->_Myval2.second);
+        void* _Where) => (global::std.CallbackFunctionImpl*)jqx(&s->_Myval2.second);
 
     internal static unsafe void jjd(global::std.brq* s, [MarshalAs(UnmanagedType.U1)] bool _Dealloc)
     {
@@ -1051,11 +1051,11 @@ internal partial class Module1
 
     internal static unsafe void jjg(global::std.brq* s) => inc(&s->_Myval2.second);
 
-    internal static unsafe global::std.ayo* jjh(global::std.brq* s, void* _Where) => null;
+    internal static unsafe global::std.CallbackFunctionImpl* jjh(global::std.brq* s, void* _Where) => null;
 
-    internal static unsafe global::std.ayo* jji(
+    internal static unsafe global::std.CallbackFunctionImpl* jji(
         global::std.brq* s,
-        void* _Where) => (global::std.ayo*)jrb(&s->_Myval2.second);
+        void* _Where) => (global::std.CallbackFunctionImpl*)jrb(&s->_Myval2.second);
 
     internal static unsafe void jjj(global::std.brr* s, [MarshalAs(UnmanagedType.U1)] bool _Dealloc)
     {

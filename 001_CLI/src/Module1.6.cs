@@ -16,13 +16,13 @@ internal unsafe partial class Module1
     // Variant construction tags
     //------------------------------------------------------------------------------
     /// <summary>in_place_index&lt;0&gt;: builds the value alternative.</summary>
-    internal static readonly abx ciw = default;
+    internal static readonly InPlaceIndex0 ciw = default;
 
     /// <summary>in_place_index&lt;1&gt;: builds the error alternative.</summary>
-    internal static readonly atm cpg = default;
+    internal static readonly InPlaceIndex1 cpg = default;
 
     //------------------------------------------------------------------------------
-    // Shared pointers {object, control block} and the owned error pointer (std.mm)
+    // Shared pointers {object, control block} and the owned error pointer (std.IGalretiaErrorUniquePtr)
     //------------------------------------------------------------------------------
     private static void MockShareCopy(int* dst, int* src)
     {
@@ -85,7 +85,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// unique_ptr::reset: the new error is stored before the old one is deleted.
     /// </summary>
-    internal static void gid(mm* s, GalretiaUtils.IGalretiaError* _Ptr)
+    internal static void gid(IGalretiaErrorUniquePtr* s, GalretiaUtils.IGalretiaError* _Ptr)
     {
         int old = *(int*)s;
         *(int*)s = (int)_Ptr;
@@ -102,25 +102,25 @@ internal unsafe partial class Module1
         *((sbyte*)s + tagOffset) = tag;
     }
 
-    private static void MockCopyString(fm* s, fm* _Right)
+    private static void MockCopyString(NarrowString* s, NarrowString* _Right)
     {
         dhv(dcl(s), _Right);
     }
 
     //------------------------------------------------------------------------------
-    // Variants. Tag bytes: DiscoveryMockData (afz) 16, PublicDocMockData (afv) and
-    // FinalizeConfigMockData (afr) 8, SettingMockData (bnx) and the to/mm result (agg) 32,
-    // the tp/mm result (afi) 8, the tq/mm result (agh) 12, afn 4. Value alternative 0, error 1
-    // (SettingMockData: tp 0, tq 1, to 2, error 3).
+    // Variants. Tag bytes: DiscoveryMockData (DiscoveryMockVariantBase) 16, PublicDocMockData (PublicDocMockVariantBase) and
+    // FinalizeConfigMockData (FinalizeConfigMockVariantBase) 8, SettingMockData (SettingMockVariantBase) and the StringSetting/IGalretiaErrorUniquePtr result (agg) 32,
+    // the FlagSetting/IGalretiaErrorUniquePtr result (afi) 8, the NumberSetting/IGalretiaErrorUniquePtr result (agh) 12, WordResultBase 4. Value alternative 0, error 1
+    // (SettingMockData: FlagSetting 0, NumberSetting 1, StringSetting 2, error 3).
     //------------------------------------------------------------------------------
-    internal static void juv(acz* s, abx _Tag)
+    internal static void juv(acz* s, InPlaceIndex0 _Tag)
     {
         *(long*)s = 0;
         *((long*)s + 1) = 0;
         *((sbyte*)s + 16) = 0;
     }
 
-    internal static void jxe(afv* s, abx _Tag)
+    internal static void jxe(PublicDocMockVariantBase* s, InPlaceIndex0 _Tag)
     {
         *(long*)s = 0;
         *((sbyte*)s + 8) = 0;
@@ -129,137 +129,137 @@ internal unsafe partial class Module1
     /// <summary>
     /// FinalizeConfigMockData(): an empty client handle, tag 0.
     /// </summary>
-    internal static adm* fkb(adm* s)
+    internal static FinalizeConfigMockVariant* fkb(FinalizeConfigMockVariant* s)
     {
         *(long*)s = 0;
         *((sbyte*)s + 8) = 0;
         return s;
     }
 
-    internal static void jwi(bnw* s, abx _Tag)
+    internal static void jwi(bnw* s, InPlaceIndex0 _Tag)
     {
-        *(tp*)s = default;
+        *(FlagSetting*)s = default;
         *((sbyte*)s + 32) = 0;
     }
 
-    internal static void jxg(afr* s, atm _Tag, pq* _Obj) => MockConstructError(s, 8, 1, _Obj);
+    internal static void jxg(FinalizeConfigMockVariantBase* s, InPlaceIndex1 _Tag, GalretiaErrorUniquePtr* _Obj) => MockConstructError(s, 8, 1, _Obj);
 
-    internal static void jxh(afn* s, atm _Tag, pq* _Obj) => MockConstructError(s, 4, 1, _Obj);
+    internal static void jxh(WordResultBase* s, InPlaceIndex1 _Tag, GalretiaErrorUniquePtr* _Obj) => MockConstructError(s, 4, 1, _Obj);
 
-    internal static void jxi(afv* s, atm _Tag, pq* _Obj) => MockConstructError(s, 8, 1, _Obj);
+    internal static void jxi(PublicDocMockVariantBase* s, InPlaceIndex1 _Tag, GalretiaErrorUniquePtr* _Obj) => MockConstructError(s, 8, 1, _Obj);
 
-    internal static void jxj(afi* s, atm _Tag, pq* _Obj) => MockConstructError(s, 8, 1, _Obj);
+    internal static void jxj(afi* s, InPlaceIndex1 _Tag, GalretiaErrorUniquePtr* _Obj) => MockConstructError(s, 8, 1, _Obj);
 
-    internal static void jxk(agh* s, atm _Tag, pq* _Obj) => MockConstructError(s, 12, 1, _Obj);
+    internal static void jxk(agh* s, InPlaceIndex1 _Tag, GalretiaErrorUniquePtr* _Obj) => MockConstructError(s, 12, 1, _Obj);
 
-    internal static void jxl(agg* s, atm _Tag, pq* _Obj) => MockConstructError(s, 32, 1, _Obj);
+    internal static void jxl(agg* s, InPlaceIndex1 _Tag, GalretiaErrorUniquePtr* _Obj) => MockConstructError(s, 32, 1, _Obj);
 
-    internal static void jxm(afz* s, atm _Tag, mm* _Obj) => MockConstructError(s, 16, 1, _Obj);
+    internal static void jxm(DiscoveryMockVariantBase* s, InPlaceIndex1 _Tag, IGalretiaErrorUniquePtr* _Obj) => MockConstructError(s, 16, 1, _Obj);
 
-    internal static void jxn(afv* s, atm _Tag, mm* _Obj) => MockConstructError(s, 8, 1, _Obj);
+    internal static void jxn(PublicDocMockVariantBase* s, InPlaceIndex1 _Tag, IGalretiaErrorUniquePtr* _Obj) => MockConstructError(s, 8, 1, _Obj);
 
-    internal static void jxo(afr* s, atm _Tag, mm* _Obj) => MockConstructError(s, 8, 1, _Obj);
+    internal static void jxo(FinalizeConfigMockVariantBase* s, InPlaceIndex1 _Tag, IGalretiaErrorUniquePtr* _Obj) => MockConstructError(s, 8, 1, _Obj);
 
-    internal static void jxq(afi* s, atm _Tag, mm* _Obj) => MockConstructError(s, 8, 1, _Obj);
+    internal static void jxq(afi* s, InPlaceIndex1 _Tag, IGalretiaErrorUniquePtr* _Obj) => MockConstructError(s, 8, 1, _Obj);
 
-    internal static void jxs(agh* s, atm _Tag, mm* _Obj) => MockConstructError(s, 12, 1, _Obj);
+    internal static void jxs(agh* s, InPlaceIndex1 _Tag, IGalretiaErrorUniquePtr* _Obj) => MockConstructError(s, 12, 1, _Obj);
 
-    internal static void jxu(agg* s, atm _Tag, mm* _Obj) => MockConstructError(s, 32, 1, _Obj);
+    internal static void jxu(agg* s, InPlaceIndex1 _Tag, IGalretiaErrorUniquePtr* _Obj) => MockConstructError(s, 32, 1, _Obj);
 
     /// <summary>
     /// The value alternatives are built as copies: the source keeps its references and releases
     /// them itself.
     /// </summary>
-    internal static void jxv(afz* s, abx _Tag, act* _Obj)
+    internal static void jxv(DiscoveryMockVariantBase* s, InPlaceIndex0 _Tag, ClientHandleResponseTuple* _Obj)
     {
         MockShareCopy((int*)s, (int*)_Obj);
         MockShareCopy((int*)s + 2, (int*)_Obj + 2);
         *((sbyte*)s + 16) = 0;
     }
 
-    internal static void jxw(afv* s, abx _Tag, tv* _Obj)
+    internal static void jxw(PublicDocMockVariantBase* s, InPlaceIndex0 _Tag, PublicDocumentResponsePtr* _Obj)
     {
         MockShareCopy((int*)s, (int*)_Obj);
         *((sbyte*)s + 8) = 0;
     }
 
-    internal static void jxx(afr* s, abx _Tag, zw* _Obj)
+    internal static void jxx(FinalizeConfigMockVariantBase* s, InPlaceIndex0 _Tag, ClientHandlePtr* _Obj)
     {
         MockShareCopy((int*)s, (int*)_Obj);
         *((sbyte*)s + 8) = 0;
     }
 
-    internal static void jxt(agg* s, abx _Tag, MeldeTo.to* _Obj)
+    internal static void jxt(agg* s, InPlaceIndex0 _Tag, MeldeTo.StringSetting* _Obj)
     {
         // iyr assigns the string, so it is made empty first.
-        dcl((fm*)s);
-        iyr((MeldeTo.to*)s, _Obj);
+        dcl((NarrowString*)s);
+        iyr((MeldeTo.StringSetting*)s, _Obj);
         *((sbyte*)s + 32) = 0;
     }
 
-    internal static void jdr(aee* s, abx _Tag, tp* _Obj)
+    internal static void jdr(FlagSettingResultLayer* s, InPlaceIndex0 _Tag, FlagSetting* _Obj)
     {
-        *(tp*)s = *_Obj;
+        *(FlagSetting*)s = *_Obj;
         *((sbyte*)s + 8) = 0;
     }
 
-    internal static void jdt(aei* s, abx _Tag, tq* _Obj)
+    internal static void jdt(NumberSettingResultLayer* s, InPlaceIndex0 _Tag, NumberSetting* _Obj)
     {
-        *(tq*)s = *_Obj;
+        *(NumberSetting*)s = *_Obj;
         *((sbyte*)s + 12) = 0;
     }
 
     // Emplacement into a valueless holder (its callers destroyed the old case and set the tag to -1).
-    internal static act* jde(acs* s, act* _Obj)
+    internal static ClientHandleResponseTuple* jde(DiscoveryMockVariant* s, ClientHandleResponseTuple* _Obj)
     {
-        jxv((afz*)s, ciw, _Obj);
-        return (act*)s;
+        jxv((DiscoveryMockVariantBase*)s, ciw, _Obj);
+        return (ClientHandleResponseTuple*)s;
     }
 
-    internal static mm* jdf(acs* s, mm* _Obj)
+    internal static IGalretiaErrorUniquePtr* jdf(DiscoveryMockVariant* s, IGalretiaErrorUniquePtr* _Obj)
     {
         MockConstructError(s, 16, 1, _Obj);
-        return (mm*)s;
+        return (IGalretiaErrorUniquePtr*)s;
     }
 
-    internal static tv* jdh(adc* s, tv* _Obj)
+    internal static PublicDocumentResponsePtr* jdh(PublicDocMockVariant* s, PublicDocumentResponsePtr* _Obj)
     {
-        jxw((afv*)s, ciw, _Obj);
-        return (tv*)s;
+        jxw((PublicDocMockVariantBase*)s, ciw, _Obj);
+        return (PublicDocumentResponsePtr*)s;
     }
 
-    internal static mm* jdi(adc* s, mm* _Obj)
-    {
-        MockConstructError(s, 8, 1, _Obj);
-        return (mm*)s;
-    }
-
-    internal static zw* jdk(adm* s, zw* _Obj)
-    {
-        jxx((afr*)s, ciw, _Obj);
-        return (zw*)s;
-    }
-
-    internal static mm* jdl(adm* s, mm* _Obj)
+    internal static IGalretiaErrorUniquePtr* jdi(PublicDocMockVariant* s, IGalretiaErrorUniquePtr* _Obj)
     {
         MockConstructError(s, 8, 1, _Obj);
-        return (mm*)s;
+        return (IGalretiaErrorUniquePtr*)s;
     }
 
-    internal static mm* jdo(bmq* s, mm* _Obj)
+    internal static ClientHandlePtr* jdk(FinalizeConfigMockVariant* s, ClientHandlePtr* _Obj)
+    {
+        jxx((FinalizeConfigMockVariantBase*)s, ciw, _Obj);
+        return (ClientHandlePtr*)s;
+    }
+
+    internal static IGalretiaErrorUniquePtr* jdl(FinalizeConfigMockVariant* s, IGalretiaErrorUniquePtr* _Obj)
+    {
+        MockConstructError(s, 8, 1, _Obj);
+        return (IGalretiaErrorUniquePtr*)s;
+    }
+
+    internal static IGalretiaErrorUniquePtr* jdo(SettingMockVariant* s, IGalretiaErrorUniquePtr* _Obj)
     {
         MockConstructError(s, 32, 3, _Obj);
-        return (mm*)s;
+        return (IGalretiaErrorUniquePtr*)s;
     }
 
     // Assignment of a held shared pointer from another one (copy assignment).
-    internal static zw* gdg(zw* s, zw* _Right)
+    internal static ClientHandlePtr* gdg(ClientHandlePtr* s, ClientHandlePtr* _Right)
     {
         MockShareAssign((int*)s, (int*)_Right);
         return s;
     }
 
-    internal static zw* ksa(zw* s, zw* _Right)
+    internal static ClientHandlePtr* ksa(ClientHandlePtr* s, ClientHandlePtr* _Right)
     {
         MockShareAssign((int*)s, (int*)_Right);
         return s;
@@ -271,7 +271,7 @@ internal unsafe partial class Module1
         return s;
     }
 
-    internal static tv* jad(tv* s, tv* _Right)
+    internal static PublicDocumentResponsePtr* jad(PublicDocumentResponsePtr* s, PublicDocumentResponsePtr* _Right)
     {
         MockShareAssign((int*)s, (int*)_Right);
         return s;
@@ -281,7 +281,7 @@ internal unsafe partial class Module1
     /// _Destroy of DiscoveryMockData: the response (8) goes before the client handle (0). The tag
     /// is left for the caller.
     /// </summary>
-    internal static void ffs(afz* s)
+    internal static void ffs(DiscoveryMockVariantBase* s)
     {
         switch (*((sbyte*)s + 16))
         {
@@ -295,7 +295,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void ffk(afv* s)
+    internal static void ffk(PublicDocMockVariantBase* s)
     {
         switch (*((sbyte*)s + 8))
         {
@@ -308,7 +308,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void ffc(afr* s)
+    internal static void ffc(FinalizeConfigMockVariantBase* s)
     {
         switch (*((sbyte*)s + 8))
         {
@@ -324,9 +324,9 @@ internal unsafe partial class Module1
     /// <summary>
     /// _Destroy of SettingMockData: visits the active case with the destroying lambda (jgq).
     /// </summary>
-    internal static void isc(bnx* s)
+    internal static void isc(SettingMockVariantBase* s)
     {
-        cj.__l3.bpf destroy = default;
+        SettingMockDestroyScope.DestroyLambdaScope.SettingMockDestroyVisitor destroy = default;
         iya(ipd(s), ipe(s), &destroy);
     }
 
@@ -334,31 +334,31 @@ internal unsafe partial class Module1
     /// Move construction: the holder starts valueless (-1), then the visitor moves the source's
     /// active case in and sets the tag. The source keeps its tag with emptied contents.
     /// </summary>
-    internal static void ist(afz* s, afz* _That)
+    internal static void ist(DiscoveryMockVariantBase* s, DiscoveryMockVariantBase* _That)
     {
         *((sbyte*)s + 16) = -1;
-        bqk visitor;
+        DiscoveryMockMoveVisitor visitor;
         visitor._Self = s;
-        iyi((uint)*((sbyte*)_That + 16), (acu*)_That, &visitor);
+        iyi((uint)*((sbyte*)_That + 16), (DiscoveryMockVariantStorage*)_That, &visitor);
     }
 
-    internal static void isp(afv* s, afv* _That)
+    internal static void isp(PublicDocMockVariantBase* s, PublicDocMockVariantBase* _That)
     {
         *((sbyte*)s + 8) = -1;
-        bqi visitor;
+        PublicDocMockMoveVisitor visitor;
         visitor._Self = s;
-        iyf((uint)*((sbyte*)_That + 8), (ade*)_That, &visitor);
+        iyf((uint)*((sbyte*)_That + 8), (PublicDocMockVariantStorage*)_That, &visitor);
     }
 
-    internal static void irx(bnx* s, bnx* _That)
+    internal static void irx(SettingMockVariantBase* s, SettingMockVariantBase* _That)
     {
         *((sbyte*)s + 32) = -1;
-        bqf visitor;
+        SettingMockMoveVisitor visitor;
         visitor._Self = s;
         ixz(ipd(_That), ipe(_That), &visitor);
     }
 
-    internal static void fez(afr* s, afr* _That)
+    internal static void fez(FinalizeConfigMockVariantBase* s, FinalizeConfigMockVariantBase* _That)
     {
         sbyte tag = *((sbyte*)_That + 8);
         if (tag == 0)
@@ -374,23 +374,23 @@ internal unsafe partial class Module1
 
     // Visit dispatch: _Idx is the tag plus one, so 0 is the valueless case.
     /// <summary>
-    /// Moves the active SettingMockData case into the visitor's variant: tp and tq are plain bytes,
+    /// Moves the active SettingMockData case into the visitor's variant: FlagSetting and NumberSetting are plain bytes,
     /// the string of to is taken over (its source left empty), the error pointer is moved.
     /// </summary>
-    internal static void jgp(uint _Idx, bqf* _Func, bmv* _Obj)
+    internal static void jgp(uint _Idx, SettingMockMoveVisitor* _Func, SettingMockVariantStorage* _Obj)
     {
-        bnx* target = _Func->_Self;
+        SettingMockVariantBase* target = _Func->_Self;
         switch (_Idx)
         {
             case 1:
-                *(tp*)target = *(tp*)_Obj;
+                *(FlagSetting*)target = *(FlagSetting*)_Obj;
                 break;
             case 2:
-                *(tq*)target = *(tq*)_Obj;
+                *(NumberSetting*)target = *(NumberSetting*)_Obj;
                 break;
             case 3:
                 Buffer.MemoryCopy(_Obj, target, 32, 32);
-                dcl((fm*)_Obj);
+                dcl((NarrowString*)_Obj);
                 break;
             case 4:
                 MockErrorMove((int*)target, (int*)_Obj);
@@ -402,10 +402,10 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// The destroying lambda on each SettingMockData case: nothing for the valueless case, tp and tq
+    /// The destroying lambda on each SettingMockData case: nothing for the valueless case, FlagSetting and NumberSetting
     /// (isd, ise, isf), the string of to, the error pointer.
     /// </summary>
-    internal static void jgq(uint _Idx, cj.__l3.bpf* _Func, bmv* _Obj)
+    internal static void jgq(uint _Idx, SettingMockDestroyScope.DestroyLambdaScope.SettingMockDestroyVisitor* _Func, SettingMockVariantStorage* _Obj)
     {
         switch (_Idx)
         {
@@ -419,7 +419,7 @@ internal unsafe partial class Module1
                 isf(_Func, default);
                 break;
             case 3:
-                DestroyString((fm*)_Obj);
+                DestroyString((NarrowString*)_Obj);
                 break;
             case 4:
                 MockErrorDestroy((int*)_Obj);
@@ -427,9 +427,9 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void jgr(uint _Idx, bqi* _Func, ade* _Obj)
+    internal static void jgr(uint _Idx, PublicDocMockMoveVisitor* _Func, PublicDocMockVariantStorage* _Obj)
     {
-        afv* target = _Func->_Self;
+        PublicDocMockVariantBase* target = _Func->_Self;
         switch (_Idx)
         {
             case 1:
@@ -444,9 +444,9 @@ internal unsafe partial class Module1
         *((sbyte*)target + 8) = (sbyte)(_Idx - 1);
     }
 
-    internal static void jgs(uint _Idx, bqk* _Func, acu* _Obj)
+    internal static void jgs(uint _Idx, DiscoveryMockMoveVisitor* _Func, DiscoveryMockVariantStorage* _Obj)
     {
-        afz* target = _Func->_Self;
+        DiscoveryMockVariantBase* target = _Func->_Self;
         switch (_Idx)
         {
             case 1:
@@ -464,18 +464,18 @@ internal unsafe partial class Module1
 
     //------------------------------------------------------------------------------
     // Trees of mock data (key string at node offset 16): settings (bnv, 76-byte nodes), finalize
-    // configuration (bob, 52), public documents (boc, 52), discovery (bod, 60).
+    // configuration (FinalizeConfigMockTree, 52), public documents (PublicDocMockTree, 52), discovery (DiscoveryMockTree, 60).
     //------------------------------------------------------------------------------
     /// <summary>
     /// The first node whose key is not less than _Keyval, or the head when there is none.
     /// </summary>
-    private static int MockLowerBound(int head, fm* _Keyval)
+    private static int MockLowerBound(int head, NarrowString* _Keyval)
     {
         int bound = head;
         int node = *(int*)(head + 4);   // root
         while (*(sbyte*)(node + 13) == 0)
         {
-            if (dpv((fm*)(node + 16), _Keyval) < 0)
+            if (dpv((NarrowString*)(node + 16), _Keyval) < 0)
             {
                 node = *(int*)(node + 8);   // right
             }
@@ -489,84 +489,84 @@ internal unsafe partial class Module1
     }
 
     // find: the lower bound when its key equals _Keyval, else the head (end()).
-    internal static int ixf(bnv* s, fm* _Keyval)
+    internal static int ixf(bnv* s, NarrowString* _Keyval)
     {
-        var bound = (bof*)MockLowerBound(*(int*)s, _Keyval);
+        var bound = (SettingMockNode*)MockLowerBound(*(int*)s, _Keyval);
         return jfm(s, bound, _Keyval) ? (int)bound : *(int*)s;
     }
 
-    internal static int ixi(bob* s, fm* _Keyval)
+    internal static int ixi(FinalizeConfigMockTree* s, NarrowString* _Keyval)
     {
-        var bound = (boh*)MockLowerBound(*(int*)s, _Keyval);
+        var bound = (FinalizeConfigMockNode*)MockLowerBound(*(int*)s, _Keyval);
         return jft(s, bound, _Keyval) ? (int)bound : *(int*)s;
     }
 
-    internal static int ixl(boc* s, fm* _Keyval)
+    internal static int ixl(PublicDocMockTree* s, NarrowString* _Keyval)
     {
-        var bound = (boj*)MockLowerBound(*(int*)s, _Keyval);
+        var bound = (PublicDocMockNode*)MockLowerBound(*(int*)s, _Keyval);
         return jga(s, bound, _Keyval) ? (int)bound : *(int*)s;
     }
 
-    internal static int ixo(bod* s, fm* _Keyval)
+    internal static int ixo(DiscoveryMockTree* s, NarrowString* _Keyval)
     {
-        var bound = (bol*)MockLowerBound(*(int*)s, _Keyval);
+        var bound = (DiscoveryMockNode*)MockLowerBound(*(int*)s, _Keyval);
         return jgh(s, bound, _Keyval) ? (int)bound : *(int*)s;
     }
 
     // _Erase_head: every node under the root, then the head itself.
     internal static void ixg(bog* s, bpe* _Al)
     {
-        bof* head = *(bof**)s;
+        SettingMockNode* head = *(SettingMockNode**)s;
         jfq(s, _Al, head->_Parent);
         jfr(_Al, head);
     }
 
-    internal static void ixj(boi* s, bpg* _Al)
+    internal static void ixj(FinalizeConfigMockTreeImpl* s, FinalizeConfigMockNodeAllocator* _Al)
     {
-        boh* head = *(boh**)s;
+        FinalizeConfigMockNode* head = *(FinalizeConfigMockNode**)s;
         jfx(s, _Al, head->_Parent);
         jfy(_Al, head);
     }
 
-    internal static void ixm(bok* s, bph* _Al)
+    internal static void ixm(PublicDocMockTreeImpl* s, PublicDocMockNodeAllocator* _Al)
     {
-        boj* head = *(boj**)s;
+        PublicDocMockNode* head = *(PublicDocMockNode**)s;
         jge(s, _Al, head->_Parent);
         jgf(_Al, head);
     }
 
-    internal static void ixp(bom* s, bpi* _Al)
+    internal static void ixp(DiscoveryMockTreeImpl* s, DiscoveryMockNodeAllocator* _Al)
     {
-        bol* head = *(bol**)s;
+        DiscoveryMockNode* head = *(DiscoveryMockNode**)s;
         jgl(s, _Al, head->_Parent);
         jgm(_Al, head);
     }
 
     // _Freenode: the mock data, then the key, then the node's block.
-    internal static void jpl(bpe* _Al, bof* _Ptr)
+    internal static void jpl(bpe* _Al, SettingMockNode* _Ptr)
     {
-        isc((bnx*)&_Ptr->_Myval.second);
+        isc((SettingMockVariantBase*)&_Ptr->_Myval.second);
         DestroyString(&_Ptr->_Myval.first);
         jfr(_Al, _Ptr);
     }
 
-    internal static void jps(bpg* _Al, boh* _Ptr)
+    internal static void jps(FinalizeConfigMockNodeAllocator* _Al, FinalizeConfigMockNode* _Ptr)
     {
-        ffc((afr*)&_Ptr->_Myval.second);
+        ffc((FinalizeConfigMockVariantBase*)&_Ptr->_Myval.second);
         DestroyString(&_Ptr->_Myval.first);
         jfy(_Al, _Ptr);
     }
 
-    internal static void jpz(bph* _Al, boj* _Ptr)
+    internal static void jpz(PublicDocMockNodeAllocator* _Al, PublicDocMockNode* _Ptr)
     {
-        ffk((afv*)&_Ptr->_Myval.second);
+        ffk((PublicDocMockVariantBase*)&_Ptr->_Myval.second);
         DestroyString(&_Ptr->_Myval.first);
         jgf(_Al, _Ptr);
     }
 
-    internal static void jqg(bpi* _Al, bol* _Ptr)
+    internal static void jqg(DiscoveryMockNodeAllocator* _Al, DiscoveryMockNode* _Ptr)
     {
-        ffs((afz*)&_Ptr->_Myval.second);
+        ffs((DiscoveryMockVariantBase*)&_Ptr->_Myval.second);
         DestroyString(&_Ptr->_Myval.first);
         jgm(_Al, _Ptr);
     }
@@ -600,8 +600,8 @@ internal unsafe partial class Module1
 
     internal static void ini(AsyncFetchPublicDocumentCall* s, AsyncFetchPublicDocumentCall* _Right)
     {
-        MockCopyString((fm*)s, (fm*)_Right);
-        MockCopyString((fm*)((byte*)s + 24), (fm*)((byte*)_Right + 24));
+        MockCopyString((NarrowString*)s, (NarrowString*)_Right);
+        MockCopyString((NarrowString*)((byte*)s + 24), (NarrowString*)((byte*)_Right + 24));
         MockShareCopy((int*)s + 12, (int*)_Right + 12);
         *((int*)s + 14) = *((int*)_Right + 14);
     }
@@ -609,13 +609,13 @@ internal unsafe partial class Module1
     internal static void inj(AsyncFetchPublicDocumentCall* s)
     {
         MockShareRelease((int*)s + 12);
-        DestroyString((fm*)((byte*)s + 24));
-        DestroyString((fm*)s);
+        DestroyString((NarrowString*)((byte*)s + 24));
+        DestroyString((NarrowString*)s);
     }
 
     internal static void imv(AsyncFetchDiscoveryDocumentCall* s, AsyncFetchDiscoveryDocumentCall* _Right)
     {
-        MockCopyString((fm*)s, (fm*)_Right);
+        MockCopyString((NarrowString*)s, (NarrowString*)_Right);
         MockShareCopy((int*)s + 6, (int*)_Right + 6);
         *((int*)s + 8) = *((int*)_Right + 8);
     }
@@ -628,7 +628,7 @@ internal unsafe partial class Module1
         for (; _First != _Last; _First = (AsyncFetchDiscoveryDocumentCall*)((byte*)_First + 36))
         {
             MockShareRelease((int*)_First + 6);
-            DestroyString((fm*)_First);
+            DestroyString((NarrowString*)_First);
         }
     }
 
@@ -690,7 +690,7 @@ internal unsafe partial class Module1
             }
             finally
             {
-                izc((bqu*)&guard);
+                izc((PublicDocCallVectorGuard*)&guard);
             }
         }
     }
@@ -711,7 +711,7 @@ internal unsafe partial class Module1
             }
             finally
             {
-                izb((bqt*)&guard);
+                izb((DiscoveryCallVectorGuard*)&guard);
             }
         }
     }
@@ -780,7 +780,7 @@ internal unsafe partial class Module1
         return s;
     }
 
-    internal static DelayedCallback** jkn(bpx* _Al, uint _Count)
+    internal static DelayedCallback** jkn(DelayedCallbackMapAllocator* _Al, uint _Count)
     {
         if (_Count > 1073741823u)
         {
@@ -819,7 +819,7 @@ internal unsafe partial class Module1
         _Count = newSize - mapSize;
         uint firstBlock = *ith(s);
         DelayedCallback** oldMap = *iti(s);
-        DelayedCallback** newMap = jhk((bpx*)s, &newSize);
+        DelayedCallback** newMap = jhk((DelayedCallbackMapAllocator*)s, &newSize);
         DelayedCallback** next = jhl(oldMap + firstBlock, oldMap + mapSize, newMap + firstBlock);
         if (firstBlock <= _Count)
         {
@@ -1056,24 +1056,24 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static ayo* job(MeldeTo.bz.__l5.bmx* _Val) => (ayo*)MockNewCallbackImpl((byte*)_Val, true);
+    internal static CallbackFunctionImpl* job(MeldeTo.bz.CallbackScope5.DelayedCallbackLambdaA5* _Val) => (CallbackFunctionImpl*)MockNewCallbackImpl((byte*)_Val, true);
 
-    internal static ayo* joe(MeldeTo.bz.__l8.bmz* _Val) => (ayo*)MockNewCallbackImpl((byte*)_Val, true);
+    internal static CallbackFunctionImpl* joe(MeldeTo.bz.CallbackScope8.DelayedCallbackLambdaA8* _Val) => (CallbackFunctionImpl*)MockNewCallbackImpl((byte*)_Val, true);
 
-    internal static ayo* joh(MeldeTo.bz.__l10.bna* _Val) => (ayo*)MockNewCallbackImpl((byte*)_Val, true);
+    internal static CallbackFunctionImpl* joh(MeldeTo.bz.CallbackScope10.DelayedCallbackLambdaA10* _Val) => (CallbackFunctionImpl*)MockNewCallbackImpl((byte*)_Val, true);
 
-    internal static ayo* jok(MeldeTo.ca.__l5.bnb* _Val) => (ayo*)MockNewCallbackImpl((byte*)_Val, true);
+    internal static CallbackFunctionImpl* jok(MeldeTo.ca.CallbackScope5.DelayedCallbackLambdaB5* _Val) => (CallbackFunctionImpl*)MockNewCallbackImpl((byte*)_Val, true);
 
-    internal static ayo* jon(MeldeTo.ca.__l8.bnd* _Val) => (ayo*)MockNewCallbackImpl((byte*)_Val, true);
+    internal static CallbackFunctionImpl* jon(MeldeTo.ca.CallbackScope8.DelayedCallbackLambdaB8* _Val) => (CallbackFunctionImpl*)MockNewCallbackImpl((byte*)_Val, true);
 
-    internal static ayo* joq(MeldeTo.ca.__l10.bne* _Val) => (ayo*)MockNewCallbackImpl((byte*)_Val, true);
+    internal static CallbackFunctionImpl* joq(MeldeTo.ca.CallbackScope10.DelayedCallbackLambdaB10* _Val) => (CallbackFunctionImpl*)MockNewCallbackImpl((byte*)_Val, true);
 
     // _Copy of the large impls: a new impl holding a copy of the lambda.
-    internal static bro* jqt(MeldeTo.bz.__l5.bmx* _Callee) => (bro*)MockNewCallbackImpl((byte*)_Callee, false);
+    internal static bro* jqt(MeldeTo.bz.CallbackScope5.DelayedCallbackLambdaA5* _Callee) => (bro*)MockNewCallbackImpl((byte*)_Callee, false);
 
-    internal static brp* jqx(MeldeTo.bz.__l8.bmz* _Callee) => (brp*)MockNewCallbackImpl((byte*)_Callee, false);
+    internal static brp* jqx(MeldeTo.bz.CallbackScope8.DelayedCallbackLambdaA8* _Callee) => (brp*)MockNewCallbackImpl((byte*)_Callee, false);
 
-    internal static brq* jrb(MeldeTo.bz.__l10.bna* _Callee) => (brq*)MockNewCallbackImpl((byte*)_Callee, false);
+    internal static brq* jrb(MeldeTo.bz.CallbackScope10.DelayedCallbackLambdaA10* _Callee) => (brq*)MockNewCallbackImpl((byte*)_Callee, false);
 
     // The impls' destructors: the lambda goes, the block is the caller's.
     internal static void jln(bro* s) => MockDestroyCallback((byte*)&s->_Myval2.second);
@@ -1084,9 +1084,9 @@ internal unsafe partial class Module1
 
     internal static void jlq(brr* s) => MockDestroyCallback((byte*)&s->_Myval2.second);
 
-    internal static void ing(MeldeTo.bz.__l5.bmx* s) => MockRunCallback((byte*)s);
+    internal static void ing(MeldeTo.bz.CallbackScope5.DelayedCallbackLambdaA5* s) => MockRunCallback((byte*)s);
 
-    internal static void inc(MeldeTo.bz.__l10.bna* s) => MockRunCallback((byte*)s);
+    internal static void inc(MeldeTo.bz.CallbackScope10.DelayedCallbackLambdaA10* s) => MockRunCallback((byte*)s);
 
     //------------------------------------------------------------------------------
     // The discovery-document response (368 bytes): table word 0, ServiceURL 4, URL vectors 140 and
@@ -1096,19 +1096,19 @@ internal unsafe partial class Module1
     /// Every part is copied; the arguments stay with their owners. The table word is left null:
     /// this assembly has no native table for the response.
     /// </summary>
-    internal static MockNativeGacsDiscoveryDocumentResponse* iht(MockNativeGacsDiscoveryDocumentResponse* _Obj, ServiceURL* serviceUrl, zb* serviceUrls, zb* otherServiceUrls, fm* firstText, fm* secondText, GalretiaNetworking.UrlComponents* firstComponents, GalretiaNetworking.UrlComponents* secondComponents, bool flag, fm* thirdText)
+    internal static MockNativeGacsDiscoveryDocumentResponse* iht(MockNativeGacsDiscoveryDocumentResponse* _Obj, ServiceURL* serviceUrl, ServiceUrlVector* serviceUrls, ServiceUrlVector* otherServiceUrls, NarrowString* firstText, NarrowString* secondText, GalretiaNetworking.UrlComponents* firstComponents, GalretiaNetworking.UrlComponents* secondComponents, bool flag, NarrowString* thirdText)
     {
         byte* p = (byte*)_Obj;
         *(int*)p = 0;
         kum((ServiceURL*)(p + 4), serviceUrl);
-        ido((zb*)(p + 140), serviceUrls);
-        ido((zb*)(p + 152), otherServiceUrls);
-        MockCopyString((fm*)(p + 164), firstText);
-        MockCopyString((fm*)(p + 188), secondText);
+        ido((ServiceUrlVector*)(p + 140), serviceUrls);
+        ido((ServiceUrlVector*)(p + 152), otherServiceUrls);
+        MockCopyString((NarrowString*)(p + 164), firstText);
+        MockCopyString((NarrowString*)(p + 188), secondText);
         CopyConstructUrlComponents((GalretiaNetworking.UrlComponents*)(p + 212), firstComponents);
         CopyConstructUrlComponents((GalretiaNetworking.UrlComponents*)(p + 276), secondComponents);
         *(p + 340) = flag ? (byte)1 : (byte)0;
-        MockCopyString((fm*)(p + 344), thirdText);
+        MockCopyString((NarrowString*)(p + 344), thirdText);
         return _Obj;
     }
 }

@@ -158,10 +158,10 @@ internal partial class Module1
     internal static void ThrowWideStringVectorTooLong() => throw new InvalidOperationException("vector too long");
 
     //------------------------------------------------------------------------------
-    // std::string (std.fm): 16-byte inline buffer or heap pointer at 0, size at 16, capacity at 20;
+    // std::string (std.NarrowString): 16-byte inline buffer or heap pointer at 0, size at 16, capacity at 20;
     // up to 15 characters stay inline.
     //------------------------------------------------------------------------------
-    internal unsafe static std.fm* dcl(std.fm* s)
+    internal unsafe static std.NarrowString* dcl(std.NarrowString* s)
     {
         *(int*)((nint)s + 16) = 0;
         *(int*)((nint)s + 20) = 15;
@@ -169,7 +169,7 @@ internal partial class Module1
         return s;
     }
 
-    internal unsafe static sbyte* dcs(std.hm* s)
+    internal unsafe static sbyte* dcs(std.NarrowStringData* s)
     {
         return (uint)(*(int*)((nint)s + 20)) > 15u ? (sbyte*)*(int*)s : (sbyte*)s;
     }
@@ -177,7 +177,7 @@ internal partial class Module1
     /// <summary>
     /// Copies before the old buffer is freed, so the source may lie inside this string.
     /// </summary>
-    internal unsafe static std.fm* dhv(std.fm* s, sbyte* _Ptr, uint _Count)
+    internal unsafe static std.NarrowString* dhv(std.NarrowString* s, sbyte* _Ptr, uint _Count)
     {
         uint capacity = (uint)(*(int*)((nint)s + 20));
         if (_Count > capacity)
@@ -198,14 +198,14 @@ internal partial class Module1
         }
         else
         {
-            Buffer.MemoryCopy(_Ptr, dcs((std.hm*)s), _Count, _Count);
+            Buffer.MemoryCopy(_Ptr, dcs((std.NarrowStringData*)s), _Count, _Count);
         }
-        dcs((std.hm*)s)[_Count] = 0;
+        dcs((std.NarrowStringData*)s)[_Count] = 0;
         *(int*)((nint)s + 16) = (int)_Count;
         return s;
     }
 
-    internal unsafe static void DestroyString(std.fm* s)
+    internal unsafe static void DestroyString(std.NarrowString* s)
     {
         uint capacity = (uint)(*(int*)((nint)s + 20));
         if (capacity > 15u)
@@ -215,9 +215,9 @@ internal partial class Module1
         dcl(s);
     }
 
-    internal unsafe static string dfd(std.fm* s)
+    internal unsafe static string dfd(std.NarrowString* s)
     {
-        return new string(dcs((std.hm*)s), 0, *(int*)((nint)s + 16));
+        return new string(dcs((std.NarrowStringData*)s), 0, *(int*)((nint)s + 16));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -229,11 +229,11 @@ internal partial class Module1
     /// <summary>
     /// Compares as unsigned characters, then by length: negative, zero or positive.
     /// </summary>
-    internal unsafe static int dpv(std.fm* _Left, std.fm* _Right)
+    internal unsafe static int dpv(std.NarrowString* _Left, std.NarrowString* _Right)
     {
         uint leftSize = (uint)(*(int*)((nint)_Left + 16));
         uint rightSize = (uint)(*(int*)((nint)_Right + 16));
-        int order = CompareChars((byte*)dcs((std.hm*)_Left), (byte*)dcs((std.hm*)_Right), Math.Min(leftSize, rightSize));
+        int order = CompareChars((byte*)dcs((std.NarrowStringData*)_Left), (byte*)dcs((std.NarrowStringData*)_Right), Math.Min(leftSize, rightSize));
         return order != 0 ? order : leftSize.CompareTo(rightSize);
     }
 
@@ -458,7 +458,7 @@ internal partial class Module1
         CopyConstructUrlComponents((GalretiaNetworking.UrlComponents*)self, (GalretiaNetworking.UrlComponents*)source);
         for (int offset = 64; offset <= 112; offset += 24)
         {
-            dhv(dcl((std.fm*)((nint)self + offset)), (std.fm*)((nint)source + offset));
+            dhv(dcl((std.NarrowString*)((nint)self + offset)), (std.NarrowString*)((nint)source + offset));
         }
     }
 
@@ -473,7 +473,7 @@ internal partial class Module1
         ConstructQueryMap((std.QueryMap*)((nint)source + 56));
         for (int offset = 64; offset <= 112; offset += 24)
         {
-            dcl((std.fm*)((nint)source + offset));
+            dcl((std.NarrowString*)((nint)source + offset));
         }
     }
 
@@ -481,12 +481,12 @@ internal partial class Module1
     {
         for (int offset = 112; offset >= 64; offset -= 24)
         {
-            DestroyString((std.fm*)((nint)self + offset));
+            DestroyString((std.NarrowString*)((nint)self + offset));
         }
         DestroyUrlComponents((GalretiaNetworking.UrlComponents*)self);
     }
 
-    internal unsafe static void iik(std.zb* s, uint _Count, MeldeTo.ServiceURL** _First, MeldeTo.ServiceURL** _Last)
+    internal unsafe static void iik(std.ServiceUrlVector* s, uint _Count, MeldeTo.ServiceURL** _First, MeldeTo.ServiceURL** _Last)
     {
         if (_Count != 0u)
         {
@@ -503,17 +503,17 @@ internal partial class Module1
             }
             finally
             {
-                iil((std.blr*)&guard);
+                iil((std.ServiceUrlVectorGuard*)&guard);
             }
         }
     }
 
-    internal unsafe static MeldeTo.ServiceURL* iea(std.zb* s, int _Whereptr, MeldeTo.ServiceURL* _Val)
+    internal unsafe static MeldeTo.ServiceURL* iea(std.ServiceUrlVector* s, int _Whereptr, MeldeTo.ServiceURL* _Val)
     {
         return EmplaceReallocate(s, _Whereptr, _Val, false);
     }
 
-    internal unsafe static MeldeTo.ServiceURL* igc(std.zb* s, int _Whereptr, MeldeTo.ServiceURL* _Val)
+    internal unsafe static MeldeTo.ServiceURL* igc(std.ServiceUrlVector* s, int _Whereptr, MeldeTo.ServiceURL* _Val)
     {
         return EmplaceReallocate(s, _Whereptr, _Val, true);
     }
@@ -522,7 +522,7 @@ internal partial class Module1
     /// Builds the new element in a larger buffer first; only then are the old elements moved over
     /// (they hold no pointers into themselves, so their bytes move as they are) and the old buffer freed.
     /// </summary>
-    private unsafe static MeldeTo.ServiceURL* EmplaceReallocate(std.zb* s, int where, MeldeTo.ServiceURL* value, bool move)
+    private unsafe static MeldeTo.ServiceURL* EmplaceReallocate(std.ServiceUrlVector* s, int where, MeldeTo.ServiceURL* value, bool move)
     {
         uint oldSize = size(s);
         if (oldSize == max_size(s))
@@ -594,10 +594,10 @@ internal partial class Module1
     {
         ConstructMigrationUrl(self);
         *(long*)self = *(long*)source;
-        dhv((std.fm*)((nint)self + 8), (std.fm*)((nint)source + 8));
+        dhv((std.NarrowString*)((nint)self + 8), (std.NarrowString*)((nint)source + 8));
     }
 
-    internal unsafe static MeldeTo.MigrationUrl* ibp(std.aqh* s, MeldeTo.MigrationUrl* _Val)
+    internal unsafe static MeldeTo.MigrationUrl* ibp(std.MigrationUrlVector* s, MeldeTo.MigrationUrl* _Val)
     {
         MeldeTo.MigrationUrl* last = end(s);
         CopyConstructMigrationUrl(last, _Val);
@@ -605,7 +605,7 @@ internal partial class Module1
         return last;
     }
 
-    internal unsafe static MeldeTo.MigrationUrl* ibq(std.aqh* s, int _Whereptr, MeldeTo.MigrationUrl* _Val)
+    internal unsafe static MeldeTo.MigrationUrl* ibq(std.MigrationUrlVector* s, int _Whereptr, MeldeTo.MigrationUrl* _Val)
     {
         uint oldSize = size(s);
         if (oldSize == max_size(s))
@@ -629,7 +629,7 @@ internal partial class Module1
         return element;
     }
 
-    internal unsafe static void ihi(std.aqh* s, uint _Count, MeldeTo.MigrationUrl** _First, MeldeTo.MigrationUrl** _Last)
+    internal unsafe static void ihi(std.MigrationUrlVector* s, uint _Count, MeldeTo.MigrationUrl** _First, MeldeTo.MigrationUrl** _Last)
     {
         if (_Count != 0u)
         {
@@ -661,7 +661,7 @@ internal partial class Module1
         {
             for (int element = words[0]; element != words[1]; element += 32)
             {
-                DestroyString((std.fm*)(element + 8));
+                DestroyString((std.NarrowString*)(element + 8));
             }
             delete((void*)words[0], (uint)(words[2] - words[0]));
             words[0] = words[1] = words[2] = 0;

@@ -23,24 +23,24 @@ namespace MeldeTo
     // shared pointer that keeps the reported result alive at 40.
     internal partial struct bz
     {
-        internal partial struct __l5 { [StructLayout(LayoutKind.Explicit, Size = 48)] internal partial struct bmx { } }
-        internal partial struct __l8 { [StructLayout(LayoutKind.Explicit, Size = 48)] internal partial struct bmz { } }
-        internal partial struct __l10 { [StructLayout(LayoutKind.Explicit, Size = 48)] internal partial struct bna { } }
+        internal partial struct CallbackScope5 { [StructLayout(LayoutKind.Explicit, Size = 48)] internal partial struct DelayedCallbackLambdaA5 { } }
+        internal partial struct CallbackScope8 { [StructLayout(LayoutKind.Explicit, Size = 48)] internal partial struct DelayedCallbackLambdaA8 { } }
+        internal partial struct CallbackScope10 { [StructLayout(LayoutKind.Explicit, Size = 48)] internal partial struct DelayedCallbackLambdaA10 { } }
     }
     internal partial struct ca
     {
-        internal partial struct __l5 { [StructLayout(LayoutKind.Explicit, Size = 48)] internal partial struct bnb { } }
-        internal partial struct __l8 { [StructLayout(LayoutKind.Explicit, Size = 48)] internal partial struct bnd { } }
-        internal partial struct __l10 { [StructLayout(LayoutKind.Explicit, Size = 48)] internal partial struct bne { } }
+        internal partial struct CallbackScope5 { [StructLayout(LayoutKind.Explicit, Size = 48)] internal partial struct DelayedCallbackLambdaB5 { } }
+        internal partial struct CallbackScope8 { [StructLayout(LayoutKind.Explicit, Size = 48)] internal partial struct DelayedCallbackLambdaB8 { } }
+        internal partial struct CallbackScope10 { [StructLayout(LayoutKind.Explicit, Size = 48)] internal partial struct DelayedCallbackLambdaB10 { } }
     }
 
     /// <summary>The flag setting: value byte at 0, two flag bytes at 1 and 2, a word at 4 (as in to).</summary>
     [StructLayout(LayoutKind.Explicit, Size = 8)]
-    internal partial struct tp { }
+    internal partial struct FlagSetting { }
 
     /// <summary>The number setting: value word at 0, two flag bytes at 4 and 5, a word at 8 (as in to).</summary>
     [StructLayout(LayoutKind.Explicit, Size = 12)]
-    internal partial struct tq { }
+    internal partial struct NumberSetting { }
 }
 
 namespace std
@@ -59,7 +59,7 @@ namespace std
 
     /// <summary>shared_ptr&lt;GalretiaError&gt;.</summary>
     [StructLayout(LayoutKind.Explicit, Size = 8)]
-    internal unsafe partial struct lz
+    internal unsafe partial struct GalretiaErrorPtr
     {
         [FieldOffset(0)] internal GalretiaUtils.GalretiaError* _Myptr;
         [FieldOffset(4)] internal _Ref_count_base* _Myrep;
@@ -102,122 +102,122 @@ namespace std
     }
 
     // The mock-data variants: storage at 0, the tag byte after it (-1 when valueless).
-    /// <summary>DiscoveryMockData: act {client handle zw at 0, response ts at 8} or the error mm; tag at 16.</summary>
+    /// <summary>DiscoveryMockData: ClientHandleResponseTuple {client handle ClientHandlePtr at 0, response ts at 8} or the error IGalretiaErrorUniquePtr; tag at 16.</summary>
     [StructLayout(LayoutKind.Explicit, Size = 20)]
-    internal partial struct acs { }
+    internal partial struct DiscoveryMockVariant { }
 
-    /// <summary>PublicDocMockData: tv (shared response) or mm; tag at 8.</summary>
+    /// <summary>PublicDocMockData: PublicDocumentResponsePtr (shared response) or IGalretiaErrorUniquePtr; tag at 8.</summary>
     [StructLayout(LayoutKind.Explicit, Size = 12)]
-    internal partial struct adc { }
+    internal partial struct PublicDocMockVariant { }
 
-    /// <summary>FinalizeConfigMockData: zw (shared client handle) or mm; tag at 8.</summary>
+    /// <summary>FinalizeConfigMockData: ClientHandlePtr (shared client handle) or IGalretiaErrorUniquePtr; tag at 8.</summary>
     [StructLayout(LayoutKind.Explicit, Size = 12)]
-    internal partial struct adm { }
+    internal partial struct FinalizeConfigMockVariant { }
 
-    /// <summary>SettingMockData: tp, tq, to or mm in 32 bytes; tag at 32.</summary>
+    /// <summary>SettingMockData: FlagSetting, NumberSetting, StringSetting or IGalretiaErrorUniquePtr in 32 bytes; tag at 32.</summary>
     [StructLayout(LayoutKind.Explicit, Size = 36)]
-    internal partial struct bmq { }
+    internal partial struct SettingMockVariant { }
 
     // Tree values: pair<const string, mock data>, the key at 0 and the data at 24.
     [StructLayout(LayoutKind.Explicit, Size = 60)]
-    internal partial struct bns
+    internal partial struct SettingMockValue
     {
-        [FieldOffset(0)] internal fm first;
-        [FieldOffset(24)] internal bmq second;
+        [FieldOffset(0)] internal NarrowString first;
+        [FieldOffset(24)] internal SettingMockVariant second;
     }
 
     [StructLayout(LayoutKind.Explicit, Size = 36)]
-    internal partial struct bnj
+    internal partial struct FinalizeConfigMockValue
     {
-        [FieldOffset(0)] internal fm first;
-        [FieldOffset(24)] internal adm second;
+        [FieldOffset(0)] internal NarrowString first;
+        [FieldOffset(24)] internal FinalizeConfigMockVariant second;
     }
 
     [StructLayout(LayoutKind.Explicit, Size = 36)]
-    internal partial struct bnm
+    internal partial struct PublicDocMockValue
     {
-        [FieldOffset(0)] internal fm first;
-        [FieldOffset(24)] internal adc second;
+        [FieldOffset(0)] internal NarrowString first;
+        [FieldOffset(24)] internal PublicDocMockVariant second;
     }
 
     [StructLayout(LayoutKind.Explicit, Size = 44)]
-    internal partial struct bnp
+    internal partial struct DiscoveryMockValue
     {
-        [FieldOffset(0)] internal fm first;
-        [FieldOffset(24)] internal acs second;
+        [FieldOffset(0)] internal NarrowString first;
+        [FieldOffset(24)] internal DiscoveryMockVariant second;
     }
 
     // Tree nodes: links at 0, 4 and 8, color at 12 (1 black), nil flag at 13, value at 16.
     [StructLayout(LayoutKind.Explicit, Size = 76)]
-    internal unsafe partial struct bof
+    internal unsafe partial struct SettingMockNode
     {
-        [FieldOffset(0)] internal bof* _Left;
-        [FieldOffset(4)] internal bof* _Parent;
-        [FieldOffset(8)] internal bof* _Right;
+        [FieldOffset(0)] internal SettingMockNode* _Left;
+        [FieldOffset(4)] internal SettingMockNode* _Parent;
+        [FieldOffset(8)] internal SettingMockNode* _Right;
         [FieldOffset(12)] internal sbyte _Color;
         [FieldOffset(13)] internal sbyte _Isnil;
-        [FieldOffset(16)] internal bns _Myval;
+        [FieldOffset(16)] internal SettingMockValue _Myval;
     }
 
     [StructLayout(LayoutKind.Explicit, Size = 52)]
-    internal unsafe partial struct boh
+    internal unsafe partial struct FinalizeConfigMockNode
     {
-        [FieldOffset(0)] internal boh* _Left;
-        [FieldOffset(4)] internal boh* _Parent;
-        [FieldOffset(8)] internal boh* _Right;
+        [FieldOffset(0)] internal FinalizeConfigMockNode* _Left;
+        [FieldOffset(4)] internal FinalizeConfigMockNode* _Parent;
+        [FieldOffset(8)] internal FinalizeConfigMockNode* _Right;
         [FieldOffset(12)] internal sbyte _Color;
         [FieldOffset(13)] internal sbyte _Isnil;
-        [FieldOffset(16)] internal bnj _Myval;
+        [FieldOffset(16)] internal FinalizeConfigMockValue _Myval;
     }
 
     [StructLayout(LayoutKind.Explicit, Size = 52)]
-    internal unsafe partial struct boj
+    internal unsafe partial struct PublicDocMockNode
     {
-        [FieldOffset(0)] internal boj* _Left;
-        [FieldOffset(4)] internal boj* _Parent;
-        [FieldOffset(8)] internal boj* _Right;
+        [FieldOffset(0)] internal PublicDocMockNode* _Left;
+        [FieldOffset(4)] internal PublicDocMockNode* _Parent;
+        [FieldOffset(8)] internal PublicDocMockNode* _Right;
         [FieldOffset(12)] internal sbyte _Color;
         [FieldOffset(13)] internal sbyte _Isnil;
-        [FieldOffset(16)] internal bnm _Myval;
+        [FieldOffset(16)] internal PublicDocMockValue _Myval;
     }
 
     [StructLayout(LayoutKind.Explicit, Size = 60)]
-    internal unsafe partial struct bol
+    internal unsafe partial struct DiscoveryMockNode
     {
-        [FieldOffset(0)] internal bol* _Left;
-        [FieldOffset(4)] internal bol* _Parent;
-        [FieldOffset(8)] internal bol* _Right;
+        [FieldOffset(0)] internal DiscoveryMockNode* _Left;
+        [FieldOffset(4)] internal DiscoveryMockNode* _Parent;
+        [FieldOffset(8)] internal DiscoveryMockNode* _Right;
         [FieldOffset(12)] internal sbyte _Color;
         [FieldOffset(13)] internal sbyte _Isnil;
-        [FieldOffset(16)] internal bnp _Myval;
+        [FieldOffset(16)] internal DiscoveryMockValue _Myval;
     }
 
     // pair<iterator, bool> results of the trees.
     [StructLayout(LayoutKind.Explicit, Size = 8)]
     internal unsafe partial struct bpz
     {
-        [FieldOffset(0)] internal bof* _Val1;
+        [FieldOffset(0)] internal SettingMockNode* _Val1;
         [FieldOffset(4)] internal bool _Val2;
     }
 
     [StructLayout(LayoutKind.Explicit, Size = 8)]
     internal unsafe partial struct bqa
     {
-        [FieldOffset(0)] internal boh* _Val1;
+        [FieldOffset(0)] internal FinalizeConfigMockNode* _Val1;
         [FieldOffset(4)] internal bool _Val2;
     }
 
     [StructLayout(LayoutKind.Explicit, Size = 8)]
     internal unsafe partial struct bqb
     {
-        [FieldOffset(0)] internal boj* _Val1;
+        [FieldOffset(0)] internal PublicDocMockNode* _Val1;
         [FieldOffset(4)] internal bool _Val2;
     }
 
     [StructLayout(LayoutKind.Explicit, Size = 8)]
     internal unsafe partial struct bqc
     {
-        [FieldOffset(0)] internal bol* _Val1;
+        [FieldOffset(0)] internal DiscoveryMockNode* _Val1;
         [FieldOffset(4)] internal bool _Val2;
     }
 
@@ -230,21 +230,21 @@ namespace std
     }
 
     [StructLayout(LayoutKind.Explicit, Size = 8)]
-    internal partial struct bpo
+    internal partial struct FinalizeConfigMockTreePair
     {
         [FieldOffset(0)] internal int _Mycont;
         [FieldOffset(4)] internal int _Myproxy;
     }
 
     [StructLayout(LayoutKind.Explicit, Size = 8)]
-    internal partial struct bpp
+    internal partial struct PublicDocMockTreePair
     {
         [FieldOffset(0)] internal int _Mycont;
         [FieldOffset(4)] internal int _Myproxy;
     }
 
     [StructLayout(LayoutKind.Explicit, Size = 8)]
-    internal partial struct bpq
+    internal partial struct DiscoveryMockTreePair
     {
         [FieldOffset(0)] internal int _Mycont;
         [FieldOffset(4)] internal int _Myproxy;
@@ -262,26 +262,26 @@ namespace std
     [StructLayout(LayoutKind.Explicit, Size = 40)]
     internal unsafe partial struct axk
     {
-        [FieldOffset(36)] internal ayo* _Fn10;
+        [FieldOffset(36)] internal CallbackFunctionImpl* _Fn10;
     }
 
     // Variant construct visitors: the variant being built.
     [StructLayout(LayoutKind.Explicit, Size = 4)]
-    internal unsafe partial struct bqf
+    internal unsafe partial struct SettingMockMoveVisitor
     {
-        [FieldOffset(0)] internal bnx* _Self;
+        [FieldOffset(0)] internal SettingMockVariantBase* _Self;
     }
 
     [StructLayout(LayoutKind.Explicit, Size = 4)]
-    internal unsafe partial struct bqi
+    internal unsafe partial struct PublicDocMockMoveVisitor
     {
-        [FieldOffset(0)] internal afv* _Self;
+        [FieldOffset(0)] internal PublicDocMockVariantBase* _Self;
     }
 
     [StructLayout(LayoutKind.Explicit, Size = 4)]
-    internal unsafe partial struct bqk
+    internal unsafe partial struct DiscoveryMockMoveVisitor
     {
-        [FieldOffset(0)] internal afz* _Self;
+        [FieldOffset(0)] internal DiscoveryMockVariantBase* _Self;
     }
 
     // The delayed-callback function impls: the kind word at 0, the lambda at 8 (it holds a
@@ -292,7 +292,7 @@ namespace std
         [FieldOffset(8)] internal Callee _Myval2;
 
         [StructLayout(LayoutKind.Explicit, Size = 48)]
-        internal struct Callee { [FieldOffset(0)] internal MeldeTo.bz.__l5.bmx second; }
+        internal struct Callee { [FieldOffset(0)] internal MeldeTo.bz.CallbackScope5.DelayedCallbackLambdaA5 second; }
     }
 
     [StructLayout(LayoutKind.Explicit, Size = 56)]
@@ -301,7 +301,7 @@ namespace std
         [FieldOffset(8)] internal Callee _Myval2;
 
         [StructLayout(LayoutKind.Explicit, Size = 48)]
-        internal struct Callee { [FieldOffset(0)] internal MeldeTo.bz.__l8.bmz second; }
+        internal struct Callee { [FieldOffset(0)] internal MeldeTo.bz.CallbackScope8.DelayedCallbackLambdaA8 second; }
     }
 
     [StructLayout(LayoutKind.Explicit, Size = 56)]
@@ -310,7 +310,7 @@ namespace std
         [FieldOffset(8)] internal Callee _Myval2;
 
         [StructLayout(LayoutKind.Explicit, Size = 48)]
-        internal struct Callee { [FieldOffset(0)] internal MeldeTo.bz.__l10.bna second; }
+        internal struct Callee { [FieldOffset(0)] internal MeldeTo.bz.CallbackScope10.DelayedCallbackLambdaA10 second; }
     }
 
     [StructLayout(LayoutKind.Explicit, Size = 56)]
@@ -319,7 +319,7 @@ namespace std
         [FieldOffset(8)] internal Callee _Myval2;
 
         [StructLayout(LayoutKind.Explicit, Size = 48)]
-        internal struct Callee { [FieldOffset(0)] internal MeldeTo.ca.__l5.bnb second; }
+        internal struct Callee { [FieldOffset(0)] internal MeldeTo.ca.CallbackScope5.DelayedCallbackLambdaB5 second; }
     }
 }
 
@@ -337,7 +337,7 @@ namespace std.chrono
 
     /// <summary>A millisecond duration.</summary>
     [StructLayout(LayoutKind.Explicit, Size = 8)]
-    internal partial struct xl
+    internal partial struct MillisecondDuration
     {
         [FieldOffset(0)] internal long _MyRep;
     }

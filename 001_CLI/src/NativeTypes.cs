@@ -106,37 +106,37 @@ namespace MeldeTo
     internal partial struct ServiceURL { }
     internal partial struct bz
     {
-        internal partial struct __l10
+        internal partial struct CallbackScope10
         {
-            internal partial struct bna { }
+            internal partial struct DelayedCallbackLambdaA10 { }
         }
-        internal partial struct __l5
+        internal partial struct CallbackScope5
         {
-            internal partial struct bmx { }
+            internal partial struct DelayedCallbackLambdaA5 { }
         }
-        internal partial struct __l8
+        internal partial struct CallbackScope8
         {
-            internal partial struct bmz { }
+            internal partial struct DelayedCallbackLambdaA8 { }
         }
     }
     internal partial struct ca
     {
-        internal partial struct __l10
+        internal partial struct CallbackScope10
         {
-            internal partial struct bne { }
+            internal partial struct DelayedCallbackLambdaB10 { }
         }
-        internal partial struct __l5
+        internal partial struct CallbackScope5
         {
-            internal partial struct bnb { }
+            internal partial struct DelayedCallbackLambdaB5 { }
         }
-        internal partial struct __l8
+        internal partial struct CallbackScope8
         {
-            internal partial struct bnd { }
+            internal partial struct DelayedCallbackLambdaB8 { }
         }
     }
-    internal partial struct to { }
-    internal partial struct tp { }
-    internal partial struct tq { }
+    internal partial struct StringSetting { }
+    internal partial struct FlagSetting { }
+    internal partial struct NumberSetting { }
 }
 
 namespace a
@@ -227,34 +227,34 @@ namespace std
     internal partial struct _One_then_variadic_args_t { }
     internal partial struct _Ref_count_base { }
     internal partial struct _Zero_then_variadic_args_t { }
-    internal partial struct aav { }
-    internal partial struct aaw { }
-    internal partial struct aax { }
+    internal partial struct FlagSettingResult { }
+    internal partial struct NumberSettingResult { }
+    internal partial struct StringSettingResult { }
     internal partial struct abc { }
-    internal partial struct abx { }
-    internal partial struct aci { }
-    internal partial struct acs { }
-    internal partial struct act { }
-    internal partial struct acu { }
-    internal partial struct acw { }
+    internal partial struct InPlaceIndex0 { }
+    internal partial struct ValuelessSettingTaggedRef { }
+    internal partial struct DiscoveryMockVariant { }
+    internal partial struct ClientHandleResponseTuple { }
+    internal partial struct DiscoveryMockVariantStorage { }
+    internal partial struct DiscoveryMockVariantLayer { }
     internal partial struct acz { }
-    internal partial struct adc { }
-    internal partial struct ade { }
-    internal partial struct adg { }
-    internal partial struct adm { }
-    internal partial struct adn { }
-    internal partial struct adp { }
-    internal partial struct adu { }
-    internal partial struct adx { }
+    internal partial struct PublicDocMockVariant { }
+    internal partial struct PublicDocMockVariantStorage { }
+    internal partial struct PublicDocMockVariantLayer { }
+    internal partial struct FinalizeConfigMockVariant { }
+    internal partial struct FinalizeConfigMockVariantStorage { }
+    internal partial struct FinalizeConfigMockVariantLayer { }
+    internal partial struct WordResult { }
+    internal partial struct WordResultLayer { }
     internal partial struct aed { }
-    internal partial struct aee { }
-    internal partial struct aei { }
-    internal partial struct aem { }
+    internal partial struct FlagSettingResultLayer { }
+    internal partial struct NumberSettingResultLayer { }
+    internal partial struct StringSettingResultLayer { }
     internal partial struct afi { }
-    internal partial struct afn { }
-    internal partial struct afr { }
-    internal partial struct afv { }
-    internal partial struct afz { }
+    internal partial struct WordResultBase { }
+    internal partial struct FinalizeConfigMockVariantBase { }
+    internal partial struct PublicDocMockVariantBase { }
+    internal partial struct DiscoveryMockVariantBase { }
     internal partial struct agg { }
     internal partial struct agh { }
     internal partial struct agm { }
@@ -262,111 +262,111 @@ namespace std
     internal partial struct ahh { }
     internal partial struct apl { }
     internal partial struct apm { }
-    internal partial struct aps { }
-    internal partial struct aqh { }
+    internal partial struct ServiceUrlVectorData { }
+    internal partial struct MigrationUrlVector { }
     internal partial struct aqj { }
     internal partial struct aqq { }
-    internal partial struct aqz { }
+    internal partial struct MigrationUrlVectorData { }
     internal partial struct ara { }
-    internal partial struct atm { }
+    internal partial struct InPlaceIndex1 { }
     internal partial struct avp { }
     internal partial struct axk { }
-    internal partial struct ayo { }
+    internal partial struct CallbackFunctionImpl { }
     internal partial struct biv { }
     internal partial struct bjf { }
     internal partial struct bjg { }
     internal partial struct bjh { }
     internal partial struct bji { }
-    internal partial struct bjj { }
+    internal partial struct GacsUserPtrBase { }
     internal partial struct bkf { }
     internal partial struct bkn { }
     internal partial struct bko { }
     internal partial struct bky { }
     internal partial struct bkz { }
     internal partial struct blj { }
-    internal partial struct blr { }
-    internal partial struct bmf { }
-    internal partial struct bmg { }
+    internal partial struct ServiceUrlVectorGuard { }
+    internal partial struct FlagSettingTaggedRef { }
+    internal partial struct NumberSettingTaggedRef { }
     internal partial struct bml { }
     internal partial struct bmm { }
     internal partial struct bmn { }
     internal partial struct bmo { }
     internal partial struct bmp { }
-    internal partial struct bmq { }
-    internal partial struct bmr { }
-    internal partial struct bmv { }
+    internal partial struct SettingMockVariant { }
+    internal partial struct SettingMockVariantLayer { }
+    internal partial struct SettingMockVariantStorage { }
     internal partial struct bng { }
     internal partial struct bnh { }
-    internal partial struct bni { }
-    internal partial struct bnj { }
-    internal partial struct bnk { }
-    internal partial struct bnl { }
-    internal partial struct bnm { }
-    internal partial struct bnn { }
-    internal partial struct bno { }
-    internal partial struct bnp { }
-    internal partial struct bnq { }
-    internal partial struct bnr { }
-    internal partial struct bns { }
-    internal partial struct bnt { }
+    internal partial struct FinalizeConfigMockIterator { }
+    internal partial struct FinalizeConfigMockValue { }
+    internal partial struct FinalizeConfigMockConstIterator { }
+    internal partial struct PublicDocMockIterator { }
+    internal partial struct PublicDocMockValue { }
+    internal partial struct PublicDocMockConstIterator { }
+    internal partial struct DiscoveryMockIterator { }
+    internal partial struct DiscoveryMockValue { }
+    internal partial struct DiscoveryMockConstIterator { }
+    internal partial struct SettingMockIterator { }
+    internal partial struct SettingMockValue { }
+    internal partial struct SettingMockConstIterator { }
     internal partial struct bnu { }
     internal partial struct bnv { }
     internal partial struct bnw { }
-    internal partial struct bnx { }
-    internal partial struct bny { }
-    internal partial struct bob { }
-    internal partial struct boc { }
-    internal partial struct bod { }
-    internal partial struct bof { }
+    internal partial struct SettingMockVariantBase { }
+    internal partial struct SettingMockVariantTail { }
+    internal partial struct FinalizeConfigMockTree { }
+    internal partial struct PublicDocMockTree { }
+    internal partial struct DiscoveryMockTree { }
+    internal partial struct SettingMockNode { }
     internal partial struct bog { }
-    internal partial struct boh { }
-    internal partial struct boi { }
-    internal partial struct boj { }
-    internal partial struct bok { }
-    internal partial struct bol { }
-    internal partial struct bom { }
-    internal partial struct bor { }
-    internal partial struct bos { }
-    internal partial struct bot { }
-    internal partial struct bou { }
+    internal partial struct FinalizeConfigMockNode { }
+    internal partial struct FinalizeConfigMockTreeImpl { }
+    internal partial struct PublicDocMockNode { }
+    internal partial struct PublicDocMockTreeImpl { }
+    internal partial struct DiscoveryMockNode { }
+    internal partial struct DiscoveryMockTreeImpl { }
+    internal partial struct FinalizeConfigMockUncheckedIterator { }
+    internal partial struct PublicDocMockUncheckedIterator { }
+    internal partial struct DiscoveryMockUncheckedIterator { }
+    internal partial struct SettingMockUncheckedIterator { }
     internal partial struct boy { }
     internal partial struct bpa { }
     internal partial struct bpc { }
     internal partial struct bpd { }
     internal partial struct bpe { }
-    internal partial struct bpg { }
-    internal partial struct bph { }
-    internal partial struct bpi { }
+    internal partial struct FinalizeConfigMockNodeAllocator { }
+    internal partial struct PublicDocMockNodeAllocator { }
+    internal partial struct DiscoveryMockNodeAllocator { }
     internal partial struct bpk { }
     internal partial struct bpl { }
     internal partial struct bpm { }
     internal partial struct bpn { }
-    internal partial struct bpo { }
-    internal partial struct bpp { }
-    internal partial struct bpq { }
-    internal partial struct bpx { }
+    internal partial struct FinalizeConfigMockTreePair { }
+    internal partial struct PublicDocMockTreePair { }
+    internal partial struct DiscoveryMockTreePair { }
+    internal partial struct DelayedCallbackMapAllocator { }
     internal partial struct bpy { }
     internal partial struct bpz { }
     internal partial struct bqa { }
     internal partial struct bqb { }
     internal partial struct bqc { }
-    internal partial struct bqe { }
-    internal partial struct bqf { }
-    internal partial struct bqg { }
-    internal partial struct bqh { }
-    internal partial struct bqi { }
-    internal partial struct bqj { }
-    internal partial struct bqk { }
+    internal partial struct SettingMockTreeCompressedPair { }
+    internal partial struct SettingMockMoveVisitor { }
+    internal partial struct FinalizeConfigMockTreeCompressedPair { }
+    internal partial struct PublicDocMockTreeCompressedPair { }
+    internal partial struct PublicDocMockMoveVisitor { }
+    internal partial struct DiscoveryMockTreeCompressedPair { }
+    internal partial struct DiscoveryMockMoveVisitor { }
     internal partial struct bqm { }
     internal partial struct bqo { }
     internal partial struct bqq { }
     internal partial struct bqs { }
-    internal partial struct bqt { }
-    internal partial struct bqu { }
+    internal partial struct DiscoveryCallVectorGuard { }
+    internal partial struct PublicDocCallVectorGuard { }
     internal partial struct bqv { }
-    internal partial struct bqw { }
+    internal partial struct GalretiaErrorTempOwner { }
     internal partial struct bqx { }
-    internal partial struct bqy { }
+    internal partial struct DiscoveryCallVectorImpl { }
     internal partial struct bqz { }
     internal partial struct bra { }
     internal partial struct brb { }
@@ -377,35 +377,35 @@ namespace std
     internal partial struct brp { }
     internal partial struct brq { }
     internal partial struct brr { }
-    internal partial struct cj
+    internal partial struct SettingMockDestroyScope
     {
-        internal partial struct __l3
+        internal partial struct DestroyLambdaScope
         {
-            internal partial struct bpf { }
+            internal partial struct SettingMockDestroyVisitor { }
         }
     }
-    internal partial struct fm { }
-    internal partial struct fq { }
-    internal partial struct gw { }
-    internal partial struct hm { }
-    internal partial struct hq { }
-    internal partial struct hr { }
-    internal partial struct lz { }
-    internal partial struct mm { }
+    internal partial struct NarrowString { }
+    internal partial struct UrlQueryMapBase { }
+    internal partial struct UrlQueryMap { }
+    internal partial struct NarrowStringData { }
+    internal partial struct EmptyContainerBase { }
+    internal partial struct StringLess { }
+    internal partial struct GalretiaErrorPtr { }
+    internal partial struct IGalretiaErrorUniquePtr { }
     internal partial struct nullopt_t { }
-    internal partial struct pq { }
+    internal partial struct GalretiaErrorUniquePtr { }
     internal partial struct ts { }
-    internal partial struct tv { }
-    internal partial struct tw { }
-    internal partial struct tx { }
-    internal partial struct ty { }
+    internal partial struct PublicDocumentResponsePtr { }
+    internal partial struct GacsPluginVector { }
+    internal partial struct HeaderProviderSharedPtr { }
+    internal partial struct AuthDelegateSharedPtr { }
     internal partial struct vf { }
     internal partial struct ys { }
     internal partial struct yt { }
     internal partial struct yz { }
-    internal partial struct zb { }
-    internal partial struct zc { }
-    internal partial struct zw { }
+    internal partial struct ServiceUrlVector { }
+    internal partial struct SyncObserverSharedPtr { }
+    internal partial struct ClientHandlePtr { }
 }
 
 namespace std.chrono
@@ -414,6 +414,6 @@ namespace std.chrono
     internal partial struct vt { }
     internal partial struct vu { }
     internal partial struct vv { }
-    internal partial struct xl { }
+    internal partial struct MillisecondDuration { }
 }
 

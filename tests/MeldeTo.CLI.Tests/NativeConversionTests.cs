@@ -22,14 +22,14 @@ namespace MeldeTo.CLI.Tests
             }
             int* vector = stackalloc int[3] { (int)plugins, (int)(plugins + 144), (int)(plugins + 144) };
 
-            var converted = GacsPluginCLI.ConvertFromNativeVector((std.tw*)vector);
+            var converted = GacsPluginCLI.ConvertFromNativeVector((std.GacsPluginVector*)vector);
 
             Assert.Equal(names.Select((name, i) => new GacsPluginCLI(name, "1." + i)), converted);
             int* empty = stackalloc int[3];
-            Assert.Empty(GacsPluginCLI.ConvertFromNativeVector((std.tw*)empty));
+            Assert.Empty(GacsPluginCLI.ConvertFromNativeVector((std.GacsPluginVector*)empty));
             for (int i = 0; i < 6; i++)
             {
-                Module1.DestroyString((std.fm*)(plugins + 24 * i));
+                Module1.DestroyString((std.NarrowString*)(plugins + 24 * i));
             }
             Module1.delete(plugins, 144u);
         }
@@ -39,7 +39,7 @@ namespace MeldeTo.CLI.Tests
         {
             byte* url = stackalloc byte[64];
             byte* words = stackalloc byte[12];
-            std.zb* vector = Module1.vector((std.zb*)words);
+            std.ServiceUrlVector* vector = Module1.vector((std.ServiceUrlVector*)words);
             NativeInput.PushServiceUrl(vector, NativeInput.Url(url, 1, "store.example.com", "/gacs", 443, "lang", "en", "region", LongText), "MatchesEverySubdomain", "All", "Allow");
             Module1.DestroyUrlComponents((GalretiaNetworking.UrlComponents*)url);
             NativeInput.PushServiceUrl(vector, NativeInput.Url(url, 2, "s.io", "", 80), "", "", "");
@@ -66,7 +66,7 @@ namespace MeldeTo.CLI.Tests
         {
             byte* info = stackalloc byte[36];
             NativeInput.Text(info, "info-id-longer-than-fifteen");
-            std.aqh* urls = Module1.vector((std.aqh*)(info + 24));
+            std.MigrationUrlVector* urls = Module1.vector((std.MigrationUrlVector*)(info + 24));
             NativeInput.PushMigrationUrl(urls, 15_005_000_000L, "https://a");
             NativeInput.PushMigrationUrl(urls, 0L, "https://migrate.example.com/b");
             NativeInput.PushMigrationUrl(urls, 10_000_000L * 86_400, "");
@@ -83,26 +83,26 @@ namespace MeldeTo.CLI.Tests
             Assert.Equal(expected, converted);
             Assert.Equal(expected.MigrationUrls[0], MigrationUrlCLI.FromNative(Module1.begin(urls)));
             Module1.gya((uint)urls);
-            Module1.DestroyString((std.fm*)info);
+            Module1.DestroyString((std.NarrowString*)info);
         }
 
         [Fact]
         public void NarrowStringMovesBetweenInlineAndHeapBuffers()
         {
             byte* text = stackalloc byte[24];
-            std.fm* s = (std.fm*)text;
+            std.NarrowString* s = (std.NarrowString*)text;
             NativeInput.Text(s, "fifteen chars!!");
-            Assert.True(Module1.dcs((std.hm*)s) == (sbyte*)s);
+            Assert.True(Module1.dcs((std.NarrowStringData*)s) == (sbyte*)s);
             NativeInput.Text(s, "sixteen chars!!!");
-            Assert.False(Module1.dcs((std.hm*)s) == (sbyte*)s);
+            Assert.False(Module1.dcs((std.NarrowStringData*)s) == (sbyte*)s);
             Assert.Equal("sixteen chars!!!", Module1.dfd(s));
-            Module1.dhv(s, Module1.dcs((std.hm*)s) + 8, 8u);
+            Module1.dhv(s, Module1.dcs((std.NarrowStringData*)s) + 8, 8u);
             Assert.Equal("chars!!!", Module1.dfd(s));
             byte* buffer = stackalloc byte[48];
-            std.fm* same = NativeInput.Text(buffer, "chars!!!");
-            std.fm* other = NativeInput.Text(buffer + 24, "chars!!!!");
-            Assert.True(Module1.IsEqual(s, Module1.dcs((std.hm*)same)));
-            Assert.False(Module1.IsEqual(s, Module1.dcs((std.hm*)other)));
+            std.NarrowString* same = NativeInput.Text(buffer, "chars!!!");
+            std.NarrowString* other = NativeInput.Text(buffer + 24, "chars!!!!");
+            Assert.True(Module1.IsEqual(s, Module1.dcs((std.NarrowStringData*)same)));
+            Assert.False(Module1.IsEqual(s, Module1.dcs((std.NarrowStringData*)other)));
             Assert.True(Module1.dpv(s, other) < 0);
             Assert.True(Module1.dpv(other, s) > 0);
             Assert.Equal(0, Module1.dpv(s, s));
@@ -135,7 +135,7 @@ namespace MeldeTo.CLI.Tests
         public void VectorGrowsByHalfAndCopiesIntoItsOwnBuffer()
         {
             byte* words = stackalloc byte[72];
-            std.aqh* urls = Module1.vector((std.aqh*)words);
+            std.MigrationUrlVector* urls = Module1.vector((std.MigrationUrlVector*)words);
             var capacities = new List<uint>();
             for (int i = 0; i < 5; i++)
             {
@@ -144,19 +144,19 @@ namespace MeldeTo.CLI.Tests
             }
             Assert.Equal(new uint[] { 1, 2, 3, 4, 6 }, capacities);
 
-            std.aqh* copy = Module1.vector((std.aqh*)(words + 12), urls);
+            std.MigrationUrlVector* copy = Module1.vector((std.MigrationUrlVector*)(words + 12), urls);
             NativeInput.Text((byte*)Module1.begin(urls) + 8, "changed");
             Assert.Equal(5u, Module1.size(copy));
             Assert.Equal(4L, *(long*)((byte*)Module1.begin(copy) + 4 * 32));
             Assert.Equal(Enumerable.Range(0, 5).Select(i => "https://migrate.example.com/" + i),
-                Enumerable.Range(0, 5).Select(i => Module1.dfd((std.fm*)((byte*)Module1.begin(copy) + 32 * i + 8))));
+                Enumerable.Range(0, 5).Select(i => Module1.dfd((std.NarrowString*)((byte*)Module1.begin(copy) + 32 * i + 8))));
             Module1.gya((uint)urls);
             Module1.gya((uint)copy);
 
-            std.zb* services = Module1.vector((std.zb*)(words + 24));
+            std.ServiceUrlVector* services = Module1.vector((std.ServiceUrlVector*)(words + 24));
             byte* url = stackalloc byte[64];
             NativeInput.PushServiceUrl(services, NativeInput.Url(url, 1, "h", "/p", 1, "k", "v"), "m", "s", "t");
-            std.zb* servicesCopy = Module1.ido((std.zb*)(words + 36), services);
+            std.ServiceUrlVector* servicesCopy = Module1.ido((std.ServiceUrlVector*)(words + 36), services);
             Module1.gux((uint)services);
             Assert.Equal(new ServiceURLCLI(UrlComponentsCLI.ConvertFromNative((GalretiaNetworking.UrlComponents*)url), "m", "s", "t"),
                 ServiceURLCLI.ConvertFromNativeVector(servicesCopy).Single());

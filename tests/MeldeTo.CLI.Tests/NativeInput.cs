@@ -7,12 +7,12 @@ namespace MeldeTo.CLI.Tests
     // URL-component and container members.
     internal static unsafe class NativeInput
     {
-        public static std.fm* Text(void* at, string text)
+        public static std.NarrowString* Text(void* at, string text)
         {
             IntPtr bytes = Marshal.StringToHGlobalAnsi(text);
             try
             {
-                return Module1.dhv(Module1.dcl((std.fm*)at), (sbyte*)bytes);
+                return Module1.dhv(Module1.dcl((std.NarrowString*)at), (sbyte*)bytes);
             }
             finally
             {
@@ -64,7 +64,7 @@ namespace MeldeTo.CLI.Tests
             return (GalretiaNetworking.UrlComponents*)at;
         }
 
-        public static void PushServiceUrl(std.zb* vector, GalretiaNetworking.UrlComponents* url, string match, string availability, string allowType)
+        public static void PushServiceUrl(std.ServiceUrlVector* vector, GalretiaNetworking.UrlComponents* url, string match, string availability, string allowType)
         {
             byte* service = stackalloc byte[136];
             Module1.CopyConstructUrlComponents((GalretiaNetworking.UrlComponents*)service, url);
@@ -75,14 +75,14 @@ namespace MeldeTo.CLI.Tests
             Module1.guu((MeldeTo.ServiceURL*)service);
         }
 
-        public static void PushMigrationUrl(std.aqh* vector, long ticks, string url)
+        public static void PushMigrationUrl(std.MigrationUrlVector* vector, long ticks, string url)
         {
             byte* migration = stackalloc byte[32];
             Module1.ConstructMigrationUrl((MeldeTo.MigrationUrl*)migration);
             *(long*)migration = ticks;
             Text(migration + 8, url);
             Module1.push_back(vector, (MeldeTo.MigrationUrl*)migration);
-            Module1.DestroyString((std.fm*)(migration + 8));
+            Module1.DestroyString((std.NarrowString*)(migration + 8));
         }
 
         /// <summary>

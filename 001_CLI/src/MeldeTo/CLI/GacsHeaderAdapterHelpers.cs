@@ -11,13 +11,13 @@ namespace MeldeTo.CLI
         /// Same 8-byte layout as the response blocks: object pointer, then control block at offset
         /// 4.
         /// </summary>
-        private unsafe std.tx* m_nativeAdapter;
+        private unsafe std.HeaderProviderSharedPtr* m_nativeAdapter;
 
         public unsafe GalretiaHttpHeaderProviderServiceCLI(IGalretiaHttpHeaderProviderServiceCLI provider)
         {
             var adapter = (NativeHttpHeaderProviderServiceAdapter*)Module1.@new((uint)sizeof(NativeHttpHeaderProviderServiceAdapter));
             Module1.ConstructHeaderProviderAdapter(adapter, &provider);
-            m_nativeAdapter = (std.tx*)Module1.@new(8u);
+            m_nativeAdapter = (std.HeaderProviderSharedPtr*)Module1.@new(8u);
             Module1.SetHeaderProviderAdapterPtr((std.HeaderProviderAdapterPtr*)m_nativeAdapter, adapter, Module1.ConstructAdapterRefCount(Module1.HeaderProviderAdapterKind, adapter));
         }
 
@@ -81,13 +81,13 @@ namespace MeldeTo.CLI
         /// <summary>
         /// Same 8-byte block layout and release order as the header provider adapter.
         /// </summary>
-        private unsafe std.ty* m_nativeAdapter;
+        private unsafe std.AuthDelegateSharedPtr* m_nativeAdapter;
 
         public unsafe GalretiaAuthenticatingHttpDelegateCLI(IGalretiaAuthenticatingHttpDelegateCLI authDelegate)
         {
             var adapter = (NativeAuthenticatedHttpDelegateAdapter*)Module1.@new((uint)sizeof(NativeAuthenticatedHttpDelegateAdapter));
             Module1.ConstructAuthAdapter(adapter, &authDelegate);
-            m_nativeAdapter = (std.ty*)Module1.@new(8u);
+            m_nativeAdapter = (std.AuthDelegateSharedPtr*)Module1.@new(8u);
             Module1.SetAuthAdapterPtr((std.AuthDelegateAdapterPtr*)m_nativeAdapter, adapter, Module1.ConstructAdapterRefCount(Module1.AuthAdapterKind, adapter));
         }
 
@@ -145,7 +145,7 @@ namespace MeldeTo.CLI
     //------------------------------------------------------------------------------
     public class GacsSyncObserverCLI : IDisposable
     {
-        private unsafe std.zc* m_nativeAdapter;
+        private unsafe std.SyncObserverSharedPtr* m_nativeAdapter;
         /// <summary>
         /// Not released on dispose; it stays readable through GetManagedObserver after the native
         /// adapter is freed.
@@ -159,7 +159,7 @@ namespace MeldeTo.CLI
             Module1.ConstructSyncObserverAdapter(adapter, &observer, &logger);
             std.SyncObserverAdapterPtr adapterPtr;
             Module1.SetSyncObserverAdapterPtr(&adapterPtr, adapter, Module1.ConstructAdapterRefCount(Module1.SyncObserverAdapterKind, adapter));
-            m_nativeAdapter = (std.zc*)Module1.@new(8u);
+            m_nativeAdapter = (std.SyncObserverSharedPtr*)Module1.@new(8u);
             Module1.MoveIntoSyncObserverOwner((std.SyncObserverOwner*)m_nativeAdapter, &adapterPtr);
         }
 

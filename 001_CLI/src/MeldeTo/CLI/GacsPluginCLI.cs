@@ -72,9 +72,9 @@ namespace MeldeTo.CLI
         //------------------------------------------------------------------------------
         internal static unsafe GacsPluginCLI ConvertFromNative(GacsPlugin* nativePlugin)
         {
-            string name = Module1.dfd((std.fm*)nativePlugin);
+            string name = Module1.dfd((std.NarrowString*)nativePlugin);
             // Name at offset 0 and version at offset 24 within a 48-byte element.
-            string version = Module1.dfd((std.fm*)((byte*)nativePlugin + 24));
+            string version = Module1.dfd((std.NarrowString*)((byte*)nativePlugin + 24));
 
             return new GacsPluginCLI(name, version);
         }
@@ -82,7 +82,7 @@ namespace MeldeTo.CLI
         //------------------------------------------------------------------------------
         // Convert from native GacsPlugin vector
         //------------------------------------------------------------------------------
-        internal static unsafe List<GacsPluginCLI> ConvertFromNativeVector(std.tw* nativePlugins)
+        internal static unsafe List<GacsPluginCLI> ConvertFromNativeVector(std.GacsPluginVector* nativePlugins)
         {
             // Capacity is the byte span divided by 48; for example 144 bytes gives 3 plugins.
             List<GacsPluginCLI> managedPlugins = new List<GacsPluginCLI>((*(int*)((byte*)nativePlugins + 4) - *(int*)nativePlugins) / 48);

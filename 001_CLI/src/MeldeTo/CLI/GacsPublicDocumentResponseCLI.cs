@@ -11,7 +11,7 @@ namespace MeldeTo.CLI
         /// Same 8-byte block layout as the discovery response: response pointer, then control
         /// block.
         /// </summary>
-        private unsafe std.tv* m_pNativeResponse;
+        private unsafe std.PublicDocumentResponsePtr* m_pNativeResponse;
         private UrlComponentsCLI m_cachedUrl;
         private GacsUrlInfoCLI m_cachedMigrationUrlInfo;
 
@@ -55,12 +55,12 @@ namespace MeldeTo.CLI
         //------------------------------------------------------------------------------
         // Internal access to native response
         //------------------------------------------------------------------------------
-        internal unsafe std.tv* GetNativeResponsePtr()
+        internal unsafe std.PublicDocumentResponsePtr* GetNativeResponsePtr()
         {
             // Throws once released, or when the held response pointer is zero.
             if (m_pNativeResponse != null && *(int*)m_pNativeResponse != 0)
             {
-                std.tv* _this = m_pNativeResponse;
+                std.PublicDocumentResponsePtr* _this = m_pNativeResponse;
                 GC.KeepAlive(this);
                 return _this;
             }

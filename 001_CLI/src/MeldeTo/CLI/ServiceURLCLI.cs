@@ -105,9 +105,9 @@ namespace MeldeTo.CLI
 
             // The three strings sit at fixed offsets 64, 88 and 112, 24 bytes apart, after the URL
             // components.
-            string match = Module1.dfd((std.fm*)((byte*)nativeServiceURL + 64));
-            string settingsAvailability = Module1.dfd((std.fm*)((byte*)nativeServiceURL + 88));
-            string storeAdditionAllowType = Module1.dfd((std.fm*)((byte*)nativeServiceURL + 112));
+            string match = Module1.dfd((std.NarrowString*)((byte*)nativeServiceURL + 64));
+            string settingsAvailability = Module1.dfd((std.NarrowString*)((byte*)nativeServiceURL + 88));
+            string storeAdditionAllowType = Module1.dfd((std.NarrowString*)((byte*)nativeServiceURL + 112));
 
             return new ServiceURLCLI(url, match, settingsAvailability, storeAdditionAllowType);
         }
@@ -115,7 +115,7 @@ namespace MeldeTo.CLI
         //------------------------------------------------------------------------------
         // Convert from native ServiceURL vector
         //------------------------------------------------------------------------------
-        internal static unsafe List<ServiceURLCLI> ConvertFromNativeVector(std.zb* nativeServiceURLs)
+        internal static unsafe List<ServiceURLCLI> ConvertFromNativeVector(std.ServiceUrlVector* nativeServiceURLs)
         {
             // Capacity is (end - begin) / 136, the native element size; for example 408 bytes
             // between the pointers gives 3 elements.
