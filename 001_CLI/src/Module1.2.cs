@@ -118,7 +118,7 @@ internal partial class Module1
         // as the insertion point.
         if ((int)mylast != *(int*)((nint)s + 8))
         {
-            return ibp(s, _Val);
+            return EmplaceMigrationUrlInSpareCapacity(s, _Val);
         }
 
         int num = (int)mylast;
@@ -407,7 +407,7 @@ internal partial class Module1
     internal unsafe static MeldeTo.MigrationUrl* ConstructMigrationUrl(MeldeTo.MigrationUrl* s)
     {
         *(long*)s = 0L;
-        dcl((std.NarrowString*)((nint)s + 8));
+        ConstructEmptyNarrowString((std.NarrowString*)((nint)s + 8));
         return s;
     }
 
@@ -703,7 +703,7 @@ internal partial class Module1
         {
             do
             {
-                guu(ptr2);
+                DestroyServiceUrl(ptr2);
                 ptr2 = (MeldeTo.ServiceURL*)((nint)ptr2 + 136);
             } while ((nint)ptr2 != (nint)ptr);
         }
@@ -787,10 +787,10 @@ internal partial class Module1
     internal unsafe static GalretiaNetworking.UrlComponents* assign(GalretiaNetworking.UrlComponents* s, GalretiaNetworking.UrlComponents* A_0)
     {
         *(int*)s = *(int*)A_0;
-        // Offsets 4 and 28 are the two string members, copied with dhv. The integer fields at 0
+        // Offsets 4 and 28 are the two string members, copied with AssignNarrowString. The integer fields at 0
         // and 52 are copied directly, and the list at 56 goes through its own assign.
-        dhv((std.NarrowString*)((nint)s + 4), (std.NarrowString*)((nint)A_0 + 4));
-        dhv((std.NarrowString*)((nint)s + 28), (std.NarrowString*)((nint)A_0 + 28));
+        AssignNarrowString((std.NarrowString*)((nint)s + 4), (std.NarrowString*)((nint)A_0 + 4));
+        AssignNarrowString((std.NarrowString*)((nint)s + 28), (std.NarrowString*)((nint)A_0 + 28));
         *(int*)((nint)s + 52) = *(int*)((nint)A_0 + 52);
         assign((std.UrlQueryMap*)((nint)s + 56), (std.UrlQueryMap*)((nint)A_0 + 56));
         return s;
@@ -941,7 +941,7 @@ internal partial class Module1
 
         int length = (int)((nint)cursor - (nint)_Ptr);
         uint ownLength = (uint)(*(int*)((nint)s + 16));
-        return eur(dcs((std.NarrowStringData*)s), ownLength, _Ptr, (uint)length);
+        return EqualNarrowChars(GetNarrowStringData((std.NarrowStringData*)s), ownLength, _Ptr, (uint)length);
     }
 
     internal unsafe static std.ServiceUrlVector* forward(std.ServiceUrlVector* _Arg)
@@ -1129,11 +1129,11 @@ internal partial class Module1
 
     internal unsafe static void DestroyGuard(std.blj* s)
     {
-        // A zero target means nothing is guarded, so gya runs only on a live pointer.
+        // A zero target means nothing is guarded, so TidyMigrationUrlVector runs only on a live pointer.
         uint target = (uint)(*(int*)s);
         if (target != 0u)
         {
-            gya(target);
+            TidyMigrationUrlVector(target);
         }
     }
 

@@ -35,7 +35,7 @@ internal partial class Module1
     /// partway.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.ServiceUrlVector* ido(std.ServiceUrlVector* s, std.ServiceUrlVector* _Right)
+    internal static unsafe std.ServiceUrlVector* CopyConstructServiceUrlVector(std.ServiceUrlVector* s, std.ServiceUrlVector* _Right)
     {
         *(int*)s = 0;
         *(int*)((nint)s + 4) = 0;
@@ -64,14 +64,14 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// A zero handle means nothing is held, so gux is only called for a nonzero value.
+    /// A zero handle means nothing is held, so TidyServiceUrlVector is only called for a nonzero value.
     /// </summary>
-    internal static unsafe void iil(std.ServiceUrlVectorGuard* s)
+    internal static unsafe void DestroyServiceUrlVectorGuard(std.ServiceUrlVectorGuard* s)
     {
         uint handle = (uint)(*(int*)s);
         if (handle != 0u)
         {
-            gux(handle);
+            TidyServiceUrlVector(handle);
         }
     }
 
@@ -79,7 +79,7 @@ internal partial class Module1
     /// Asking for more than the maximum size max_size reports throws before any allocation. The
     /// capacity check must stay ahead of the allocation.
     /// </summary>
-    internal static unsafe void iim(std.ServiceUrlVector* s, uint _Newcapacity)
+    internal static unsafe void BuyServiceUrlVectorStorage(std.ServiceUrlVector* s, uint _Newcapacity)
     {
         if (_Newcapacity > max_size(s))
         {
@@ -157,7 +157,7 @@ internal partial class Module1
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool ijl(MockNativeGacsRpcClient* s, IGacsClientHandle* handle, std.IGalretiaErrorUniquePtr* error)
+    internal static unsafe bool FailMockRpcClientHandleCall(MockNativeGacsRpcClient* s, IGacsClientHandle* handle, std.IGalretiaErrorUniquePtr* error)
     {
         // Always reports failure. The handle and the error are not written.
         return false;
@@ -181,7 +181,7 @@ internal partial class Module1
     /// result is always false.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool ijz(MockNativeGacsRpcClient* s, IGacsClientHandle* A_0, std.SyncObserverSharedPtr* A_1, std.IGalretiaErrorUniquePtr* A_2)
+    internal static unsafe bool FailFirstMockRpcObserverCall(MockNativeGacsRpcClient* s, IGacsClientHandle* A_0, std.SyncObserverSharedPtr* A_1, std.IGalretiaErrorUniquePtr* A_2)
     {
         uint target = (uint)(*(int*)((nint)A_1 + 4));
         if (target != 0u)
@@ -196,7 +196,7 @@ internal partial class Module1
     /// result is always false.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool ika(MockNativeGacsRpcClient* s, IGacsClientHandle* A_0, std.SyncObserverSharedPtr* A_1, std.IGalretiaErrorUniquePtr* A_2)
+    internal static unsafe bool FailSecondMockRpcObserverCall(MockNativeGacsRpcClient* s, IGacsClientHandle* A_0, std.SyncObserverSharedPtr* A_1, std.IGalretiaErrorUniquePtr* A_2)
     {
         uint target = (uint)(*(int*)((nint)A_1 + 4));
         if (target != 0u)
@@ -218,17 +218,17 @@ internal partial class Module1
 
     internal static unsafe void iki(std.bmm* s)
     {
-        ipw((std.DiscoveryMockTree*)s);
+        DestroyDiscoveryMockTree((std.DiscoveryMockTree*)s);
     }
 
     internal static unsafe void ikj(std.bmn* s)
     {
-        ipq((std.PublicDocMockTree*)s);
+        DestroyPublicDocMockTree((std.PublicDocMockTree*)s);
     }
 
     internal static unsafe void ikk(std.bmo* s)
     {
-        ipl((std.FinalizeConfigMockTree*)s);
+        DestroyFinalizeConfigMockTree((std.FinalizeConfigMockTree*)s);
     }
 
     internal static unsafe void ikl(std.bmp* s)
@@ -243,77 +243,77 @@ internal partial class Module1
 
     internal static unsafe DiscoveryMockData* ikp(DiscoveryMockData* s)
     {
-        iuc((std.DiscoveryMockVariant*)s);
+        ConstructDefaultDiscoveryMockData((std.DiscoveryMockVariant*)s);
         return s;
     }
 
     internal static unsafe DiscoveryMockData* ikr(DiscoveryMockData* s, DiscoveryMockData* A_0)
     {
-        ist((std.DiscoveryMockVariantBase*)s, (std.DiscoveryMockVariantBase*)A_0);
+        MoveConstructDiscoveryMockData((std.DiscoveryMockVariantBase*)s, (std.DiscoveryMockVariantBase*)A_0);
         return s;
     }
 
-    internal static unsafe std.DiscoveryMockVariant* iks(std.DiscoveryMockVariant* s, std.DiscoveryMockVariant* A_0)
+    internal static unsafe std.DiscoveryMockVariant* MoveConstructDiscoveryVariant(std.DiscoveryMockVariant* s, std.DiscoveryMockVariant* A_0)
     {
-        ist((std.DiscoveryMockVariantBase*)s, (std.DiscoveryMockVariantBase*)A_0);
+        MoveConstructDiscoveryMockData((std.DiscoveryMockVariantBase*)s, (std.DiscoveryMockVariantBase*)A_0);
         return s;
     }
 
     internal static unsafe PublicDocMockData* ikv(PublicDocMockData* s)
     {
-        iud((std.PublicDocMockVariant*)s);
+        ConstructDefaultPublicDocMockData((std.PublicDocMockVariant*)s);
         return s;
     }
 
     internal static unsafe PublicDocMockData* ikx(PublicDocMockData* s, PublicDocMockData* A_0)
     {
-        isp((std.PublicDocMockVariantBase*)s, (std.PublicDocMockVariantBase*)A_0);
+        MoveConstructPublicDocMockData((std.PublicDocMockVariantBase*)s, (std.PublicDocMockVariantBase*)A_0);
         return s;
     }
 
-    internal static unsafe std.PublicDocMockVariant* iky(std.PublicDocMockVariant* s, std.PublicDocMockVariant* A_0)
+    internal static unsafe std.PublicDocMockVariant* MoveConstructPublicDocVariant(std.PublicDocMockVariant* s, std.PublicDocMockVariant* A_0)
     {
-        isp((std.PublicDocMockVariantBase*)s, (std.PublicDocMockVariantBase*)A_0);
+        MoveConstructPublicDocMockData((std.PublicDocMockVariantBase*)s, (std.PublicDocMockVariantBase*)A_0);
         return s;
     }
 
     internal static unsafe FinalizeConfigMockData* ilb(FinalizeConfigMockData* s)
     {
-        fkb((std.FinalizeConfigMockVariant*)s);
+        ConstructDefaultFinalizeConfigMockData((std.FinalizeConfigMockVariant*)s);
         return s;
     }
 
     internal static unsafe FinalizeConfigMockData* ild(FinalizeConfigMockData* s, FinalizeConfigMockData* A_0)
     {
-        fez((std.FinalizeConfigMockVariantBase*)s, (std.FinalizeConfigMockVariantBase*)A_0);
+        MoveConstructFinalizeConfigMockData((std.FinalizeConfigMockVariantBase*)s, (std.FinalizeConfigMockVariantBase*)A_0);
         return s;
     }
 
     internal static unsafe SettingMockData* ili(SettingMockData* s)
     {
-        iue((std.SettingMockVariant*)s);
+        ConstructDefaultSettingMockData((std.SettingMockVariant*)s);
         return s;
     }
 
     internal static unsafe SettingMockData* ill(SettingMockData* s, SettingMockData* A_0)
     {
-        irx((std.SettingMockVariantBase*)s, (std.SettingMockVariantBase*)A_0);
+        MoveConstructSettingMockData((std.SettingMockVariantBase*)s, (std.SettingMockVariantBase*)A_0);
         return s;
     }
 
-    internal static unsafe std.SettingMockVariant* ilm(std.SettingMockVariant* s, std.SettingMockVariant* A_0)
+    internal static unsafe std.SettingMockVariant* MoveConstructSettingVariant(std.SettingMockVariant* s, std.SettingMockVariant* A_0)
     {
-        irx((std.SettingMockVariantBase*)s, (std.SettingMockVariantBase*)A_0);
+        MoveConstructSettingMockData((std.SettingMockVariantBase*)s, (std.SettingMockVariantBase*)A_0);
         return s;
     }
 
-    internal static unsafe StringSetting* hgo(StringSetting* s)
+    internal static unsafe StringSetting* ConstructStringSetting(StringSetting* s)
     {
-        dcl((std.NarrowString*)s);
+        ConstructEmptyNarrowString((std.NarrowString*)s);
         return s;
     }
 
-    internal static unsafe FlagSetting* ilz(std.SettingMockVariant* _Var)
+    internal static unsafe FlagSetting* GetFlagSettingByType(std.SettingMockVariant* _Var)
     {
         return ima(_Var);
     }
@@ -332,12 +332,12 @@ internal partial class Module1
         return null;
     }
 
-    internal static unsafe FlagSetting* imb(std.SettingMockVariantStorage* _Obj)
+    internal static unsafe FlagSetting* GetRawFlagSetting(std.SettingMockVariantStorage* _Obj)
     {
         return (FlagSetting*)_Obj;
     }
 
-    internal static unsafe std.IGalretiaErrorUniquePtr* imc(std.SettingMockVariant* _Var)
+    internal static unsafe std.IGalretiaErrorUniquePtr* GetSettingErrorByType(std.SettingMockVariant* _Var)
     {
         return imd(_Var);
     }
@@ -355,12 +355,12 @@ internal partial class Module1
         return null;
     }
 
-    internal static unsafe std.IGalretiaErrorUniquePtr* ime(std.SettingMockVariantStorage* _Obj)
+    internal static unsafe std.IGalretiaErrorUniquePtr* GetRawSettingError(std.SettingMockVariantStorage* _Obj)
     {
         return (std.IGalretiaErrorUniquePtr*)_Obj;
     }
 
-    internal static unsafe NumberSetting* img(std.SettingMockVariant* _Var)
+    internal static unsafe NumberSetting* GetNumberSettingByType(std.SettingMockVariant* _Var)
     {
         return imh(_Var);
     }
@@ -378,12 +378,12 @@ internal partial class Module1
         return null;
     }
 
-    internal static unsafe NumberSetting* imi(std.SettingMockVariantStorage* _Obj)
+    internal static unsafe NumberSetting* GetRawNumberSetting(std.SettingMockVariantStorage* _Obj)
     {
         return (NumberSetting*)_Obj;
     }
 
-    internal static unsafe StringSetting* imk(std.SettingMockVariant* _Var)
+    internal static unsafe StringSetting* GetStringSettingByType(std.SettingMockVariant* _Var)
     {
         return iml(_Var);
     }
@@ -401,7 +401,7 @@ internal partial class Module1
         return null;
     }
 
-    internal static unsafe StringSetting* imm(std.SettingMockVariantStorage* _Obj)
+    internal static unsafe StringSetting* GetRawStringSetting(std.SettingMockVariantStorage* _Obj)
     {
         return (StringSetting*)_Obj;
     }
@@ -422,7 +422,7 @@ internal partial class Module1
         hkq((std.axk*)callback);
     }
 
-    internal static unsafe std.ClientHandlePtr* kpc(std.FinalizeConfigMockVariant* _Var)
+    internal static unsafe std.ClientHandlePtr* GetFinalizeConfigClientHandleByType(std.FinalizeConfigMockVariant* _Var)
     {
         return kpd(_Var);
     }
@@ -441,12 +441,12 @@ internal partial class Module1
         return null;
     }
 
-    internal static unsafe std.ClientHandlePtr* ino(std.FinalizeConfigMockVariantStorage* _Obj)
+    internal static unsafe std.ClientHandlePtr* GetRawFinalizeConfigClientHandle(std.FinalizeConfigMockVariantStorage* _Obj)
     {
         return (std.ClientHandlePtr*)_Obj;
     }
 
-    internal static unsafe std.IGalretiaErrorUniquePtr* kpe(std.FinalizeConfigMockVariant* _Var)
+    internal static unsafe std.IGalretiaErrorUniquePtr* GetFinalizeConfigErrorByType(std.FinalizeConfigMockVariant* _Var)
     {
         return kpf(_Var);
     }
@@ -464,7 +464,7 @@ internal partial class Module1
         return null;
     }
 
-    internal static unsafe std.IGalretiaErrorUniquePtr* inp(std.FinalizeConfigMockVariantStorage* _Obj)
+    internal static unsafe std.IGalretiaErrorUniquePtr* GetRawFinalizeConfigError(std.FinalizeConfigMockVariantStorage* _Obj)
     {
         return (std.IGalretiaErrorUniquePtr*)_Obj;
     }
@@ -482,48 +482,48 @@ internal partial class Module1
     /// <summary>
     /// A list iterator holds a node pointer; the stored value starts 16 bytes into the node.
     /// </summary>
-    internal static unsafe std.FinalizeConfigMockValue* inx(std.FinalizeConfigMockIterator* s)
+    internal static unsafe std.FinalizeConfigMockValue* DereferenceFinalizeConfigMockIterator(std.FinalizeConfigMockIterator* s)
     {
         return (std.FinalizeConfigMockValue*)(*(int*)s + 16);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool iny(std.FinalizeConfigMockConstIterator* s, std.FinalizeConfigMockConstIterator* _Right)
+    internal static unsafe bool AreFinalizeConfigMockConstIteratorsUnequal(std.FinalizeConfigMockConstIterator* s, std.FinalizeConfigMockConstIterator* _Right)
     {
         // Iterator inequality: true when the node pointers in the first word differ.
         return (byte)((byte)(*(int*)s == *(int*)_Right ? 1 : 0) == 0 ? 1 : 0) != 0;
     }
 
-    internal static unsafe std.PublicDocMockValue* inz(std.PublicDocMockIterator* s)
+    internal static unsafe std.PublicDocMockValue* DereferencePublicDocMockIterator(std.PublicDocMockIterator* s)
     {
         return (std.PublicDocMockValue*)(*(int*)s + 16);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool ioa(std.PublicDocMockConstIterator* s, std.PublicDocMockConstIterator* _Right)
+    internal static unsafe bool ArePublicDocMockConstIteratorsEqual(std.PublicDocMockConstIterator* s, std.PublicDocMockConstIterator* _Right)
     {
         // Iterator equality compares only the node pointers in the first word.
         return (byte)(*(int*)s == *(int*)_Right ? 1 : 0) != 0;
     }
 
-    internal static unsafe std.DiscoveryMockValue* iob(std.DiscoveryMockIterator* s)
+    internal static unsafe std.DiscoveryMockValue* DereferenceDiscoveryMockIterator(std.DiscoveryMockIterator* s)
     {
         return (std.DiscoveryMockValue*)(*(int*)s + 16);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool ioc(std.DiscoveryMockConstIterator* s, std.DiscoveryMockConstIterator* _Right)
+    internal static unsafe bool AreDiscoveryMockConstIteratorsEqual(std.DiscoveryMockConstIterator* s, std.DiscoveryMockConstIterator* _Right)
     {
         return (byte)(*(int*)s == *(int*)_Right ? 1 : 0) != 0;
     }
 
-    internal static unsafe std.SettingMockValue* iod(std.SettingMockIterator* s)
+    internal static unsafe std.SettingMockValue* DereferenceSettingMockIterator(std.SettingMockIterator* s)
     {
         return (std.SettingMockValue*)(*(int*)s + 16);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool ioe(std.SettingMockConstIterator* s, std.SettingMockConstIterator* _Right)
+    internal static unsafe bool AreSettingMockConstIteratorsUnequal(std.SettingMockConstIterator* s, std.SettingMockConstIterator* _Right)
     {
         return (byte)((byte)(*(int*)s == *(int*)_Right ? 1 : 0) == 0 ? 1 : 0) != 0;
     }
@@ -597,7 +597,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Clears the pending discovery fetch queue. The whole range goes to iwt at once, then last is
+    /// Clears the pending discovery fetch queue. The whole range goes to DestroyFetchDiscoveryDocumentCallRange at once, then last is
     /// reset to first, so capacity is kept.
     /// </summary>
     internal static unsafe void iol(std.bng* s)
@@ -607,7 +607,7 @@ internal partial class Module1
         last = (uint)(*(int*)((nint)s + 4));
         if (first != last)
         {
-            iwt(first, last, (std.bpa*)s);
+            DestroyFetchDiscoveryDocumentCallRange(first, last, (std.bpa*)s);
             *(int*)((nint)s + 4) = *(int*)s;
         }
     }
@@ -619,7 +619,7 @@ internal partial class Module1
 
     internal static unsafe void ion(std.bng* s)
     {
-        irl(s);
+        TidyFetchDiscoveryDocumentCallVector(s);
     }
 
     [System.Runtime.CompilerServices.SpecialName]
@@ -694,7 +694,7 @@ internal partial class Module1
     /// <summary>
     /// Stores the node found by ixf for the key as a single-word iterator.
     /// </summary>
-    internal static unsafe std.SettingMockIterator* ioy(std.bnv* s, std.SettingMockIterator* t, std.NarrowString* _Keyval)
+    internal static unsafe std.SettingMockIterator* FindInSettingMockTree(std.bnv* s, std.SettingMockIterator* t, std.NarrowString* _Keyval)
     {
         *(int*)t = ixf(s, _Keyval);
         return t;
@@ -703,7 +703,7 @@ internal partial class Module1
     /// <summary>
     /// Uses the first word of the container, its head node, as the iterator.
     /// </summary>
-    internal static unsafe std.SettingMockIterator* ioz(std.bnv* s, std.SettingMockIterator* t)
+    internal static unsafe std.SettingMockIterator* GetSettingMockTreeEnd(std.bnv* s, std.SettingMockIterator* t)
     {
         *(int*)t = *(int*)s;
         return t;
@@ -714,9 +714,9 @@ internal partial class Module1
         ixg((std.bog*)s, (std.bpe*)s);
     }
 
-    internal static unsafe std.SettingMockVariantLayer* ipb(std.SettingMockVariantLayer* s, std.SettingMockVariantLayer* _That)
+    internal static unsafe std.SettingMockVariantLayer* MoveConstructSettingVariantLayer(std.SettingMockVariantLayer* s, std.SettingMockVariantLayer* _That)
     {
-        irx((std.SettingMockVariantBase*)s, (std.SettingMockVariantBase*)_That);
+        MoveConstructSettingMockData((std.SettingMockVariantBase*)s, (std.SettingMockVariantBase*)_That);
         return s;
     }
 
@@ -724,22 +724,22 @@ internal partial class Module1
     /// Returns the tag byte at offset 32 as the active index. It is read as sbyte, so a negative
     /// byte sign-extends to a very large uint.
     /// </summary>
-    internal static unsafe uint ipd(std.SettingMockVariantBase* s)
+    internal static unsafe uint GetSettingVariantIndex(std.SettingMockVariantBase* s)
     {
         return (uint)(*(sbyte*)((nint)s + 32));
     }
 
-    internal static unsafe std.SettingMockVariantStorage* ipe(std.SettingMockVariantBase* s)
+    internal static unsafe std.SettingMockVariantStorage* GetSettingVariantStorage(std.SettingMockVariantBase* s)
     {
         return (std.SettingMockVariantStorage*)s;
     }
 
-    internal static unsafe FlagSetting* ipf(std.SettingMockVariantStorage* s)
+    internal static unsafe FlagSetting* GetSettingStorageFlagHead(std.SettingMockVariantStorage* s)
     {
         return (FlagSetting*)s;
     }
 
-    internal static unsafe NumberSetting* ipg(std.SettingMockVariantTail* s)
+    internal static unsafe NumberSetting* GetSettingStorageNumberHead(std.SettingMockVariantTail* s)
     {
         return (NumberSetting*)s;
     }
@@ -755,29 +755,29 @@ internal partial class Module1
         return s;
     }
 
-    internal static unsafe std.FinalizeConfigMockIterator* ipj(std.FinalizeConfigMockTree* s, std.FinalizeConfigMockIterator* t, std.NarrowString* _Keyval)
+    internal static unsafe std.FinalizeConfigMockIterator* FindInFinalizeConfigMockTree(std.FinalizeConfigMockTree* s, std.FinalizeConfigMockIterator* t, std.NarrowString* _Keyval)
     {
         *(int*)t = ixi(s, _Keyval);
         return t;
     }
 
-    internal static unsafe std.FinalizeConfigMockIterator* ipk(std.FinalizeConfigMockTree* s, std.FinalizeConfigMockIterator* t)
+    internal static unsafe std.FinalizeConfigMockIterator* GetFinalizeConfigMockTreeEnd(std.FinalizeConfigMockTree* s, std.FinalizeConfigMockIterator* t)
     {
         *(int*)t = *(int*)s;
         return t;
     }
 
-    internal static unsafe void ipl(std.FinalizeConfigMockTree* s)
+    internal static unsafe void DestroyFinalizeConfigMockTree(std.FinalizeConfigMockTree* s)
     {
-        ixj((std.FinalizeConfigMockTreeImpl*)s, (std.FinalizeConfigMockNodeAllocator*)s);
+        EraseFinalizeConfigMockDataTreeHead((std.FinalizeConfigMockTreeImpl*)s, (std.FinalizeConfigMockNodeAllocator*)s);
     }
 
-    internal static unsafe std.FinalizeConfigMockVariantStorage* kpu(std.FinalizeConfigMockVariantBase* s)
+    internal static unsafe std.FinalizeConfigMockVariantStorage* GetFinalizeConfigVariantStorage(std.FinalizeConfigMockVariantBase* s)
     {
         return (std.FinalizeConfigMockVariantStorage*)s;
     }
 
-    internal static unsafe std.ClientHandlePtr* kpw(std.FinalizeConfigMockVariantStorage* s)
+    internal static unsafe std.ClientHandlePtr* GetFinalizeConfigStorageClientHandle(std.FinalizeConfigMockVariantStorage* s)
     {
         return (std.ClientHandlePtr*)s;
     }
@@ -789,30 +789,30 @@ internal partial class Module1
     {
         *(int*)s = 0;
         *(int*)((nint)s + 4) = 0;
-        its((std.PublicDocMockTree*)s);
+        InitPublicDocTreeHead((std.PublicDocMockTree*)s);
         return s;
     }
 
-    internal static unsafe std.PublicDocMockIterator* ipo(std.PublicDocMockTree* s, std.PublicDocMockIterator* t, std.NarrowString* _Keyval)
+    internal static unsafe std.PublicDocMockIterator* FindInPublicDocMockTree(std.PublicDocMockTree* s, std.PublicDocMockIterator* t, std.NarrowString* _Keyval)
     {
         *(int*)t = ixl(s, _Keyval);
         return t;
     }
 
-    internal static unsafe std.PublicDocMockIterator* ipp(std.PublicDocMockTree* s, std.PublicDocMockIterator* t)
+    internal static unsafe std.PublicDocMockIterator* GetPublicDocMockTreeEnd(std.PublicDocMockTree* s, std.PublicDocMockIterator* t)
     {
         *(int*)t = *(int*)s;
         return t;
     }
 
-    internal static unsafe void ipq(std.PublicDocMockTree* s)
+    internal static unsafe void DestroyPublicDocMockTree(std.PublicDocMockTree* s)
     {
-        ixm((std.PublicDocMockTreeImpl*)s, (std.PublicDocMockNodeAllocator*)s);
+        ErasePublicDocMockDataTreeHead((std.PublicDocMockTreeImpl*)s, (std.PublicDocMockNodeAllocator*)s);
     }
 
-    internal static unsafe std.PublicDocMockVariantLayer* ipr(std.PublicDocMockVariantLayer* s, std.PublicDocMockVariantLayer* _That)
+    internal static unsafe std.PublicDocMockVariantLayer* MoveConstructPublicDocVariantLayer(std.PublicDocMockVariantLayer* s, std.PublicDocMockVariantLayer* _That)
     {
-        isp((std.PublicDocMockVariantBase*)s, (std.PublicDocMockVariantBase*)_That);
+        MoveConstructPublicDocMockData((std.PublicDocMockVariantBase*)s, (std.PublicDocMockVariantBase*)_That);
         return s;
     }
 
@@ -827,33 +827,33 @@ internal partial class Module1
         return s;
     }
 
-    internal static unsafe std.DiscoveryMockIterator* ipu(std.DiscoveryMockTree* s, std.DiscoveryMockIterator* t, std.NarrowString* _Keyval)
+    internal static unsafe std.DiscoveryMockIterator* FindInDiscoveryMockTree(std.DiscoveryMockTree* s, std.DiscoveryMockIterator* t, std.NarrowString* _Keyval)
     {
         *(int*)t = ixo(s, _Keyval);
         return t;
     }
 
-    internal static unsafe std.DiscoveryMockIterator* ipv(std.DiscoveryMockTree* s, std.DiscoveryMockIterator* t)
+    internal static unsafe std.DiscoveryMockIterator* GetDiscoveryMockTreeEnd(std.DiscoveryMockTree* s, std.DiscoveryMockIterator* t)
     {
         *(int*)t = *(int*)s;
         return t;
     }
 
-    internal static unsafe void ipw(std.DiscoveryMockTree* s)
+    internal static unsafe void DestroyDiscoveryMockTree(std.DiscoveryMockTree* s)
     {
-        ixp((std.DiscoveryMockTreeImpl*)s, (std.DiscoveryMockNodeAllocator*)s);
+        EraseDiscoveryMockDataTreeHead((std.DiscoveryMockTreeImpl*)s, (std.DiscoveryMockNodeAllocator*)s);
     }
 
-    internal static unsafe std.DiscoveryMockVariantLayer* ipx(std.DiscoveryMockVariantLayer* s, std.DiscoveryMockVariantLayer* _That)
+    internal static unsafe std.DiscoveryMockVariantLayer* MoveConstructDiscoveryVariantLayer(std.DiscoveryMockVariantLayer* s, std.DiscoveryMockVariantLayer* _That)
     {
-        ist((std.DiscoveryMockVariantBase*)s, (std.DiscoveryMockVariantBase*)_That);
+        MoveConstructDiscoveryMockData((std.DiscoveryMockVariantBase*)s, (std.DiscoveryMockVariantBase*)_That);
         return s;
     }
 
     /// <summary>
     /// The error object's pointer is held in the first word of std.IGalretiaErrorUniquePtr.
     /// </summary>
-    internal static unsafe GalretiaUtils.IGalretiaError* ipy(std.IGalretiaErrorUniquePtr* s)
+    internal static unsafe GalretiaUtils.IGalretiaError* GetOwnedGalretiaError(std.IGalretiaErrorUniquePtr* s)
     {
         return (GalretiaUtils.IGalretiaError*)(*(int*)s);
     }
@@ -889,7 +889,7 @@ internal partial class Module1
     /// Measures a NUL-terminated string by scanning to the first zero byte. An empty string skips
     /// the loop and passes length 0 on.
     /// </summary>
-    internal static unsafe std.NarrowString* dhv(std.NarrowString* s, sbyte* _Ptr)
+    internal static unsafe std.NarrowString* AssignNarrowString(std.NarrowString* s, sbyte* _Ptr)
     {
         sbyte* end = _Ptr;
         if (*_Ptr != 0)
@@ -900,142 +900,142 @@ internal partial class Module1
             } while (*end != 0);
         }
         int length = (int)((nint)end - (nint)_Ptr);
-        return dhv(s, _Ptr, (uint)length);
+        return AssignNarrowString(s, _Ptr, (uint)length);
     }
 
-    internal static unsafe std.NarrowString* dhv(std.NarrowString* s, std.NarrowString* _Right)
+    internal static unsafe std.NarrowString* AssignNarrowString(std.NarrowString* s, std.NarrowString* _Right)
     {
         sbyte* text;
         // The source string's length is read from offset 16, and its character pointer comes from
-        // dcs.
+        // GetNarrowStringData.
         uint length = (uint)(*(int*)((nint)_Right + 16));
-        text = dcs((std.NarrowStringData*)_Right);
-        return dhv(s, text, length);
+        text = GetNarrowStringData((std.NarrowStringData*)_Right);
+        return AssignNarrowString(s, text, length);
     }
 
-    internal static unsafe std.SettingMockIterator* iqk(std.SettingMockIterator* s, std.SettingMockNode* A_0, std.bog* A_1)
+    internal static unsafe std.SettingMockIterator* ConstructSettingMockIterator(std.SettingMockIterator* s, std.SettingMockNode* A_0, std.bog* A_1)
     {
         *(int*)s = (int)A_0;
         return s;
     }
 
-    internal static unsafe void iql(std.SettingMockVariantBase* s)
+    internal static unsafe void DestroySettingVariantBase(std.SettingMockVariantBase* s)
     {
     }
 
-    internal static unsafe std.FinalizeConfigMockIterator* iqm(std.FinalizeConfigMockIterator* s, std.FinalizeConfigMockNode* A_0, std.FinalizeConfigMockTreeImpl* A_1)
-    {
-        *(int*)s = (int)A_0;
-        return s;
-    }
-
-    internal static unsafe std.PublicDocMockIterator* iqn(std.PublicDocMockIterator* s, std.PublicDocMockNode* A_0, std.PublicDocMockTreeImpl* A_1)
+    internal static unsafe std.FinalizeConfigMockIterator* ConstructFinalizeConfigMockIterator(std.FinalizeConfigMockIterator* s, std.FinalizeConfigMockNode* A_0, std.FinalizeConfigMockTreeImpl* A_1)
     {
         *(int*)s = (int)A_0;
         return s;
     }
 
-    internal static unsafe std.DiscoveryMockIterator* iqo(std.DiscoveryMockIterator* s, std.DiscoveryMockNode* A_0, std.DiscoveryMockTreeImpl* A_1)
+    internal static unsafe std.PublicDocMockIterator* ConstructPublicDocMockIterator(std.PublicDocMockIterator* s, std.PublicDocMockNode* A_0, std.PublicDocMockTreeImpl* A_1)
     {
         *(int*)s = (int)A_0;
         return s;
     }
 
-    internal static unsafe std.SettingMockConstIterator* iqp(std.SettingMockConstIterator* s, std.SettingMockNode* A_0, std.bog* A_1)
+    internal static unsafe std.DiscoveryMockIterator* ConstructDiscoveryMockIterator(std.DiscoveryMockIterator* s, std.DiscoveryMockNode* A_0, std.DiscoveryMockTreeImpl* A_1)
     {
         *(int*)s = (int)A_0;
         return s;
     }
 
-    internal static unsafe std.FinalizeConfigMockConstIterator* iqq(std.FinalizeConfigMockConstIterator* s, std.FinalizeConfigMockNode* A_0, std.FinalizeConfigMockTreeImpl* A_1)
+    internal static unsafe std.SettingMockConstIterator* ConstructSettingMockConstIterator(std.SettingMockConstIterator* s, std.SettingMockNode* A_0, std.bog* A_1)
     {
         *(int*)s = (int)A_0;
         return s;
     }
 
-    internal static unsafe std.PublicDocMockConstIterator* iqr(std.PublicDocMockConstIterator* s, std.PublicDocMockNode* A_0, std.PublicDocMockTreeImpl* A_1)
+    internal static unsafe std.FinalizeConfigMockConstIterator* ConstructFinalizeConfigMockConstIterator(std.FinalizeConfigMockConstIterator* s, std.FinalizeConfigMockNode* A_0, std.FinalizeConfigMockTreeImpl* A_1)
     {
         *(int*)s = (int)A_0;
         return s;
     }
 
-    internal static unsafe std.DiscoveryMockConstIterator* iqs(std.DiscoveryMockConstIterator* s, std.DiscoveryMockNode* A_0, std.DiscoveryMockTreeImpl* A_1)
+    internal static unsafe std.PublicDocMockConstIterator* ConstructPublicDocMockConstIterator(std.PublicDocMockConstIterator* s, std.PublicDocMockNode* A_0, std.PublicDocMockTreeImpl* A_1)
     {
         *(int*)s = (int)A_0;
         return s;
     }
 
-    internal static unsafe std.SettingMockValue* iqt(std.SettingMockValue* _Val)
+    internal static unsafe std.DiscoveryMockConstIterator* ConstructDiscoveryMockConstIterator(std.DiscoveryMockConstIterator* s, std.DiscoveryMockNode* A_0, std.DiscoveryMockTreeImpl* A_1)
+    {
+        *(int*)s = (int)A_0;
+        return s;
+    }
+
+    internal static unsafe std.SettingMockValue* ForwardSettingMockPair(std.SettingMockValue* _Val)
     {
         return _Val;
     }
 
-    internal static unsafe std.DiscoveryMockValue* iqu(std.DiscoveryMockValue* _Val)
+    internal static unsafe std.DiscoveryMockValue* ForwardDiscoveryMockPair(std.DiscoveryMockValue* _Val)
     {
         return _Val;
     }
 
-    internal static unsafe std.PublicDocMockValue* iqv(std.PublicDocMockValue* _Val)
+    internal static unsafe std.PublicDocMockValue* ForwardPublicDocMockPair(std.PublicDocMockValue* _Val)
     {
         return _Val;
     }
 
-    internal static unsafe std.FinalizeConfigMockValue* iqw(std.FinalizeConfigMockValue* _Val)
+    internal static unsafe std.FinalizeConfigMockValue* ForwardFinalizeConfigMockPair(std.FinalizeConfigMockValue* _Val)
     {
         return _Val;
     }
 
-    internal static unsafe std.FinalizeConfigMockValue* iqx(std.FinalizeConfigMockIterator* s)
+    internal static unsafe std.FinalizeConfigMockValue* AccessFinalizeConfigMockIteratorValue(std.FinalizeConfigMockIterator* s)
     {
         return (std.FinalizeConfigMockValue*)(*(int*)s + 16);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool iqy(std.FinalizeConfigMockConstIterator* s, std.FinalizeConfigMockConstIterator* _Right)
+    internal static unsafe bool AreFinalizeConfigMockConstIteratorsEqual(std.FinalizeConfigMockConstIterator* s, std.FinalizeConfigMockConstIterator* _Right)
     {
         return (byte)(*(int*)s == *(int*)_Right ? 1 : 0) != 0;
     }
 
-    internal static unsafe std.FinalizeConfigMockUncheckedIterator* iqz(std.FinalizeConfigMockUncheckedIterator* s, std.FinalizeConfigMockNode* _Pnode, std.FinalizeConfigMockTreeImpl* _Plist)
+    internal static unsafe std.FinalizeConfigMockUncheckedIterator* ConstructFinalizeConfigMockUncheckedIterator(std.FinalizeConfigMockUncheckedIterator* s, std.FinalizeConfigMockNode* _Pnode, std.FinalizeConfigMockTreeImpl* _Plist)
     {
         *(int*)s = (int)_Pnode;
         return s;
     }
 
-    internal static unsafe std.PublicDocMockValue* ira(std.PublicDocMockIterator* s)
+    internal static unsafe std.PublicDocMockValue* AccessPublicDocMockIteratorValue(std.PublicDocMockIterator* s)
     {
         return (std.PublicDocMockValue*)(*(int*)s + 16);
     }
 
-    internal static unsafe std.PublicDocMockUncheckedIterator* irb(std.PublicDocMockUncheckedIterator* s, std.PublicDocMockNode* _Pnode, std.PublicDocMockTreeImpl* _Plist)
+    internal static unsafe std.PublicDocMockUncheckedIterator* ConstructPublicDocMockUncheckedIterator(std.PublicDocMockUncheckedIterator* s, std.PublicDocMockNode* _Pnode, std.PublicDocMockTreeImpl* _Plist)
     {
         *(int*)s = (int)_Pnode;
         return s;
     }
 
-    internal static unsafe std.DiscoveryMockValue* irc(std.DiscoveryMockIterator* s)
+    internal static unsafe std.DiscoveryMockValue* AccessDiscoveryMockIteratorValue(std.DiscoveryMockIterator* s)
     {
         return (std.DiscoveryMockValue*)(*(int*)s + 16);
     }
 
-    internal static unsafe std.DiscoveryMockUncheckedIterator* ird(std.DiscoveryMockUncheckedIterator* s, std.DiscoveryMockNode* _Pnode, std.DiscoveryMockTreeImpl* _Plist)
+    internal static unsafe std.DiscoveryMockUncheckedIterator* ConstructDiscoveryMockUncheckedIterator(std.DiscoveryMockUncheckedIterator* s, std.DiscoveryMockNode* _Pnode, std.DiscoveryMockTreeImpl* _Plist)
     {
         *(int*)s = (int)_Pnode;
         return s;
     }
 
-    internal static unsafe std.SettingMockValue* ire(std.SettingMockIterator* s)
+    internal static unsafe std.SettingMockValue* AccessSettingMockIteratorValue(std.SettingMockIterator* s)
     {
         return (std.SettingMockValue*)(*(int*)s + 16);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool irf(std.SettingMockConstIterator* s, std.SettingMockConstIterator* _Right)
+    internal static unsafe bool AreSettingMockConstIteratorsEqual(std.SettingMockConstIterator* s, std.SettingMockConstIterator* _Right)
     {
         return (byte)(*(int*)s == *(int*)_Right ? 1 : 0) != 0;
     }
 
-    internal static unsafe std.SettingMockUncheckedIterator* irg(std.SettingMockUncheckedIterator* s, std.SettingMockNode* _Pnode, std.bog* _Plist)
+    internal static unsafe std.SettingMockUncheckedIterator* ConstructSettingMockUncheckedIterator(std.SettingMockUncheckedIterator* s, std.SettingMockNode* _Pnode, std.bog* _Plist)
     {
         *(int*)s = (int)_Pnode;
         return s;
@@ -1125,7 +1125,7 @@ internal partial class Module1
         return (std.bpe*)s;
     }
 
-    internal static unsafe std.bnv* irw(std.bnv* s, std.StringLess* _Parg)
+    internal static unsafe std.bnv* ConstructSettingMockTree(std.bnv* s, std.StringLess* _Parg)
     {
         *(int*)s = 0;
         *(int*)((nint)s + 4) = 0;
@@ -1133,53 +1133,53 @@ internal partial class Module1
         return s;
     }
 
-    internal static unsafe FlagSetting* iry(std.SettingMockVariantStorage* _Obj)
+    internal static unsafe FlagSetting* CastSettingStorageToFlag(std.SettingMockVariantStorage* _Obj)
     {
         return (FlagSetting*)_Obj;
     }
 
-    internal static unsafe NumberSetting* irz(std.SettingMockVariantStorage* _Obj)
+    internal static unsafe NumberSetting* CastSettingStorageToNumber(std.SettingMockVariantStorage* _Obj)
     {
         return (NumberSetting*)_Obj;
     }
 
-    internal static unsafe StringSetting* isa(std.SettingMockVariantStorage* _Obj)
+    internal static unsafe StringSetting* CastSettingStorageToString(std.SettingMockVariantStorage* _Obj)
     {
         return (StringSetting*)_Obj;
     }
 
-    internal static unsafe std.IGalretiaErrorUniquePtr* isb(std.SettingMockVariantStorage* _Obj)
+    internal static unsafe std.IGalretiaErrorUniquePtr* CastSettingStorageToError(std.SettingMockVariantStorage* _Obj)
     {
         return (std.IGalretiaErrorUniquePtr*)_Obj;
     }
 
-    internal static unsafe void isd(std.SettingMockDestroyScope.DestroyLambdaScope.SettingMockDestroyVisitor* s, std.ValuelessSettingTaggedRef _Ref)
+    internal static unsafe void InvokeSettingDestroyerOnValueless(std.SettingMockDestroyScope.DestroyLambdaScope.SettingMockDestroyVisitor* s, std.ValuelessSettingTaggedRef _Ref)
     {
     }
 
-    internal static unsafe void ise(std.SettingMockDestroyScope.DestroyLambdaScope.SettingMockDestroyVisitor* s, std.FlagSettingTaggedRef _Ref)
+    internal static unsafe void InvokeSettingDestroyerOnFlag(std.SettingMockDestroyScope.DestroyLambdaScope.SettingMockDestroyVisitor* s, std.FlagSettingTaggedRef _Ref)
     {
     }
 
-    internal static unsafe void isf(std.SettingMockDestroyScope.DestroyLambdaScope.SettingMockDestroyVisitor* s, std.NumberSettingTaggedRef _Ref)
+    internal static unsafe void InvokeSettingDestroyerOnNumber(std.SettingMockDestroyScope.DestroyLambdaScope.SettingMockDestroyVisitor* s, std.NumberSettingTaggedRef _Ref)
     {
     }
 
-    internal static unsafe void isi(std.SettingMockVariantStorage* s)
+    internal static unsafe void DestroySettingVariantStorage(std.SettingMockVariantStorage* s)
     {
     }
 
-    internal static unsafe std.FinalizeConfigMockTreeImpl* isj(std.FinalizeConfigMockTree* s)
+    internal static unsafe std.FinalizeConfigMockTreeImpl* GetFinalizeConfigMockTreeVal(std.FinalizeConfigMockTree* s)
     {
         return (std.FinalizeConfigMockTreeImpl*)s;
     }
 
-    internal static unsafe std.FinalizeConfigMockNodeAllocator* isk(std.FinalizeConfigMockTree* s)
+    internal static unsafe std.FinalizeConfigMockNodeAllocator* GetFinalizeConfigMockNodeAllocator(std.FinalizeConfigMockTree* s)
     {
         return (std.FinalizeConfigMockNodeAllocator*)s;
     }
 
-    internal static unsafe std.FinalizeConfigMockTree* isl(std.FinalizeConfigMockTree* s, std.StringLess* _Parg)
+    internal static unsafe std.FinalizeConfigMockTree* ConstructFinalizeConfigMockTree(std.FinalizeConfigMockTree* s, std.StringLess* _Parg)
     {
         *(int*)s = 0;
         *(int*)((nint)s + 4) = 0;
@@ -1187,30 +1187,30 @@ internal partial class Module1
         return s;
     }
 
-    internal static unsafe std.PublicDocMockTreeImpl* ism(std.PublicDocMockTree* s)
+    internal static unsafe std.PublicDocMockTreeImpl* GetPublicDocMockTreeVal(std.PublicDocMockTree* s)
     {
         return (std.PublicDocMockTreeImpl*)s;
     }
 
-    internal static unsafe std.PublicDocMockNodeAllocator* isn(std.PublicDocMockTree* s)
+    internal static unsafe std.PublicDocMockNodeAllocator* GetPublicDocMockNodeAllocator(std.PublicDocMockTree* s)
     {
         return (std.PublicDocMockNodeAllocator*)s;
     }
 
-    internal static unsafe std.PublicDocMockTree* iso(std.PublicDocMockTree* s, std.StringLess* _Parg)
+    internal static unsafe std.PublicDocMockTree* ConstructPublicDocMockTree(std.PublicDocMockTree* s, std.StringLess* _Parg)
     {
         *(int*)s = 0;
         *(int*)((nint)s + 4) = 0;
-        its(s);
+        InitPublicDocTreeHead(s);
         return s;
     }
 
-    internal static unsafe std.DiscoveryMockTreeImpl* isq(std.DiscoveryMockTree* s)
+    internal static unsafe std.DiscoveryMockTreeImpl* GetDiscoveryMockTreeVal(std.DiscoveryMockTree* s)
     {
         return (std.DiscoveryMockTreeImpl*)s;
     }
 
-    internal static unsafe std.DiscoveryMockNodeAllocator* isr(std.DiscoveryMockTree* s)
+    internal static unsafe std.DiscoveryMockNodeAllocator* GetDiscoveryMockNodeAllocator(std.DiscoveryMockTree* s)
     {
         return (std.DiscoveryMockNodeAllocator*)s;
     }

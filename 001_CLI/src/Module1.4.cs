@@ -2,7 +2,7 @@ using std;
 using static MeldeTo.MockNativeGacsRpcClient;
 
 internal unsafe partial class Module1 {
-    internal unsafe static DiscoveryMockTree* iss(DiscoveryMockTree* s, StringLess* _Parg) {
+    internal unsafe static DiscoveryMockTree* ConstructDiscoveryMockTree(DiscoveryMockTree* s, StringLess* _Parg) {
         *((int*)s + 0) = 0;
         *((int*)s + 1) = 0;   // count
         itu(s);
@@ -19,19 +19,19 @@ internal unsafe partial class Module1 {
         return s;
     }
 
-    internal unsafe static FinalizeConfigMockValue* isw(FinalizeConfigMockConstIterator* s) {
+    internal unsafe static FinalizeConfigMockValue* DereferenceFinalizeConfigIterator(FinalizeConfigMockConstIterator* s) {
         return (FinalizeConfigMockValue*)(*((int*)s + 0) + 16);
     }
 
-    internal unsafe static PublicDocMockValue* isx(PublicDocMockConstIterator* s) {
+    internal unsafe static PublicDocMockValue* DereferencePublicDocIterator(PublicDocMockConstIterator* s) {
         return (PublicDocMockValue*)(*((int*)s + 0) + 16);
     }
 
-    internal unsafe static DiscoveryMockValue* isy(DiscoveryMockConstIterator* s) {
+    internal unsafe static DiscoveryMockValue* DereferenceDiscoveryIterator(DiscoveryMockConstIterator* s) {
         return (DiscoveryMockValue*)(*((int*)s + 0) + 16);
     }
 
-    internal unsafe static SettingMockValue* isz(SettingMockConstIterator* s) {
+    internal unsafe static SettingMockValue* DereferenceSettingIterator(SettingMockConstIterator* s) {
         return (SettingMockValue*)(*((int*)s + 0) + 16);
     }
 
@@ -55,7 +55,7 @@ internal unsafe partial class Module1 {
         return ((bpd*)s);
     }
 
-    internal unsafe static uint* itg(bnu* s) {
+    internal unsafe static uint* GetCallbackDequeSizeRef(bnu* s) {
         return ((uint*)s + 4);
     }
 
@@ -63,11 +63,11 @@ internal unsafe partial class Module1 {
         return ((uint*)s + 4);
     }
 
-    internal unsafe static uint* ith(bnu* s) {
+    internal unsafe static uint* GetCallbackDequeOffsetRef(bnu* s) {
         return ((uint*)s + 3);
     }
 
-    internal unsafe static DelayedCallback*** iti(bnu* s) {
+    internal unsafe static DelayedCallback*** GetCallbackDequeMapRef(bnu* s) {
         return ((DelayedCallback***)((byte*)s + 4));
     }
 
@@ -83,43 +83,43 @@ internal unsafe partial class Module1 {
         *((int*)s + 0) = (int)iyn(((bpe*)s));   // head
     }
 
-    internal unsafe static SettingMockVariantStorage* kut(SettingMockVariantBase* s) {
+    internal unsafe static SettingMockVariantStorage* GetConstSettingMockStorage(SettingMockVariantBase* s) {
         return ((SettingMockVariantStorage*)s);
     }
 
-    internal unsafe static MeldeTo.FlagSetting* kuu(SettingMockVariantStorage* s) {
+    internal unsafe static MeldeTo.FlagSetting* GetConstFlagSetting(SettingMockVariantStorage* s) {
         return ((MeldeTo.FlagSetting*)s);
     }
 
-    internal unsafe static MeldeTo.NumberSetting* kuv(SettingMockVariantTail* s) {
+    internal unsafe static MeldeTo.NumberSetting* GetConstNumberSetting(SettingMockVariantTail* s) {
         return ((MeldeTo.NumberSetting*)s);
     }
 
-    internal unsafe static FinalizeConfigMockNodeAllocator* itp(FinalizeConfigMockTreePair* s) {
+    internal unsafe static FinalizeConfigMockNodeAllocator* GetFinalizeConfigNodeAllocator(FinalizeConfigMockTreePair* s) {
         return ((FinalizeConfigMockNodeAllocator*)s);
     }
 
     internal unsafe static void itq(FinalizeConfigMockTree* s) {
-        *((int*)s + 0) = (int)iyo(((FinalizeConfigMockNodeAllocator*)s));   // head
+        *((int*)s + 0) = (int)BuyFinalizeConfigTreeHeadNode(((FinalizeConfigMockNodeAllocator*)s));   // head
     }
 
-    internal unsafe static PublicDocMockNodeAllocator* itr(PublicDocMockTreePair* s) {
+    internal unsafe static PublicDocMockNodeAllocator* GetPublicDocNodeAllocator(PublicDocMockTreePair* s) {
         return ((PublicDocMockNodeAllocator*)s);
     }
 
-    internal unsafe static void its(PublicDocMockTree* s) {
-        *((int*)s + 0) = (int)iyp(((PublicDocMockNodeAllocator*)s));   // head
+    internal unsafe static void InitPublicDocTreeHead(PublicDocMockTree* s) {
+        *((int*)s + 0) = (int)BuyPublicDocTreeHeadNode(((PublicDocMockNodeAllocator*)s));   // head
     }
 
-    internal unsafe static DiscoveryMockNodeAllocator* itt(DiscoveryMockTreePair* s) {
+    internal unsafe static DiscoveryMockNodeAllocator* GetDiscoveryNodeAllocator(DiscoveryMockTreePair* s) {
         return ((DiscoveryMockNodeAllocator*)s);
     }
 
     internal unsafe static void itu(DiscoveryMockTree* s) {
-        *((int*)s + 0) = (int)iyq(((DiscoveryMockNodeAllocator*)s));   // head
+        *((int*)s + 0) = (int)BuyDiscoveryTreeHeadNode(((DiscoveryMockNodeAllocator*)s));   // head
     }
 
-    internal unsafe static int itv(bnu* s) {
+    internal unsafe static int GetCallbackDequeMapSize(bnu* s) {
         return (*((int*)s + 2));
     }
 
@@ -142,69 +142,69 @@ internal unsafe partial class Module1 {
         return s;
     }
 
-    internal unsafe static DiscoveryMockVariant* iuc(DiscoveryMockVariant* s) {
+    internal unsafe static DiscoveryMockVariant* ConstructDefaultDiscoveryMockData(DiscoveryMockVariant* s) {
         var _Tag = ciw;
         juv(((acz*)s), _Tag);
         return s;
     }
 
-    internal unsafe static PublicDocMockVariant* iud(PublicDocMockVariant* s) {
+    internal unsafe static PublicDocMockVariant* ConstructDefaultPublicDocMockData(PublicDocMockVariant* s) {
         var _Tag = ciw;
-        jxe(((PublicDocMockVariantBase*)s), _Tag);
+        ConstructDefaultPublicDocMockDataValue(((PublicDocMockVariantBase*)s), _Tag);
         return s;
     }
 
-    internal unsafe static SettingMockVariant* iue(SettingMockVariant* s) {
+    internal unsafe static SettingMockVariant* ConstructDefaultSettingMockData(SettingMockVariant* s) {
         var _Tag = ciw;
         jwi(((bnw*)s), _Tag);
         return s;
     }
 
-    internal unsafe static FinalizeConfigMockVariant* iug(FinalizeConfigMockVariant* s, GalretiaErrorUniquePtr* _Obj) {
+    internal unsafe static FinalizeConfigMockVariant* ConstructFinalizeConfigMockDataFromGalretiaError(FinalizeConfigMockVariant* s, GalretiaErrorUniquePtr* _Obj) {
         var _Tag = cpg;
-        jxg(((FinalizeConfigMockVariantBase*)s), _Tag, _Obj);
+        ConstructFinalizeConfigMockDataErrorFromGalretiaError(((FinalizeConfigMockVariantBase*)s), _Tag, _Obj);
         return s;
     }
 
     internal unsafe static WordResult* iul(WordResult* s, GalretiaErrorUniquePtr* _Obj) {
         var _Tag = cpg;
-        jxh(((WordResultBase*)s), _Tag, _Obj);
+        ConstructWordResultErrorFromGalretiaError(((WordResultBase*)s), _Tag, _Obj);
         return s;
     }
 
-    internal unsafe static PublicDocMockVariant* iun(PublicDocMockVariant* s, GalretiaErrorUniquePtr* _Obj) {
+    internal unsafe static PublicDocMockVariant* ConstructPublicDocMockDataFromGalretiaError(PublicDocMockVariant* s, GalretiaErrorUniquePtr* _Obj) {
         var _Tag = cpg;
-        jxi(((PublicDocMockVariantBase*)s), _Tag, _Obj);
+        ConstructPublicDocMockDataErrorFromGalretiaError(((PublicDocMockVariantBase*)s), _Tag, _Obj);
         return s;
     }
 
-    internal unsafe static FlagSettingResult* iuq(FlagSettingResult* s, GalretiaErrorUniquePtr* _Obj) {
+    internal unsafe static FlagSettingResult* ConstructFlagSettingResultFromGalretiaError(FlagSettingResult* s, GalretiaErrorUniquePtr* _Obj) {
         var _Tag = cpg;
         jxj(((afi*)s), _Tag, _Obj);
         return s;
     }
 
-    internal unsafe static NumberSettingResult* iur(NumberSettingResult* s, GalretiaErrorUniquePtr* _Obj) {
+    internal unsafe static NumberSettingResult* ConstructNumberSettingResultFromGalretiaError(NumberSettingResult* s, GalretiaErrorUniquePtr* _Obj) {
         var _Tag = cpg;
         jxk(((agh*)s), _Tag, _Obj);
         return s;
     }
 
-    internal unsafe static StringSettingResult* iut(StringSettingResult* s, GalretiaErrorUniquePtr* _Obj) {
+    internal unsafe static StringSettingResult* ConstructStringSettingResultFromGalretiaError(StringSettingResult* s, GalretiaErrorUniquePtr* _Obj) {
         var _Tag = cpg;
         jxl(((agg*)s), _Tag, _Obj);
         return s;
     }
 
-    internal unsafe static DiscoveryMockVariant* iux(DiscoveryMockVariant* s, ClientHandleResponseTuple* _Obj) {
+    internal unsafe static DiscoveryMockVariant* AssignDiscoveryMockDataValue(DiscoveryMockVariant* s, ClientHandleResponseTuple* _Obj) {
         // The tag at byte 16 selects the case. When it is 0 the value is assigned in place; any
         // other tag first destroys the current contents and sets the tag to -1, so a failed
         // construction leaves the holder empty rather than half-built.
         if (*((sbyte*)s + 16) == 0) {   // index
-            jcc(((ClientHandleResponseTuple*)s), _Obj);
+            AssignDiscoveryMockValue(((ClientHandleResponseTuple*)s), _Obj);
         }
         else {
-            ffs(((DiscoveryMockVariantBase*)s));
+            DestroyDiscoveryMockDataCase(((DiscoveryMockVariantBase*)s));
             *((sbyte*)s + 16) = -1;   // index
             jde(s, _Obj);
         }
@@ -215,38 +215,38 @@ internal unsafe partial class Module1 {
         return _Arg;
     }
 
-    internal unsafe static DiscoveryMockVariant* iuz(DiscoveryMockVariant* s, IGalretiaErrorUniquePtr* _Obj) {
+    internal unsafe static DiscoveryMockVariant* AssignDiscoveryMockDataError(DiscoveryMockVariant* s, IGalretiaErrorUniquePtr* _Obj) {
         // When the holder already has the error case (tag 1), the error pointer is moved out of
         // _Obj and its own slot is nulled, so only one owner remains.
         if (*((sbyte*)s + 16) == 1) {   // index
             var t = *((GalretiaUtils.IGalretiaError**)_Obj + 0);   // ptr
             *((GalretiaUtils.IGalretiaError**)_Obj + 0) = ((GalretiaUtils.IGalretiaError*)0);   // ptr
-            gid(((IGalretiaErrorUniquePtr*)s), t);
+            ResetErrorPointer(((IGalretiaErrorUniquePtr*)s), t);
         }
         else {
             // Any other tag means the active case is torn down first and the tag is set to -1
             // before jdf builds the new one.
-            ffs(((DiscoveryMockVariantBase*)s));
+            DestroyDiscoveryMockDataCase(((DiscoveryMockVariantBase*)s));
             *((sbyte*)s + 16) = -1;   // index
             jdf(s, _Obj);
         }
         return s;
     }
 
-    internal unsafe static DiscoveryMockVariant* iva(DiscoveryMockVariant* s, IGalretiaErrorUniquePtr* _Obj) {
+    internal unsafe static DiscoveryMockVariant* ConstructDiscoveryMockDataFromError(DiscoveryMockVariant* s, IGalretiaErrorUniquePtr* _Obj) {
         var _Tag = cpg;
         jxm(((DiscoveryMockVariantBase*)s), _Tag, _Obj);
         return s;
     }
 
-    internal unsafe static PublicDocMockVariant* ivb(PublicDocMockVariant* s, PublicDocumentResponsePtr* _Obj) {
+    internal unsafe static PublicDocMockVariant* AssignPublicDocMockDataValue(PublicDocMockVariant* s, PublicDocumentResponsePtr* _Obj) {
         // Here the tag sits at byte 8; tag 0 allows assignment in place, and any other tag leads
         // to destroy, a -1 tag, and then rebuild.
         if (*((sbyte*)s + 8) == 0) {   // index
-            jad(((PublicDocumentResponsePtr*)s), _Obj);
+            AssignPublicDocResponsePtr(((PublicDocumentResponsePtr*)s), _Obj);
         }
         else {
-            ffk(((PublicDocMockVariantBase*)s));
+            DestroyPublicDocMockDataCase(((PublicDocMockVariantBase*)s));
             *((sbyte*)s + 8) = -1;   // index
             jdh(s, _Obj);
         }
@@ -257,37 +257,37 @@ internal unsafe partial class Module1 {
         return _Arg;
     }
 
-    internal unsafe static PublicDocMockVariant* ivd(PublicDocMockVariant* s, IGalretiaErrorUniquePtr* _Obj) {
+    internal unsafe static PublicDocMockVariant* AssignPublicDocMockDataError(PublicDocMockVariant* s, IGalretiaErrorUniquePtr* _Obj) {
         // For tag 1 the error pointer is taken over from _Obj and _Obj is left holding null.
         if (*((sbyte*)s + 8) == 1) {   // index
             var t = *((GalretiaUtils.IGalretiaError**)_Obj + 0);   // ptr
             *((GalretiaUtils.IGalretiaError**)_Obj + 0) = ((GalretiaUtils.IGalretiaError*)0);   // ptr
-            gid(((IGalretiaErrorUniquePtr*)s), t);
+            ResetErrorPointer(((IGalretiaErrorUniquePtr*)s), t);
         }
         else {
-            ffk(((PublicDocMockVariantBase*)s));
+            DestroyPublicDocMockDataCase(((PublicDocMockVariantBase*)s));
             *((sbyte*)s + 8) = -1;   // index
             jdi(s, _Obj);
         }
         return s;
     }
 
-    internal unsafe static PublicDocMockVariant* ive(PublicDocMockVariant* s, IGalretiaErrorUniquePtr* _Obj) {
+    internal unsafe static PublicDocMockVariant* ConstructPublicDocMockDataFromError(PublicDocMockVariant* s, IGalretiaErrorUniquePtr* _Obj) {
         var _Tag = cpg;
-        jxn(((PublicDocMockVariantBase*)s), _Tag, _Obj);
+        ConstructPublicDocMockDataError(((PublicDocMockVariantBase*)s), _Tag, _Obj);
         return s;
     }
 
-    internal unsafe static FinalizeConfigMockVariant* ivf(FinalizeConfigMockVariant* s, ClientHandlePtr* _Obj) {
-        // Tag 0 assigns through ksa; any other tag clears the holder and marks it -1 before jdk
+    internal unsafe static FinalizeConfigMockVariant* AssignFinalizeConfigMockDataValue(FinalizeConfigMockVariant* s, ClientHandlePtr* _Obj) {
+        // Tag 0 assigns through AssignFinalizeConfigClientHandlePtr; any other tag clears the holder and marks it -1 before EmplaceFinalizeConfigMockDataValue
         // constructs the value.
         if (*((sbyte*)s + 8) == 0) {   // index
-            ksa(((ClientHandlePtr*)s), _Obj);
+            AssignFinalizeConfigClientHandlePtr(((ClientHandlePtr*)s), _Obj);
         }
         else {
-            ffc(((FinalizeConfigMockVariantBase*)s));
+            DestroyFinalizeConfigMockDataCase(((FinalizeConfigMockVariantBase*)s));
             *((sbyte*)s + 8) = -1;   // index
-            jdk(s, _Obj);
+            EmplaceFinalizeConfigMockDataValue(s, _Obj);
         }
         return s;
     }
@@ -302,19 +302,19 @@ internal unsafe partial class Module1 {
         if (*((sbyte*)s + 8) == 1) {   // index
             var t = *((GalretiaUtils.IGalretiaError**)_Obj + 0);   // ptr
             *((GalretiaUtils.IGalretiaError**)_Obj + 0) = ((GalretiaUtils.IGalretiaError*)0);   // ptr
-            gid(((IGalretiaErrorUniquePtr*)s), t);
+            ResetErrorPointer(((IGalretiaErrorUniquePtr*)s), t);
         }
         else {
-            ffc(((FinalizeConfigMockVariantBase*)s));
+            DestroyFinalizeConfigMockDataCase(((FinalizeConfigMockVariantBase*)s));
             *((sbyte*)s + 8) = -1;   // index
             jdl(s, _Obj);
         }
         return s;
     }
 
-    internal unsafe static FinalizeConfigMockVariant* ivi(FinalizeConfigMockVariant* s, IGalretiaErrorUniquePtr* _Obj) {
+    internal unsafe static FinalizeConfigMockVariant* ConstructFinalizeConfigMockDataFromError(FinalizeConfigMockVariant* s, IGalretiaErrorUniquePtr* _Obj) {
         var _Tag = cpg;
-        jxo(((FinalizeConfigMockVariantBase*)s), _Tag, _Obj);
+        ConstructFinalizeConfigMockDataError(((FinalizeConfigMockVariantBase*)s), _Tag, _Obj);
         return s;
     }
 
@@ -322,18 +322,18 @@ internal unsafe partial class Module1 {
         return _Arg;
     }
 
-    internal unsafe static SettingMockVariant* ivl(SettingMockVariant* s, IGalretiaErrorUniquePtr* _Obj) {
+    internal unsafe static SettingMockVariant* AssignSettingMockDataError(SettingMockVariant* s, IGalretiaErrorUniquePtr* _Obj) {
         // In this holder the error case is tag 3 at byte 32; the other case checks look for tags
         // 0, 1 and 2.
         if (*((sbyte*)s + 32) == 3) {   // index
             var t = *((GalretiaUtils.IGalretiaError**)_Obj + 0);   // ptr
             *((GalretiaUtils.IGalretiaError**)_Obj + 0) = ((GalretiaUtils.IGalretiaError*)0);   // ptr
-            gid(((IGalretiaErrorUniquePtr*)s), t);
+            ResetErrorPointer(((IGalretiaErrorUniquePtr*)s), t);
         }
         else {
             // The current case is destroyed and the tag set to -1 before jdo runs, so the holder
             // never claims a case it does not hold.
-            isc(((SettingMockVariantBase*)s));
+            DestroySettingMockDataCase(((SettingMockVariantBase*)s));
             *((sbyte*)s + 32) = -1;   // index
             jdo(s, _Obj);
         }
@@ -341,13 +341,13 @@ internal unsafe partial class Module1 {
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal unsafe static bool ivo(SettingMockVariant* _Var) {
+    internal unsafe static bool HoldsFlagSetting(SettingMockVariant* _Var) {
         // Tag 0 at byte 32 marks the first case; ivt, ivw and ivq test for 1, 2 and 3.
         return (*((sbyte*)_Var + 32) == 0);   // index
     }
 
-    internal unsafe static FlagSettingResult* ivp(FlagSettingResult* s, MeldeTo.FlagSetting* _Obj) {
-        jdr(((FlagSettingResultLayer*)s), ciw, _Obj);
+    internal unsafe static FlagSettingResult* ConstructFlagSettingResultFromValue(FlagSettingResult* s, MeldeTo.FlagSetting* _Obj) {
+        ConstructFlagSettingResultValue(((FlagSettingResultLayer*)s), ciw, _Obj);
         return s;
     }
 
@@ -356,7 +356,7 @@ internal unsafe partial class Module1 {
         return (*((sbyte*)_Var + 32) == 3);   // index
     }
 
-    internal unsafe static FlagSettingResult* ivr(FlagSettingResult* s, IGalretiaErrorUniquePtr* _Obj) {
+    internal unsafe static FlagSettingResult* ConstructFlagSettingResultFromError(FlagSettingResult* s, IGalretiaErrorUniquePtr* _Obj) {
         var _Tag = cpg;
         jxq(((afi*)s), _Tag, _Obj);
         return s;
@@ -367,12 +367,12 @@ internal unsafe partial class Module1 {
         return (*((sbyte*)_Var + 32) == 1);   // index
     }
 
-    internal unsafe static NumberSettingResult* ivu(NumberSettingResult* s, MeldeTo.NumberSetting* _Obj) {
-        jdt(((NumberSettingResultLayer*)s), ciw, _Obj);
+    internal unsafe static NumberSettingResult* ConstructNumberSettingResultFromValue(NumberSettingResult* s, MeldeTo.NumberSetting* _Obj) {
+        ConstructNumberSettingResultValue(((NumberSettingResultLayer*)s), ciw, _Obj);
         return s;
     }
 
-    internal unsafe static NumberSettingResult* ivv(NumberSettingResult* s, IGalretiaErrorUniquePtr* _Obj) {
+    internal unsafe static NumberSettingResult* ConstructNumberSettingResultFromError(NumberSettingResult* s, IGalretiaErrorUniquePtr* _Obj) {
         var _Tag = cpg;
         jxs(((agh*)s), _Tag, _Obj);
         return s;
@@ -383,46 +383,46 @@ internal unsafe partial class Module1 {
         return (*((sbyte*)_Var + 32) == 2);   // index
     }
 
-    internal unsafe static StringSettingResult* ivx(StringSettingResult* s, MeldeTo.StringSetting* _Obj) {
+    internal unsafe static StringSettingResult* ConstructStringSettingResultFromValue(StringSettingResult* s, MeldeTo.StringSetting* _Obj) {
         var _Tag = ciw;
         jxt(((agg*)s), _Tag, _Obj);
         return s;
     }
 
-    internal unsafe static StringSettingResult* ivy(StringSettingResult* s, IGalretiaErrorUniquePtr* _Obj) {
+    internal unsafe static StringSettingResult* ConstructStringSettingResultFromError(StringSettingResult* s, IGalretiaErrorUniquePtr* _Obj) {
         var _Tag = cpg;
         jxu(((agg*)s), _Tag, _Obj);
         return s;
     }
 
-    internal unsafe static DiscoveryMockVariant* iwa(DiscoveryMockVariant* _Arg) {
+    internal unsafe static DiscoveryMockVariant* ForwardDiscoveryMockVariant(DiscoveryMockVariant* _Arg) {
         return _Arg;
     }
 
-    internal unsafe static DiscoveryMockVariant* iwc(DiscoveryMockVariant* s, ClientHandleResponseTuple* _Obj) {
+    internal unsafe static DiscoveryMockVariant* ConstructDiscoveryMockDataFromValue(DiscoveryMockVariant* s, ClientHandleResponseTuple* _Obj) {
         var _Tag = ciw;
-        jxv(((DiscoveryMockVariantBase*)s), _Tag, _Obj);
+        ConstructDiscoveryMockDataValue(((DiscoveryMockVariantBase*)s), _Tag, _Obj);
         return s;
     }
 
-    internal unsafe static PublicDocMockVariant* iwf(PublicDocMockVariant* _Arg) {
+    internal unsafe static PublicDocMockVariant* ForwardPublicDocMockVariant(PublicDocMockVariant* _Arg) {
         return _Arg;
     }
 
-    internal unsafe static PublicDocMockVariant* iwh(PublicDocMockVariant* s, PublicDocumentResponsePtr* _Obj) {
+    internal unsafe static PublicDocMockVariant* ConstructPublicDocMockDataFromValue(PublicDocMockVariant* s, PublicDocumentResponsePtr* _Obj) {
         var _Tag = ciw;
-        jxw(((PublicDocMockVariantBase*)s), _Tag, _Obj);
+        ConstructPublicDocMockDataValue(((PublicDocMockVariantBase*)s), _Tag, _Obj);
         return s;
     }
 
-    internal unsafe static FinalizeConfigMockVariant* iwk(FinalizeConfigMockVariant* s, ClientHandlePtr* _Obj) {
+    internal unsafe static FinalizeConfigMockVariant* ConstructFinalizeConfigMockDataFromValue(FinalizeConfigMockVariant* s, ClientHandlePtr* _Obj) {
         var _Tag = ciw;
-        jxx(((FinalizeConfigMockVariantBase*)s), _Tag, _Obj);
+        ConstructFinalizeConfigMockDataValue(((FinalizeConfigMockVariantBase*)s), _Tag, _Obj);
         return s;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal unsafe static bool iwl(FinalizeConfigMockVariant* _Var) {
+    internal unsafe static bool HoldsFinalizeConfigError(FinalizeConfigMockVariant* _Var) {
         // Tag 1 at byte 8 is the same tag that ivh treats as the error case.
         return (*((sbyte*)_Var + 8) == 1);   // index
     }
@@ -532,23 +532,23 @@ internal unsafe partial class Module1 {
         *((int*)_Mynode + 0) = (int)s;
     }
 
-    internal unsafe static SettingMockValue* ixq(SettingMockValue* _Val) {
+    internal unsafe static SettingMockValue* ForwardSettingMockEntry(SettingMockValue* _Val) {
         return _Val;
     }
 
-    internal unsafe static DiscoveryMockValue* ixr(DiscoveryMockValue* _Val) {
+    internal unsafe static DiscoveryMockValue* ForwardDiscoveryMockEntry(DiscoveryMockValue* _Val) {
         return _Val;
     }
 
-    internal unsafe static PublicDocMockValue* ixs(PublicDocMockValue* _Val) {
+    internal unsafe static PublicDocMockValue* ForwardPublicDocMockEntry(PublicDocMockValue* _Val) {
         return _Val;
     }
 
-    internal unsafe static FinalizeConfigMockValue* ixt(FinalizeConfigMockValue* _Val) {
+    internal unsafe static FinalizeConfigMockValue* ForwardFinalizeConfigMockEntry(FinalizeConfigMockValue* _Val) {
         return _Val;
     }
 
-    internal unsafe static void ixu(bpd* __unnamed000, DelayedCallback* _Ptr) {
+    internal unsafe static void DestroyDelayedCallback(bpd* __unnamed000, DelayedCallback* _Ptr) {
         var _Obj = (avp*)((byte*)_Ptr + 8);
         hkq(((axk*)_Obj));
         return;
@@ -558,70 +558,70 @@ internal unsafe partial class Module1 {
         return _Val;
     }
 
-    internal unsafe static SettingMockTreeCompressedPair* ixx(SettingMockTreeCompressedPair* s, _One_then_variadic_args_t __unnamed000, StringLess* _Val1, _Zero_then_variadic_args_t* __param_3) {
+    internal unsafe static SettingMockTreeCompressedPair* ConstructSettingTreeCompressedPair(SettingMockTreeCompressedPair* s, _One_then_variadic_args_t __unnamed000, StringLess* _Val1, _Zero_then_variadic_args_t* __param_3) {
         var __formal = *__param_3;
         *((int*)s + 0) = 0;
         *((int*)s + 1) = 0;
         return s;
     }
 
-    internal unsafe static SettingMockVariantBase* ixy(SettingMockVariantBase* _Arg) {
+    internal unsafe static SettingMockVariantBase* ForwardSettingMockVariant(SettingMockVariantBase* _Arg) {
         return _Arg;
     }
 
-    internal unsafe static void ixz(uint _Idx, SettingMockVariantStorage* _Obj, SettingMockMoveVisitor* _Func) {
+    internal unsafe static void VisitSettingMockDataMove(uint _Idx, SettingMockVariantStorage* _Obj, SettingMockMoveVisitor* _Func) {
         // The index passed on is one past _Idx.
         var __formal = _Idx + 1;
         jgp(__formal, _Func, _Obj);
         return;
     }
 
-    internal unsafe static void iya(uint _Idx, SettingMockVariantStorage* _Obj, std.SettingMockDestroyScope.DestroyLambdaScope.SettingMockDestroyVisitor* _Func) {
+    internal unsafe static void VisitSettingMockDataDestroy(uint _Idx, SettingMockVariantStorage* _Obj, std.SettingMockDestroyScope.DestroyLambdaScope.SettingMockDestroyVisitor* _Func) {
         var __formal = _Idx + 1;
-        jgq(__formal, _Func, _Obj);
+        VisitDestroySettingMockDataCase(__formal, _Func, _Obj);
         return;
     }
 
-    internal unsafe static FinalizeConfigMockTreeImpl* iyb(FinalizeConfigMockTreeImpl* _Val) {
+    internal unsafe static FinalizeConfigMockTreeImpl* ForwardFinalizeConfigTreeData(FinalizeConfigMockTreeImpl* _Val) {
         return _Val;
     }
 
-    internal unsafe static FinalizeConfigMockTreeCompressedPair* iyc(FinalizeConfigMockTreeCompressedPair* s, _One_then_variadic_args_t __unnamed000, StringLess* _Val1, _Zero_then_variadic_args_t* __param_3) {
+    internal unsafe static FinalizeConfigMockTreeCompressedPair* ConstructFinalizeConfigTreeCompressedPair(FinalizeConfigMockTreeCompressedPair* s, _One_then_variadic_args_t __unnamed000, StringLess* _Val1, _Zero_then_variadic_args_t* __param_3) {
         var __formal = *__param_3;
         *((int*)s + 0) = 0;
         *((int*)s + 1) = 0;
         return s;
     }
 
-    internal unsafe static PublicDocMockTreeImpl* iyd(PublicDocMockTreeImpl* _Val) {
+    internal unsafe static PublicDocMockTreeImpl* ForwardPublicDocTreeData(PublicDocMockTreeImpl* _Val) {
         return _Val;
     }
 
-    internal unsafe static PublicDocMockTreeCompressedPair* iye(PublicDocMockTreeCompressedPair* s, _One_then_variadic_args_t __unnamed000, StringLess* _Val1, _Zero_then_variadic_args_t* __param_3) {
+    internal unsafe static PublicDocMockTreeCompressedPair* ConstructPublicDocTreeCompressedPair(PublicDocMockTreeCompressedPair* s, _One_then_variadic_args_t __unnamed000, StringLess* _Val1, _Zero_then_variadic_args_t* __param_3) {
         var __formal = *__param_3;
         *((int*)s + 0) = 0;
         *((int*)s + 1) = 0;
         return s;
     }
 
-    internal unsafe static void iyf(uint _Idx, PublicDocMockVariantStorage* _Obj, PublicDocMockMoveVisitor* _Func) {
+    internal unsafe static void VisitPublicDocMockDataMove(uint _Idx, PublicDocMockVariantStorage* _Obj, PublicDocMockMoveVisitor* _Func) {
         var __formal = _Idx + 1;
         jgr(__formal, _Func, _Obj);
         return;
     }
 
-    internal unsafe static DiscoveryMockTreeImpl* iyg(DiscoveryMockTreeImpl* _Val) {
+    internal unsafe static DiscoveryMockTreeImpl* ForwardDiscoveryTreeData(DiscoveryMockTreeImpl* _Val) {
         return _Val;
     }
 
-    internal unsafe static DiscoveryMockTreeCompressedPair* iyh(DiscoveryMockTreeCompressedPair* s, _One_then_variadic_args_t __unnamed000, StringLess* _Val1, _Zero_then_variadic_args_t* __param_3) {
+    internal unsafe static DiscoveryMockTreeCompressedPair* ConstructDiscoveryTreeCompressedPair(DiscoveryMockTreeCompressedPair* s, _One_then_variadic_args_t __unnamed000, StringLess* _Val1, _Zero_then_variadic_args_t* __param_3) {
         var __formal = *__param_3;
         *((int*)s + 0) = 0;
         *((int*)s + 1) = 0;
         return s;
     }
 
-    internal unsafe static void iyi(uint _Idx, DiscoveryMockVariantStorage* _Obj, DiscoveryMockMoveVisitor* _Func) {
+    internal unsafe static void VisitDiscoveryMockDataMove(uint _Idx, DiscoveryMockVariantStorage* _Obj, DiscoveryMockMoveVisitor* _Func) {
         var __formal = _Idx + 1;
         jgs(__formal, _Func, _Obj);
         return;
@@ -630,7 +630,7 @@ internal unsafe partial class Module1 {
     internal unsafe static void iyk(DelayedCallback** _Obj) {
     }
 
-    internal unsafe static DelayedCallbackMapAllocator* iyl(DelayedCallbackMapAllocator* s, bpd* A_0) {
+    internal unsafe static DelayedCallbackMapAllocator* ConvertCallbackAllocatorToMapAllocator(DelayedCallbackMapAllocator* s, bpd* A_0) {
         return s;
     }
 
@@ -650,7 +650,7 @@ internal unsafe partial class Module1 {
         return _Head;
     }
 
-    internal unsafe static FinalizeConfigMockNode* iyo(FinalizeConfigMockNodeAllocator* _Al) {
+    internal unsafe static FinalizeConfigMockNode* BuyFinalizeConfigTreeHeadNode(FinalizeConfigMockNodeAllocator* _Al) {
         // This builds the same self-linked sentinel as iyn, using 52-byte nodes from izy.
         FinalizeConfigMockNode* _Head = izy(_Al, (uint)(1));
         *((int*)_Head + 0) = (int)_Head;
@@ -661,9 +661,9 @@ internal unsafe partial class Module1 {
         return _Head;
     }
 
-    internal unsafe static PublicDocMockNode* iyp(PublicDocMockNodeAllocator* _Al) {
-        // This is a self-linked sentinel again, built from 52-byte nodes allocated by jab.
-        PublicDocMockNode* _Head = jab(_Al, (uint)(1));
+    internal unsafe static PublicDocMockNode* BuyPublicDocTreeHeadNode(PublicDocMockNodeAllocator* _Al) {
+        // This is a self-linked sentinel again, built from 52-byte nodes allocated by AllocatePublicDocTreeNodes.
+        PublicDocMockNode* _Head = AllocatePublicDocTreeNodes(_Al, (uint)(1));
         *((int*)_Head + 0) = (int)_Head;
         *((int*)_Head + 1) = (int)_Head;
         *((int*)_Head + 2) = (int)_Head;
@@ -672,7 +672,7 @@ internal unsafe partial class Module1 {
         return _Head;
     }
 
-    internal unsafe static DiscoveryMockNode* iyq(DiscoveryMockNodeAllocator* _Al) {
+    internal unsafe static DiscoveryMockNode* BuyDiscoveryTreeHeadNode(DiscoveryMockNodeAllocator* _Al) {
         // This is a self-linked sentinel built from 60-byte nodes allocated by jag.
         DiscoveryMockNode* _Head = jag(_Al, (uint)(1));
         *((int*)_Head + 0) = (int)_Head;
@@ -683,10 +683,10 @@ internal unsafe partial class Module1 {
         return _Head;
     }
 
-    internal unsafe static MeldeTo.StringSetting* iyr(MeldeTo.StringSetting* s, MeldeTo.StringSetting* A_0) {
-        // The base part is copied by dhv, and after it the two flag bytes at 24 and 25 and the int
+    internal unsafe static MeldeTo.StringSetting* AssignStringSetting(MeldeTo.StringSetting* s, MeldeTo.StringSetting* A_0) {
+        // The base part is copied by AssignNarrowString, and after it the two flag bytes at 24 and 25 and the int
         // at offset 28 are copied separately.
-        dhv(((NarrowString*)s), ((NarrowString*)A_0));
+        AssignNarrowString(((NarrowString*)s), ((NarrowString*)A_0));
         *((byte*)s + 24) = *((byte*)A_0 + 24);
         *((byte*)s + 25) = *((byte*)A_0 + 25);
         *((int*)s + 7) = *((int*)A_0 + 7);
@@ -714,33 +714,33 @@ internal unsafe partial class Module1 {
         return (DiscoveryMockNode*)t;
     }
 
-    internal unsafe static PublicDocMockNode* iyw(bqo* s) {
+    internal unsafe static PublicDocMockNode* ReleasePublicDocTempNode(bqo* s) {
         var t = (uint)(*((int*)s + 1));
         *((int*)s + 1) = 0;
         return (PublicDocMockNode*)t;
     }
 
-    internal unsafe static FinalizeConfigMockNode* iyy(bqq* s) {
+    internal unsafe static FinalizeConfigMockNode* ReleaseFinalizeConfigTempNode(bqq* s) {
         var t = (uint)(*((int*)s + 1));
         *((int*)s + 1) = 0;
         return (FinalizeConfigMockNode*)t;
     }
 
-    internal unsafe static SettingMockNode* iza(bqs* s) {
+    internal unsafe static SettingMockNode* ReleaseSettingTempNode(bqs* s) {
         var t = (uint)(*((int*)s + 1));
         *((int*)s + 1) = 0;
         return (SettingMockNode*)t;
     }
 
-    internal unsafe static void izb(DiscoveryCallVectorGuard* s) {
+    internal unsafe static void DestroyDiscoveryCallQueueGuard(DiscoveryCallVectorGuard* s) {
         var t = (uint)(*((int*)s + 0));
         if (t != 0) {
-            irl(t);
+            TidyFetchDiscoveryDocumentCallVector(t);
         }
         return;
     }
 
-    internal unsafe static void izc(PublicDocCallVectorGuard* s) {
+    internal unsafe static void DestroyPublicDocCallQueueGuard(PublicDocCallVectorGuard* s) {
         var t = (uint)(*((int*)s + 0));
         if (t != 0) {
             iri(t);
@@ -748,7 +748,7 @@ internal unsafe partial class Module1 {
         return;
     }
 
-    internal unsafe static GalretiaErrorTempOwner* izh(GalretiaErrorTempOwner* s, GalretiaUtils.GalretiaError* _Ptr_) {
+    internal unsafe static GalretiaErrorTempOwner* ConstructGalretiaErrorUniquePtr(GalretiaErrorTempOwner* s, GalretiaUtils.GalretiaError* _Ptr_) {
         *((int*)s + 0) = (int)_Ptr_;   // val
         return s;
     }
@@ -795,7 +795,7 @@ internal unsafe partial class Module1 {
         return s;
     }
 
-    internal unsafe static DiscoveryCallVectorImpl* izl(DiscoveryCallVectorImpl* s) {
+    internal unsafe static DiscoveryCallVectorImpl* ConstructDiscoveryCallQueueData(DiscoveryCallVectorImpl* s) {
         *((int*)s + 0) = 0;   // first
         *((int*)s + 1) = 0;   // last
         *((int*)s + 2) = 0;   // end
@@ -814,7 +814,7 @@ internal unsafe partial class Module1 {
         return s;
     }
 
-    internal unsafe static int izn(bnu* s, uint _Off) {
+    internal unsafe static int GetCallbackDequeBlock(bnu* s, uint _Off) {
         // This is the same power-of-two mask as ity; a value of 16 keeps only the low four bits of
         // the offset.
         return ((*((int*)s + 2) - 1) & (int)_Off);
@@ -886,16 +886,16 @@ internal unsafe partial class Module1 {
         return ((SettingMockNode*)_Allocated_ptr);
     }
 
-    internal unsafe static void izv(SettingMockVariantBase* s) {
-        isc(s);
+    internal unsafe static void ResetSettingMockData(SettingMockVariantBase* s) {
+        DestroySettingMockDataCase(s);
         *((sbyte*)s + 32) = -1;   // index
     }
 
-    internal unsafe static FinalizeConfigMockTreeImpl* kvc(FinalizeConfigMockTree* s) {
+    internal unsafe static FinalizeConfigMockTreeImpl* GetConstFinalizeConfigTreeData(FinalizeConfigMockTree* s) {
         return ((FinalizeConfigMockTreeImpl*)s);
     }
 
-    internal unsafe static void izx(FinalizeConfigMockTree* s) {
+    internal unsafe static void CheckFinalizeConfigTreeCanGrow(FinalizeConfigMockTree* s) {
         if ((int)jbi(s) == *((int*)s + 1)) {
             deo();
         }
@@ -921,17 +921,17 @@ internal unsafe partial class Module1 {
         return ((FinalizeConfigMockNode*)_Allocated_ptr);
     }
 
-    internal unsafe static PublicDocMockTreeImpl* kve(PublicDocMockTree* s) {
+    internal unsafe static PublicDocMockTreeImpl* GetConstPublicDocTreeData(PublicDocMockTree* s) {
         return ((PublicDocMockTreeImpl*)s);
     }
 
-    internal unsafe static void jaa(PublicDocMockTree* s) {
+    internal unsafe static void CheckPublicDocTreeCanGrow(PublicDocMockTree* s) {
         if ((int)jbl(s) == *((int*)s + 1)) {
             deo();
         }
     }
 
-    internal unsafe static PublicDocMockNode* jab(PublicDocMockNodeAllocator* s, uint _Count) {
+    internal unsafe static PublicDocMockNode* AllocatePublicDocTreeNodes(PublicDocMockNodeAllocator* s, uint _Count) {
         // This has the same 52-byte element limit as izy, and it has to change together with the
         // 52-byte release in jar.
         if (_Count > 82595524) {
@@ -951,16 +951,16 @@ internal unsafe partial class Module1 {
         return ((PublicDocMockNode*)_Allocated_ptr);
     }
 
-    internal unsafe static void jac(PublicDocMockVariantBase* s) {
-        ffk(s);
+    internal unsafe static void ResetPublicDocMockData(PublicDocMockVariantBase* s) {
+        DestroyPublicDocMockDataCase(s);
         *((sbyte*)s + 8) = -1;   // index
     }
 
-    internal unsafe static DiscoveryMockTreeImpl* kvg(DiscoveryMockTree* s) {
+    internal unsafe static DiscoveryMockTreeImpl* GetConstDiscoveryTreeData(DiscoveryMockTree* s) {
         return ((DiscoveryMockTreeImpl*)s);
     }
 
-    internal unsafe static void jaf(DiscoveryMockTree* s) {
+    internal unsafe static void CheckDiscoveryTreeCanGrow(DiscoveryMockTree* s) {
         if ((int)jbp(s) == *((int*)s + 1)) {
             deo();
         }
@@ -986,8 +986,8 @@ internal unsafe partial class Module1 {
         return ((DiscoveryMockNode*)_Allocated_ptr);
     }
 
-    internal unsafe static void jah(DiscoveryMockVariantBase* s) {
-        ffs(s);
+    internal unsafe static void ResetDiscoveryMockData(DiscoveryMockVariantBase* s) {
+        DestroyDiscoveryMockDataCase(s);
         *((sbyte*)s + 16) = -1;   // index
     }
 
@@ -1077,7 +1077,7 @@ internal unsafe partial class Module1 {
         return 56512727;
     }
 
-    internal unsafe static void jbf(SettingMockVariantBase* s, uint _Idx) {
+    internal unsafe static void SetSettingMockDataIndex(SettingMockVariantBase* s, uint _Idx) {
         *((sbyte*)s + 32) = (sbyte)(_Idx);
     }
 }

@@ -4,13 +4,13 @@ internal partial class Module1
 {
     /// <summary>
     /// Largest element count for this container. 82595524 * 52 = 4294967248 fits in a uint, which
-    /// matches the 52-byte nodes freed by jfy and jgf.
+    /// matches the 52-byte nodes freed by DeallocateFinalizeConfigMockNode and DeallocatePublicDocMockNode.
     /// </summary>
     internal static unsafe uint jbi(global::std.FinalizeConfigMockTree* s) => 82595524U;
 
     internal static unsafe uint jbl(global::std.PublicDocMockTree* s) => 82595524U;
 
-    internal static unsafe void jbm(global::std.PublicDocumentResponsePtr* s, global::std.PublicDocumentResponsePtr* _Other) => jbz(
+    internal static unsafe void SwapPublicDocumentResponsePtr(global::std.PublicDocumentResponsePtr* s, global::std.PublicDocumentResponsePtr* _Other) => jbz(
         (global::std.agm*)s,
         (global::std.agm*)_Other);
 
@@ -39,13 +39,13 @@ internal partial class Module1
     /// </summary>
     internal static unsafe uint jbt(global::std.bpe* A_0) => 56512727U;
 
-    internal static unsafe global::std.FinalizeConfigMockNodeAllocator* kvd(global::std.FinalizeConfigMockTree* s) => (global::std.FinalizeConfigMockNodeAllocator*)s;
+    internal static unsafe global::std.FinalizeConfigMockNodeAllocator* GetFinalizeConfigMockMapNodeAllocator(global::std.FinalizeConfigMockTree* s) => (global::std.FinalizeConfigMockNodeAllocator*)s;
 
-    internal static unsafe uint jbv(global::std.FinalizeConfigMockNodeAllocator* A_0) => 82595524U;
+    internal static unsafe uint GetFinalizeConfigMockNodeAllocatorMaxSize(global::std.FinalizeConfigMockNodeAllocator* A_0) => 82595524U;
 
-    internal static unsafe global::std.PublicDocMockNodeAllocator* kvf(global::std.PublicDocMockTree* s) => (global::std.PublicDocMockNodeAllocator*)s;
+    internal static unsafe global::std.PublicDocMockNodeAllocator* GetPublicDocMockMapNodeAllocator(global::std.PublicDocMockTree* s) => (global::std.PublicDocMockNodeAllocator*)s;
 
-    internal static unsafe uint jbx(global::std.PublicDocMockNodeAllocator* A_0) => 82595524U;
+    internal static unsafe uint GetPublicDocMockNodeAllocatorMaxSize(global::std.PublicDocMockNodeAllocator* A_0) => 82595524U;
 
     /// <summary>
     /// Swaps the object pointer and the control-block pointer as a pair, so each pointer stays with
@@ -64,31 +64,31 @@ internal partial class Module1
         _Right->_Rep = _Temp;
     }
 
-    internal static unsafe global::std.DiscoveryMockNodeAllocator* kvh(global::std.DiscoveryMockTree* s) => (global::std.DiscoveryMockNodeAllocator*)s;
+    internal static unsafe global::std.DiscoveryMockNodeAllocator* GetDiscoveryMockMapNodeAllocator(global::std.DiscoveryMockTree* s) => (global::std.DiscoveryMockNodeAllocator*)s;
 
-    internal static unsafe uint jca(global::std.DiscoveryMockNodeAllocator* A_0) => 71582788U;
+    internal static unsafe uint GetDiscoveryMockNodeAllocatorMaxSize(global::std.DiscoveryMockNodeAllocator* A_0) => 71582788U;
 
     internal static unsafe global::std.bpd* kvk(global::std.bpm* s) => (global::std.bpd*)s;
 
     internal static unsafe global::std.bpe* kvm(global::std.bpn* s) => (global::std.bpe*)s;
 
-    internal static unsafe global::std.FinalizeConfigMockNodeAllocator* kvn(global::std.FinalizeConfigMockTreePair* s) => (global::std.FinalizeConfigMockNodeAllocator*)s;
+    internal static unsafe global::std.FinalizeConfigMockNodeAllocator* GetFinalizeConfigMockMapPairAllocator(global::std.FinalizeConfigMockTreePair* s) => (global::std.FinalizeConfigMockNodeAllocator*)s;
 
-    internal static unsafe global::std.PublicDocMockNodeAllocator* kvo(global::std.PublicDocMockTreePair* s) => (global::std.PublicDocMockNodeAllocator*)s;
+    internal static unsafe global::std.PublicDocMockNodeAllocator* GetPublicDocMockMapPairAllocator(global::std.PublicDocMockTreePair* s) => (global::std.PublicDocMockNodeAllocator*)s;
 
-    internal static unsafe global::std.DiscoveryMockNodeAllocator* kvp(global::std.DiscoveryMockTreePair* s) => (global::std.DiscoveryMockNodeAllocator*)s;
+    internal static unsafe global::std.DiscoveryMockNodeAllocator* GetDiscoveryMockMapPairAllocator(global::std.DiscoveryMockTreePair* s) => (global::std.DiscoveryMockNodeAllocator*)s;
 
     /// <summary>
     /// Assigns the member at offset 8 first and then the base part at offset 0, and returns the
     /// destination so assignments can be chained.
     /// </summary>
-    internal static unsafe global::std.ClientHandleResponseTuple* jcc(global::std.ClientHandleResponseTuple* s, global::std.ClientHandleResponseTuple* _Right)
+    internal static unsafe global::std.ClientHandleResponseTuple* AssignDiscoveryMockValue(global::std.ClientHandleResponseTuple* s, global::std.ClientHandleResponseTuple* _Right)
     {
         jle(
             (global::std.ts*)((byte*)s + 8),
             (global::std.ts*)((byte*)_Right + 8));
 
-        gdg((global::std.ClientHandlePtr*)s, (global::std.ClientHandlePtr*)_Right);
+        AssignDiscoveryClientHandlePtr((global::std.ClientHandlePtr*)s, (global::std.ClientHandlePtr*)_Right);
 
         return s;
     }
@@ -103,28 +103,28 @@ internal partial class Module1
         return s;
     }
 
-    internal static unsafe global::std.FinalizeConfigMockTreePair* jce(global::std.FinalizeConfigMockTreePair* s, global::std._Zero_then_variadic_args_t A_0)
+    internal static unsafe global::std.FinalizeConfigMockTreePair* ConstructFinalizeConfigMockMapCompressedPair(global::std.FinalizeConfigMockTreePair* s, global::std._Zero_then_variadic_args_t A_0)
     {
         s->_Mycont = 0;
         s->_Myproxy = 0;
         return s;
     }
 
-    internal static unsafe global::std.PublicDocMockTreePair* jcf(global::std.PublicDocMockTreePair* s, global::std._Zero_then_variadic_args_t A_0)
+    internal static unsafe global::std.PublicDocMockTreePair* ConstructPublicDocMockMapCompressedPair(global::std.PublicDocMockTreePair* s, global::std._Zero_then_variadic_args_t A_0)
     {
         s->_Mycont = 0;
         s->_Myproxy = 0;
         return s;
     }
 
-    internal static unsafe global::std.DiscoveryMockTreePair* jcg(global::std.DiscoveryMockTreePair* s, global::std._Zero_then_variadic_args_t A_0)
+    internal static unsafe global::std.DiscoveryMockTreePair* ConstructDiscoveryMockMapCompressedPair(global::std.DiscoveryMockTreePair* s, global::std._Zero_then_variadic_args_t A_0)
     {
         s->_Mycont = 0;
         s->_Myproxy = 0;
         return s;
     }
 
-    internal static unsafe global::std.DiscoveryMockVariantLayer* jch(global::std.DiscoveryMockVariantLayer* s, global::std.InPlaceIndex0 __param0)
+    internal static unsafe global::std.DiscoveryMockVariantLayer* ConstructDefaultDiscoveryMockDataBase(global::std.DiscoveryMockVariantLayer* s, global::std.InPlaceIndex0 __param0)
     {
         global::std.InPlaceIndex0 t = __param0;
 
@@ -135,18 +135,18 @@ internal partial class Module1
         return s;
     }
 
-    internal static unsafe global::std.PublicDocMockVariantLayer* jci(global::std.PublicDocMockVariantLayer* s, global::std.InPlaceIndex0 __param0)
+    internal static unsafe global::std.PublicDocMockVariantLayer* ConstructDefaultPublicDocMockDataBase(global::std.PublicDocMockVariantLayer* s, global::std.InPlaceIndex0 __param0)
     {
         global::std.InPlaceIndex0 t = __param0;
 
-        jxe(
+        ConstructDefaultPublicDocMockDataValue(
             (global::std.PublicDocMockVariantBase*)s,
             t);
 
         return s;
     }
 
-    internal static unsafe global::std.SettingMockVariantLayer* jcj(global::std.SettingMockVariantLayer* s, global::std.InPlaceIndex0 __param0)
+    internal static unsafe global::std.SettingMockVariantLayer* ConstructDefaultSettingMockDataBase(global::std.SettingMockVariantLayer* s, global::std.InPlaceIndex0 __param0)
     {
         global::std.InPlaceIndex0 t = __param0;
 
@@ -159,11 +159,11 @@ internal partial class Module1
 
     internal static unsafe global::a.atf* jck(global::a.atf* _Arg) => _Arg;
 
-    internal static unsafe global::std.FinalizeConfigMockVariantLayer* jcl(global::std.FinalizeConfigMockVariantLayer* s, global::std.InPlaceIndex1 __param0, global::std.GalretiaErrorUniquePtr* __param1)
+    internal static unsafe global::std.FinalizeConfigMockVariantLayer* ConstructFinalizeConfigMockDataBaseFromGalretiaError(global::std.FinalizeConfigMockVariantLayer* s, global::std.InPlaceIndex1 __param0, global::std.GalretiaErrorUniquePtr* __param1)
     {
         global::std.InPlaceIndex1 t = __param0;
 
-        jxg(
+        ConstructFinalizeConfigMockDataErrorFromGalretiaError(
             (global::std.FinalizeConfigMockVariantBase*)s,
             t,
             __param1);
@@ -183,7 +183,7 @@ internal partial class Module1
     {
         global::std.InPlaceIndex1 t = __param0;
 
-        jxh(
+        ConstructWordResultErrorFromGalretiaError(
             (global::std.WordResultBase*)s,
             t,
             __param1);
@@ -193,11 +193,11 @@ internal partial class Module1
 
     internal static unsafe global::a.abs* jcr(global::a.abs* _Arg) => _Arg;
 
-    internal static unsafe global::std.PublicDocMockVariantLayer* jcs(global::std.PublicDocMockVariantLayer* s, global::std.InPlaceIndex1 __param0, global::std.GalretiaErrorUniquePtr* __param1)
+    internal static unsafe global::std.PublicDocMockVariantLayer* ConstructPublicDocMockDataBaseFromGalretiaError(global::std.PublicDocMockVariantLayer* s, global::std.InPlaceIndex1 __param0, global::std.GalretiaErrorUniquePtr* __param1)
     {
         global::std.InPlaceIndex1 t = __param0;
 
-        jxi(
+        ConstructPublicDocMockDataErrorFromGalretiaError(
             (global::std.PublicDocMockVariantBase*)s,
             t,
             __param1);
@@ -209,7 +209,7 @@ internal partial class Module1
 
     internal static unsafe global::a.abp* jcu(global::a.abp* _Arg) => _Arg;
 
-    internal static unsafe global::std.FlagSettingResultLayer* jcv(global::std.FlagSettingResultLayer* s, global::std.InPlaceIndex1 __param0, global::std.GalretiaErrorUniquePtr* __param1)
+    internal static unsafe global::std.FlagSettingResultLayer* ConstructFlagSettingResultBaseFromGalretiaError(global::std.FlagSettingResultLayer* s, global::std.InPlaceIndex1 __param0, global::std.GalretiaErrorUniquePtr* __param1)
     {
         global::std.InPlaceIndex1 t = __param0;
 
@@ -221,7 +221,7 @@ internal partial class Module1
         return s;
     }
 
-    internal static unsafe global::std.NumberSettingResultLayer* jcw(global::std.NumberSettingResultLayer* s, global::std.InPlaceIndex1 __param0, global::std.GalretiaErrorUniquePtr* __param1)
+    internal static unsafe global::std.NumberSettingResultLayer* ConstructNumberSettingResultBaseFromGalretiaError(global::std.NumberSettingResultLayer* s, global::std.InPlaceIndex1 __param0, global::std.GalretiaErrorUniquePtr* __param1)
     {
         global::std.InPlaceIndex1 t = __param0;
 
@@ -235,7 +235,7 @@ internal partial class Module1
 
     internal static unsafe global::a.abg* jcx(global::a.abg* _Arg) => _Arg;
 
-    internal static unsafe global::std.StringSettingResultLayer* jcy(global::std.StringSettingResultLayer* s, global::std.InPlaceIndex1 __param0, global::std.GalretiaErrorUniquePtr* __param1)
+    internal static unsafe global::std.StringSettingResultLayer* ConstructStringSettingResultBaseFromGalretiaError(global::std.StringSettingResultLayer* s, global::std.InPlaceIndex1 __param0, global::std.GalretiaErrorUniquePtr* __param1)
     {
         global::std.InPlaceIndex1 t = __param0;
 
@@ -253,9 +253,9 @@ internal partial class Module1
 
     internal static unsafe global::std.ts* jdb(global::std.ts* _Arg) => _Arg;
 
-    internal static unsafe global::std.ClientHandlePtr* jdc(global::std.ClientHandlePtr* _Arg) => _Arg;
+    internal static unsafe global::std.ClientHandlePtr* ForwardClientHandlePtr(global::std.ClientHandlePtr* _Arg) => _Arg;
 
-    internal static unsafe global::std.DiscoveryMockVariantLayer* jdg(global::std.DiscoveryMockVariantLayer* s, global::std.InPlaceIndex1 __param0, global::std.IGalretiaErrorUniquePtr* __param1)
+    internal static unsafe global::std.DiscoveryMockVariantLayer* ConstructDiscoveryMockDataBaseFromOwnedError(global::std.DiscoveryMockVariantLayer* s, global::std.InPlaceIndex1 __param0, global::std.IGalretiaErrorUniquePtr* __param1)
     {
         global::std.InPlaceIndex1 t = __param0;
 
@@ -267,11 +267,11 @@ internal partial class Module1
         return s;
     }
 
-    internal static unsafe global::std.PublicDocMockVariantLayer* jdj(global::std.PublicDocMockVariantLayer* s, global::std.InPlaceIndex1 __param0, global::std.IGalretiaErrorUniquePtr* __param1)
+    internal static unsafe global::std.PublicDocMockVariantLayer* ConstructPublicDocMockDataBaseFromOwnedError(global::std.PublicDocMockVariantLayer* s, global::std.InPlaceIndex1 __param0, global::std.IGalretiaErrorUniquePtr* __param1)
     {
         global::std.InPlaceIndex1 t = __param0;
 
-        jxn(
+        ConstructPublicDocMockDataError(
             (global::std.PublicDocMockVariantBase*)s,
             t,
             __param1);
@@ -279,11 +279,11 @@ internal partial class Module1
         return s;
     }
 
-    internal static unsafe global::std.FinalizeConfigMockVariantLayer* jdm(global::std.FinalizeConfigMockVariantLayer* s, global::std.InPlaceIndex1 __param0, global::std.IGalretiaErrorUniquePtr* __param1)
+    internal static unsafe global::std.FinalizeConfigMockVariantLayer* ConstructFinalizeConfigMockDataBaseFromOwnedError(global::std.FinalizeConfigMockVariantLayer* s, global::std.InPlaceIndex1 __param0, global::std.IGalretiaErrorUniquePtr* __param1)
     {
         global::std.InPlaceIndex1 t = __param0;
 
-        jxo(
+        ConstructFinalizeConfigMockDataError(
             (global::std.FinalizeConfigMockVariantBase*)s,
             t,
             __param1);
@@ -291,7 +291,7 @@ internal partial class Module1
         return s;
     }
 
-    internal static unsafe global::std.FlagSettingResultLayer* jds(global::std.FlagSettingResultLayer* s, global::std.InPlaceIndex1 __param0, global::std.IGalretiaErrorUniquePtr* __param1)
+    internal static unsafe global::std.FlagSettingResultLayer* ConstructFlagSettingResultBaseFromOwnedError(global::std.FlagSettingResultLayer* s, global::std.InPlaceIndex1 __param0, global::std.IGalretiaErrorUniquePtr* __param1)
     {
         global::std.InPlaceIndex1 t = __param0;
 
@@ -303,7 +303,7 @@ internal partial class Module1
         return s;
     }
 
-    internal static unsafe global::std.NumberSettingResultLayer* jdu(global::std.NumberSettingResultLayer* s, global::std.InPlaceIndex1 __param0, global::std.IGalretiaErrorUniquePtr* __param1)
+    internal static unsafe global::std.NumberSettingResultLayer* ConstructNumberSettingResultBaseFromOwnedError(global::std.NumberSettingResultLayer* s, global::std.InPlaceIndex1 __param0, global::std.IGalretiaErrorUniquePtr* __param1)
     {
         global::std.InPlaceIndex1 t = __param0;
 
@@ -315,7 +315,7 @@ internal partial class Module1
         return s;
     }
 
-    internal static unsafe global::std.StringSettingResultLayer* jdv(global::std.StringSettingResultLayer* s, global::std.InPlaceIndex0 __param0, global::MeldeTo.StringSetting* __param1)
+    internal static unsafe global::std.StringSettingResultLayer* ConstructStringSettingResultBaseFromValue(global::std.StringSettingResultLayer* s, global::std.InPlaceIndex0 __param0, global::MeldeTo.StringSetting* __param1)
     {
         global::std.InPlaceIndex0 t = __param0;
 
@@ -327,7 +327,7 @@ internal partial class Module1
         return s;
     }
 
-    internal static unsafe global::std.StringSettingResultLayer* jdw(global::std.StringSettingResultLayer* s, global::std.InPlaceIndex1 __param0, global::std.IGalretiaErrorUniquePtr* __param1)
+    internal static unsafe global::std.StringSettingResultLayer* ConstructStringSettingResultBaseFromOwnedError(global::std.StringSettingResultLayer* s, global::std.InPlaceIndex1 __param0, global::std.IGalretiaErrorUniquePtr* __param1)
     {
         global::std.InPlaceIndex1 t = __param0;
 
@@ -367,17 +367,17 @@ internal partial class Module1
         return s;
     }
 
-    internal static unsafe global::MeldeTo.bz.CallbackScope5.DelayedCallbackLambdaA5* jdz(global::MeldeTo.bz.CallbackScope5.DelayedCallbackLambdaA5* _Arg) => _Arg;
+    internal static unsafe global::MeldeTo.bz.CallbackScope5.DelayedCallbackLambdaA5* ForwardDelayedCallbackLambdaA5(global::MeldeTo.bz.CallbackScope5.DelayedCallbackLambdaA5* _Arg) => _Arg;
 
     internal static unsafe void jea(
         global::std.axk* s,
-        global::MeldeTo.bz.CallbackScope5.DelayedCallbackLambdaA5* _Val) => s->_Fn10 = job(_Val);
+        global::MeldeTo.bz.CallbackScope5.DelayedCallbackLambdaA5* _Val) => s->_Fn10 = NewDelayedCallbackImplA5(_Val);
 
-    internal static unsafe global::std.DiscoveryMockVariantLayer* jeb(global::std.DiscoveryMockVariantLayer* s, global::std.InPlaceIndex0 __param0, global::std.ClientHandleResponseTuple* __param1)
+    internal static unsafe global::std.DiscoveryMockVariantLayer* ConstructDiscoveryMockDataBaseFromValue(global::std.DiscoveryMockVariantLayer* s, global::std.InPlaceIndex0 __param0, global::std.ClientHandleResponseTuple* __param1)
     {
         global::std.InPlaceIndex0 t = __param0;
 
-        jxv(
+        ConstructDiscoveryMockDataValue(
             (global::std.DiscoveryMockVariantBase*)s,
             t,
             __param1);
@@ -385,29 +385,29 @@ internal partial class Module1
         return s;
     }
 
-    internal static unsafe global::MeldeTo.bz.CallbackScope8.DelayedCallbackLambdaA8* jec(global::MeldeTo.bz.CallbackScope8.DelayedCallbackLambdaA8* _Arg) => _Arg;
+    internal static unsafe global::MeldeTo.bz.CallbackScope8.DelayedCallbackLambdaA8* ForwardDelayedCallbackLambdaA8(global::MeldeTo.bz.CallbackScope8.DelayedCallbackLambdaA8* _Arg) => _Arg;
 
     internal static unsafe void jed(
         global::std.axk* s,
-        global::MeldeTo.bz.CallbackScope8.DelayedCallbackLambdaA8* _Val) => s->_Fn10 = joe(_Val);
+        global::MeldeTo.bz.CallbackScope8.DelayedCallbackLambdaA8* _Val) => s->_Fn10 = NewDelayedCallbackImplA8(_Val);
 
-    internal static unsafe global::MeldeTo.bz.CallbackScope10.DelayedCallbackLambdaA10* jee(global::MeldeTo.bz.CallbackScope10.DelayedCallbackLambdaA10* _Arg) => _Arg;
+    internal static unsafe global::MeldeTo.bz.CallbackScope10.DelayedCallbackLambdaA10* ForwardDelayedCallbackLambdaA10(global::MeldeTo.bz.CallbackScope10.DelayedCallbackLambdaA10* _Arg) => _Arg;
 
     internal static unsafe void jef(
         global::std.axk* s,
-        global::MeldeTo.bz.CallbackScope10.DelayedCallbackLambdaA10* _Val) => s->_Fn10 = joh(_Val);
+        global::MeldeTo.bz.CallbackScope10.DelayedCallbackLambdaA10* _Val) => s->_Fn10 = NewDelayedCallbackImplA10(_Val);
 
-    internal static unsafe global::MeldeTo.ca.CallbackScope5.DelayedCallbackLambdaB5* jeg(global::MeldeTo.ca.CallbackScope5.DelayedCallbackLambdaB5* _Arg) => _Arg;
+    internal static unsafe global::MeldeTo.ca.CallbackScope5.DelayedCallbackLambdaB5* ForwardDelayedCallbackLambdaB5(global::MeldeTo.ca.CallbackScope5.DelayedCallbackLambdaB5* _Arg) => _Arg;
 
     internal static unsafe void jeh(
         global::std.axk* s,
-        global::MeldeTo.ca.CallbackScope5.DelayedCallbackLambdaB5* _Val) => s->_Fn10 = jok(_Val);
+        global::MeldeTo.ca.CallbackScope5.DelayedCallbackLambdaB5* _Val) => s->_Fn10 = NewDelayedCallbackImplB5(_Val);
 
-    internal static unsafe global::std.PublicDocMockVariantLayer* jei(global::std.PublicDocMockVariantLayer* s, global::std.InPlaceIndex0 __param0, global::std.PublicDocumentResponsePtr* __param1)
+    internal static unsafe global::std.PublicDocMockVariantLayer* ConstructPublicDocMockDataBaseFromResponse(global::std.PublicDocMockVariantLayer* s, global::std.InPlaceIndex0 __param0, global::std.PublicDocumentResponsePtr* __param1)
     {
         global::std.InPlaceIndex0 t = __param0;
 
-        jxw(
+        ConstructPublicDocMockDataValue(
             (global::std.PublicDocMockVariantBase*)s,
             t,
             __param1);
@@ -415,23 +415,23 @@ internal partial class Module1
         return s;
     }
 
-    internal static unsafe global::MeldeTo.ca.CallbackScope8.DelayedCallbackLambdaB8* jej(global::MeldeTo.ca.CallbackScope8.DelayedCallbackLambdaB8* _Arg) => _Arg;
+    internal static unsafe global::MeldeTo.ca.CallbackScope8.DelayedCallbackLambdaB8* ForwardDelayedCallbackLambdaB8(global::MeldeTo.ca.CallbackScope8.DelayedCallbackLambdaB8* _Arg) => _Arg;
 
     internal static unsafe void jek(
         global::std.axk* s,
-        global::MeldeTo.ca.CallbackScope8.DelayedCallbackLambdaB8* _Val) => s->_Fn10 = jon(_Val);
+        global::MeldeTo.ca.CallbackScope8.DelayedCallbackLambdaB8* _Val) => s->_Fn10 = NewDelayedCallbackImplB8(_Val);
 
-    internal static unsafe global::MeldeTo.ca.CallbackScope10.DelayedCallbackLambdaB10* jel(global::MeldeTo.ca.CallbackScope10.DelayedCallbackLambdaB10* _Arg) => _Arg;
+    internal static unsafe global::MeldeTo.ca.CallbackScope10.DelayedCallbackLambdaB10* ForwardDelayedCallbackLambdaB10(global::MeldeTo.ca.CallbackScope10.DelayedCallbackLambdaB10* _Arg) => _Arg;
 
     internal static unsafe void jem(
         global::std.axk* s,
-        global::MeldeTo.ca.CallbackScope10.DelayedCallbackLambdaB10* _Val) => s->_Fn10 = joq(_Val);
+        global::MeldeTo.ca.CallbackScope10.DelayedCallbackLambdaB10* _Val) => s->_Fn10 = NewDelayedCallbackImplB10(_Val);
 
-    internal static unsafe global::std.FinalizeConfigMockVariantLayer* jen(global::std.FinalizeConfigMockVariantLayer* s, global::std.InPlaceIndex0 __param0, global::std.ClientHandlePtr* __param1)
+    internal static unsafe global::std.FinalizeConfigMockVariantLayer* ConstructFinalizeConfigMockDataBaseFromClientHandle(global::std.FinalizeConfigMockVariantLayer* s, global::std.InPlaceIndex0 __param0, global::std.ClientHandlePtr* __param1)
     {
         global::std.InPlaceIndex0 t = __param0;
 
-        jxx(
+        ConstructFinalizeConfigMockDataValue(
             (global::std.FinalizeConfigMockVariantBase*)s,
             t,
             __param1);
@@ -456,7 +456,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe global::MeldeTo.MockNativeGacsRpcClient.AsyncFetchPublicDocumentCall* jet(global::std.bnh* s, global::MeldeTo.MockNativeGacsRpcClient.AsyncFetchPublicDocumentCall* t)
     {
-        ini(
+        CopyConstructFetchPublicDocumentCall(
             s->_Mylast,
             t);
 
@@ -531,7 +531,7 @@ internal partial class Module1
     /// reports no match.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool jfm(global::std.bnv* s, global::std.SettingMockNode* _Bound, global::std.NarrowString* _Keyval) => _Bound->_Isnil == 0 && !(dpv(_Keyval, &_Bound->_Myval.first) < 0);
+    internal static unsafe bool IsSettingMockMapBoundMatch(global::std.bnv* s, global::std.SettingMockNode* _Bound, global::std.NarrowString* _Keyval) => _Bound->_Isnil == 0 && !(CompareNarrowStrings(_Keyval, &_Bound->_Myval.first) < 0);
 
     internal static unsafe global::std.bpz* jfn(
         global::std.bpz* s,
@@ -582,10 +582,10 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void jfr(global::std.bpe* _Al, global::std.SettingMockNode* _Ptr) => delete(_Ptr, 76U);
+    internal static unsafe void DeallocateSettingMockNode(global::std.bpe* _Al, global::std.SettingMockNode* _Ptr) => delete(_Ptr, 76U);
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool jft(global::std.FinalizeConfigMockTree* s, global::std.FinalizeConfigMockNode* _Bound, global::std.NarrowString* _Keyval) => _Bound->_Isnil == 0 && !(dpv(_Keyval, &_Bound->_Myval.first) < 0);
+    internal static unsafe bool IsFinalizeConfigMockMapBoundMatch(global::std.FinalizeConfigMockTree* s, global::std.FinalizeConfigMockNode* _Bound, global::std.NarrowString* _Keyval) => _Bound->_Isnil == 0 && !(CompareNarrowStrings(_Keyval, &_Bound->_Myval.first) < 0);
 
     internal static unsafe global::std.bqa* jfu(
         global::std.bqa* s,
@@ -634,10 +634,10 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void jfy(global::std.FinalizeConfigMockNodeAllocator* _Al, global::std.FinalizeConfigMockNode* _Ptr) => delete(_Ptr, 52U);
+    internal static unsafe void DeallocateFinalizeConfigMockNode(global::std.FinalizeConfigMockNodeAllocator* _Al, global::std.FinalizeConfigMockNode* _Ptr) => delete(_Ptr, 52U);
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool jga(global::std.PublicDocMockTree* s, global::std.PublicDocMockNode* _Bound, global::std.NarrowString* _Keyval) => _Bound->_Isnil == 0 && !(dpv(_Keyval, &_Bound->_Myval.first) < 0);
+    internal static unsafe bool IsPublicDocMockMapBoundMatch(global::std.PublicDocMockTree* s, global::std.PublicDocMockNode* _Bound, global::std.NarrowString* _Keyval) => _Bound->_Isnil == 0 && !(CompareNarrowStrings(_Keyval, &_Bound->_Myval.first) < 0);
 
     internal static unsafe global::std.bqb* jgb(
         global::std.bqb* s,
@@ -662,13 +662,13 @@ internal partial class Module1
     /// <summary>
     /// Same subtree teardown as jfx, for the other 52-byte node tree.
     /// </summary>
-    internal static unsafe void jge(global::std.PublicDocMockTreeImpl* s, global::std.PublicDocMockNodeAllocator* _Al, global::std.PublicDocMockNode* _Rootnode)
+    internal static unsafe void ErasePublicDocMockTree(global::std.PublicDocMockTreeImpl* s, global::std.PublicDocMockNodeAllocator* _Al, global::std.PublicDocMockNode* _Rootnode)
     {
         if (_Rootnode->_Isnil == 0)
         {
             do
             {
-                jge(
+                ErasePublicDocMockTree(
                     s,
                     _Al,
                     _Rootnode->_Right);
@@ -685,10 +685,10 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void jgf(global::std.PublicDocMockNodeAllocator* _Al, global::std.PublicDocMockNode* _Ptr) => delete(_Ptr, 52U);
+    internal static unsafe void DeallocatePublicDocMockNode(global::std.PublicDocMockNodeAllocator* _Al, global::std.PublicDocMockNode* _Ptr) => delete(_Ptr, 52U);
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool jgh(global::std.DiscoveryMockTree* s, global::std.DiscoveryMockNode* _Bound, global::std.NarrowString* _Keyval) => _Bound->_Isnil == 0 && !(dpv(_Keyval, &_Bound->_Myval.first) < 0);
+    internal static unsafe bool IsDiscoveryMockMapBoundMatch(global::std.DiscoveryMockTree* s, global::std.DiscoveryMockNode* _Bound, global::std.NarrowString* _Keyval) => _Bound->_Isnil == 0 && !(CompareNarrowStrings(_Keyval, &_Bound->_Myval.first) < 0);
 
     internal static unsafe global::std.bqc* jgi(
         global::std.bqc* s,
@@ -714,13 +714,13 @@ internal partial class Module1
     /// Same subtree teardown for 60-byte nodes. The sentinel stays alive for the owning tree to
     /// reuse.
     /// </summary>
-    internal static unsafe void jgl(global::std.DiscoveryMockTreeImpl* s, global::std.DiscoveryMockNodeAllocator* _Al, global::std.DiscoveryMockNode* _Rootnode)
+    internal static unsafe void EraseDiscoveryMockTree(global::std.DiscoveryMockTreeImpl* s, global::std.DiscoveryMockNodeAllocator* _Al, global::std.DiscoveryMockNode* _Rootnode)
     {
         if (_Rootnode->_Isnil == 0)
         {
             do
             {
-                jgl(
+                EraseDiscoveryMockTree(
                     s,
                     _Al,
                     _Rootnode->_Right);
@@ -737,7 +737,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void jgm(global::std.DiscoveryMockNodeAllocator* _Al, global::std.DiscoveryMockNode* _Ptr) => delete(_Ptr, 60U);
+    internal static unsafe void DeallocateDiscoveryMockNode(global::std.DiscoveryMockNodeAllocator* _Al, global::std.DiscoveryMockNode* _Ptr) => delete(_Ptr, 60U);
 
     internal static unsafe global::MeldeTo.MockNativeGacsRpcClient.DelayedCallback* jgn(
         global::MeldeTo.MockNativeGacsRpcClient.DelayedCallback* _Arg) => _Arg;
@@ -747,15 +747,15 @@ internal partial class Module1
         global::MeldeTo.MockNativeGacsRpcClient.DelayedCallback* _Ptr,
         global::MeldeTo.MockNativeGacsRpcClient.DelayedCallback* s) => kus(_Ptr, s);
 
-    internal static unsafe void jgt(global::std.SettingMockNode** _Obj, global::std.SettingMockNode** s) => *_Obj = *s;
+    internal static unsafe void ConstructSettingMockNodePointer(global::std.SettingMockNode** _Obj, global::std.SettingMockNode** s) => *_Obj = *s;
 
-    internal static unsafe void jgu(global::std.FinalizeConfigMockNode** _Obj, global::std.FinalizeConfigMockNode** s) => *_Obj = *s;
+    internal static unsafe void ConstructFinalizeConfigMockNodePointer(global::std.FinalizeConfigMockNode** _Obj, global::std.FinalizeConfigMockNode** s) => *_Obj = *s;
 
-    internal static unsafe void jgv(global::std.PublicDocMockNode** _Obj, global::std.PublicDocMockNode** s) => *_Obj = *s;
+    internal static unsafe void ConstructPublicDocMockNodePointer(global::std.PublicDocMockNode** _Obj, global::std.PublicDocMockNode** s) => *_Obj = *s;
 
-    internal static unsafe void jgw(global::std.DiscoveryMockNode** _Obj, global::std.DiscoveryMockNode** s) => *_Obj = *s;
+    internal static unsafe void ConstructDiscoveryMockNodePointer(global::std.DiscoveryMockNode** _Obj, global::std.DiscoveryMockNode** s) => *_Obj = *s;
 
-    internal static unsafe void jgx(global::std.DiscoveryMockNode** _Obj)
+    internal static unsafe void DestroyDiscoveryMockNodePointer(global::std.DiscoveryMockNode** _Obj)
     {
     }
 
@@ -763,40 +763,40 @@ internal partial class Module1
     /// Installs the new node pointer and returns the previous one, so the caller can still release
     /// the old node.
     /// </summary>
-    internal static unsafe global::std.DiscoveryMockNode* jgz(global::std.DiscoveryMockNode** _Val, void** _New_val)
+    internal static unsafe global::std.DiscoveryMockNode* ExchangeDiscoveryMockNodePointer(global::std.DiscoveryMockNode** _Val, void** _New_val)
     {
         var s = *_Val;
         *_Val = (global::std.DiscoveryMockNode*)*_New_val;
         return s;
     }
 
-    internal static unsafe void jha(global::std.PublicDocMockNode** _Obj)
+    internal static unsafe void DestroyPublicDocMockNodePointer(global::std.PublicDocMockNode** _Obj)
     {
     }
 
-    internal static unsafe global::std.PublicDocMockNode* jhc(global::std.PublicDocMockNode** _Val, void** _New_val)
+    internal static unsafe global::std.PublicDocMockNode* ExchangePublicDocMockNodePointer(global::std.PublicDocMockNode** _Val, void** _New_val)
     {
         var s = *_Val;
         *_Val = (global::std.PublicDocMockNode*)*_New_val;
         return s;
     }
 
-    internal static unsafe void jhd(global::std.FinalizeConfigMockNode** _Obj)
+    internal static unsafe void DestroyFinalizeConfigMockNodePointer(global::std.FinalizeConfigMockNode** _Obj)
     {
     }
 
-    internal static unsafe global::std.FinalizeConfigMockNode* jhf(global::std.FinalizeConfigMockNode** _Val, void** _New_val)
+    internal static unsafe global::std.FinalizeConfigMockNode* ExchangeFinalizeConfigMockNodePointer(global::std.FinalizeConfigMockNode** _Val, void** _New_val)
     {
         var s = *_Val;
         *_Val = (global::std.FinalizeConfigMockNode*)*_New_val;
         return s;
     }
 
-    internal static unsafe void jhg(global::std.SettingMockNode** _Obj)
+    internal static unsafe void DestroySettingMockNodePointer(global::std.SettingMockNode** _Obj)
     {
     }
 
-    internal static unsafe global::std.SettingMockNode* jhi(global::std.SettingMockNode** _Val, void** _New_val)
+    internal static unsafe global::std.SettingMockNode* ExchangeSettingMockNodePointer(global::std.SettingMockNode** _Val, void** _New_val)
     {
         var s = *_Val;
         *_Val = (global::std.SettingMockNode*)*_New_val;
@@ -820,12 +820,12 @@ internal partial class Module1
     }
 
     internal static unsafe global::MeldeTo.MockNativeGacsRpcClient.DelayedCallback**
-        jhk(global::std.DelayedCallbackMapAllocator* _Al, uint* _Count) => jkn(
+        AllocateDelayedCallbackQueueMap(global::std.DelayedCallbackMapAllocator* _Al, uint* _Count) => AllocateDelayedCallbackMap(
             _Al,
             *_Count);
 
     internal static unsafe global::MeldeTo.MockNativeGacsRpcClient.DelayedCallback**
-        jhl(global::MeldeTo.MockNativeGacsRpcClient.DelayedCallback** _First, global::MeldeTo.MockNativeGacsRpcClient.DelayedCallback** _Last, global::MeldeTo.MockNativeGacsRpcClient.DelayedCallback** _Dest) => jqm(
+        CopyDelayedCallbackPointerRange(global::MeldeTo.MockNativeGacsRpcClient.DelayedCallback** _First, global::MeldeTo.MockNativeGacsRpcClient.DelayedCallback** _Last, global::MeldeTo.MockNativeGacsRpcClient.DelayedCallback** _Dest) => CopyDelayedCallbackBlockPointers(
             _First,
             _Last,
             _Dest);
@@ -867,15 +867,15 @@ internal partial class Module1
         return s;
     }
 
-    internal static unsafe global::std.FinalizeConfigMockTreeImpl* jht(global::std.FinalizeConfigMockTreeImpl* _Val) => _Val;
+    internal static unsafe global::std.FinalizeConfigMockTreeImpl* ForwardFinalizeConfigMockTreeImpl(global::std.FinalizeConfigMockTreeImpl* _Val) => _Val;
 
-    internal static unsafe global::std.PublicDocMockTreeImpl* jhu(global::std.PublicDocMockTreeImpl* _Val) => _Val;
+    internal static unsafe global::std.PublicDocMockTreeImpl* ForwardPublicDocMockTreeImpl(global::std.PublicDocMockTreeImpl* _Val) => _Val;
 
-    internal static unsafe global::std.DiscoveryMockTreeImpl* jhv(global::std.DiscoveryMockTreeImpl* _Val) => _Val;
+    internal static unsafe global::std.DiscoveryMockTreeImpl* ForwardDiscoveryMockTreeImpl(global::std.DiscoveryMockTreeImpl* _Val) => _Val;
 
     /// <summary>
     /// Same guard for 60-byte elements: 71582788 * 60 = 4294967280. This matches the 60-byte stride
-    /// used for AsyncFetchPublicDocumentCall and for the nodes freed in jgm.
+    /// used for AsyncFetchPublicDocumentCall and for the nodes freed in DeallocateDiscoveryMockNode.
     /// </summary>
     internal static uint jhw(uint _Count)
     {
@@ -938,7 +938,7 @@ internal partial class Module1
         return t;
     }
 
-    internal static unsafe void jim(global::std.brm* s) => iwt(
+    internal static unsafe void jim(global::std.brm* s) => DestroyFetchDiscoveryDocumentCallRange(
         s->_Myfirst,
         s->_Mylast,
         s->_Myend);
@@ -1013,11 +1013,11 @@ internal partial class Module1
 
     internal static unsafe void jiu(global::std.bro* s) => ing(&s->_Myval2.second);
 
-    internal static unsafe global::std.CallbackFunctionImpl* jiv(global::std.bro* s, void* _Where) => null;
+    internal static unsafe global::std.CallbackFunctionImpl* MoveDelayedCallbackImplA5(global::std.bro* s, void* _Where) => null;
 
-    internal static unsafe global::std.CallbackFunctionImpl* jiw(
+    internal static unsafe global::std.CallbackFunctionImpl* CopyDelayedCallbackImplA5(
         global::std.bro* s,
-        void* _Where) => (global::std.CallbackFunctionImpl*)jqt(&s->_Myval2.second);
+        void* _Where) => (global::std.CallbackFunctionImpl*)CopyConstructDelayedCallbackImplA5(&s->_Myval2.second);
 
     internal static unsafe void jix(global::std.brp* s, [MarshalAs(UnmanagedType.U1)] bool _Dealloc)
     {
@@ -1031,11 +1031,11 @@ internal partial class Module1
 
     internal static unsafe void* jiy(global::std.brp* s) => (byte*)&s->_Myval2.second;
 
-    internal static unsafe global::std.CallbackFunctionImpl* jjb(global::std.brp* s, void* _Where) => null;
+    internal static unsafe global::std.CallbackFunctionImpl* MoveDelayedCallbackImplA8(global::std.brp* s, void* _Where) => null;
 
-    internal static unsafe global::std.CallbackFunctionImpl* jjc(
+    internal static unsafe global::std.CallbackFunctionImpl* CopyDelayedCallbackImplA8(
         global::std.brp* s,
-        void* _Where) => (global::std.CallbackFunctionImpl*)jqx(&s->_Myval2.second);
+        void* _Where) => (global::std.CallbackFunctionImpl*)CopyConstructDelayedCallbackImplA8(&s->_Myval2.second);
 
     internal static unsafe void jjd(global::std.brq* s, [MarshalAs(UnmanagedType.U1)] bool _Dealloc)
     {
@@ -1051,11 +1051,11 @@ internal partial class Module1
 
     internal static unsafe void jjg(global::std.brq* s) => inc(&s->_Myval2.second);
 
-    internal static unsafe global::std.CallbackFunctionImpl* jjh(global::std.brq* s, void* _Where) => null;
+    internal static unsafe global::std.CallbackFunctionImpl* MoveDelayedCallbackImplA10(global::std.brq* s, void* _Where) => null;
 
-    internal static unsafe global::std.CallbackFunctionImpl* jji(
+    internal static unsafe global::std.CallbackFunctionImpl* CopyDelayedCallbackImplA10(
         global::std.brq* s,
-        void* _Where) => (global::std.CallbackFunctionImpl*)jrb(&s->_Myval2.second);
+        void* _Where) => (global::std.CallbackFunctionImpl*)CopyConstructDelayedCallbackImplA10(&s->_Myval2.second);
 
     internal static unsafe void jjj(global::std.brr* s, [MarshalAs(UnmanagedType.U1)] bool _Dealloc)
     {

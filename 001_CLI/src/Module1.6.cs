@@ -85,7 +85,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// unique_ptr::reset: the new error is stored before the old one is deleted.
     /// </summary>
-    internal static void gid(IGalretiaErrorUniquePtr* s, GalretiaUtils.IGalretiaError* _Ptr)
+    internal static void ResetErrorPointer(IGalretiaErrorUniquePtr* s, GalretiaUtils.IGalretiaError* _Ptr)
     {
         int old = *(int*)s;
         *(int*)s = (int)_Ptr;
@@ -104,7 +104,7 @@ internal unsafe partial class Module1
 
     private static void MockCopyString(NarrowString* s, NarrowString* _Right)
     {
-        dhv(dcl(s), _Right);
+        AssignNarrowString(ConstructEmptyNarrowString(s), _Right);
     }
 
     //------------------------------------------------------------------------------
@@ -120,7 +120,7 @@ internal unsafe partial class Module1
         *((sbyte*)s + 16) = 0;
     }
 
-    internal static void jxe(PublicDocMockVariantBase* s, InPlaceIndex0 _Tag)
+    internal static void ConstructDefaultPublicDocMockDataValue(PublicDocMockVariantBase* s, InPlaceIndex0 _Tag)
     {
         *(long*)s = 0;
         *((sbyte*)s + 8) = 0;
@@ -129,7 +129,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// FinalizeConfigMockData(): an empty client handle, tag 0.
     /// </summary>
-    internal static FinalizeConfigMockVariant* fkb(FinalizeConfigMockVariant* s)
+    internal static FinalizeConfigMockVariant* ConstructDefaultFinalizeConfigMockData(FinalizeConfigMockVariant* s)
     {
         *(long*)s = 0;
         *((sbyte*)s + 8) = 0;
@@ -142,11 +142,11 @@ internal unsafe partial class Module1
         *((sbyte*)s + 32) = 0;
     }
 
-    internal static void jxg(FinalizeConfigMockVariantBase* s, InPlaceIndex1 _Tag, GalretiaErrorUniquePtr* _Obj) => MockConstructError(s, 8, 1, _Obj);
+    internal static void ConstructFinalizeConfigMockDataErrorFromGalretiaError(FinalizeConfigMockVariantBase* s, InPlaceIndex1 _Tag, GalretiaErrorUniquePtr* _Obj) => MockConstructError(s, 8, 1, _Obj);
 
-    internal static void jxh(WordResultBase* s, InPlaceIndex1 _Tag, GalretiaErrorUniquePtr* _Obj) => MockConstructError(s, 4, 1, _Obj);
+    internal static void ConstructWordResultErrorFromGalretiaError(WordResultBase* s, InPlaceIndex1 _Tag, GalretiaErrorUniquePtr* _Obj) => MockConstructError(s, 4, 1, _Obj);
 
-    internal static void jxi(PublicDocMockVariantBase* s, InPlaceIndex1 _Tag, GalretiaErrorUniquePtr* _Obj) => MockConstructError(s, 8, 1, _Obj);
+    internal static void ConstructPublicDocMockDataErrorFromGalretiaError(PublicDocMockVariantBase* s, InPlaceIndex1 _Tag, GalretiaErrorUniquePtr* _Obj) => MockConstructError(s, 8, 1, _Obj);
 
     internal static void jxj(afi* s, InPlaceIndex1 _Tag, GalretiaErrorUniquePtr* _Obj) => MockConstructError(s, 8, 1, _Obj);
 
@@ -156,9 +156,9 @@ internal unsafe partial class Module1
 
     internal static void jxm(DiscoveryMockVariantBase* s, InPlaceIndex1 _Tag, IGalretiaErrorUniquePtr* _Obj) => MockConstructError(s, 16, 1, _Obj);
 
-    internal static void jxn(PublicDocMockVariantBase* s, InPlaceIndex1 _Tag, IGalretiaErrorUniquePtr* _Obj) => MockConstructError(s, 8, 1, _Obj);
+    internal static void ConstructPublicDocMockDataError(PublicDocMockVariantBase* s, InPlaceIndex1 _Tag, IGalretiaErrorUniquePtr* _Obj) => MockConstructError(s, 8, 1, _Obj);
 
-    internal static void jxo(FinalizeConfigMockVariantBase* s, InPlaceIndex1 _Tag, IGalretiaErrorUniquePtr* _Obj) => MockConstructError(s, 8, 1, _Obj);
+    internal static void ConstructFinalizeConfigMockDataError(FinalizeConfigMockVariantBase* s, InPlaceIndex1 _Tag, IGalretiaErrorUniquePtr* _Obj) => MockConstructError(s, 8, 1, _Obj);
 
     internal static void jxq(afi* s, InPlaceIndex1 _Tag, IGalretiaErrorUniquePtr* _Obj) => MockConstructError(s, 8, 1, _Obj);
 
@@ -170,20 +170,20 @@ internal unsafe partial class Module1
     /// The value alternatives are built as copies: the source keeps its references and releases
     /// them itself.
     /// </summary>
-    internal static void jxv(DiscoveryMockVariantBase* s, InPlaceIndex0 _Tag, ClientHandleResponseTuple* _Obj)
+    internal static void ConstructDiscoveryMockDataValue(DiscoveryMockVariantBase* s, InPlaceIndex0 _Tag, ClientHandleResponseTuple* _Obj)
     {
         MockShareCopy((int*)s, (int*)_Obj);
         MockShareCopy((int*)s + 2, (int*)_Obj + 2);
         *((sbyte*)s + 16) = 0;
     }
 
-    internal static void jxw(PublicDocMockVariantBase* s, InPlaceIndex0 _Tag, PublicDocumentResponsePtr* _Obj)
+    internal static void ConstructPublicDocMockDataValue(PublicDocMockVariantBase* s, InPlaceIndex0 _Tag, PublicDocumentResponsePtr* _Obj)
     {
         MockShareCopy((int*)s, (int*)_Obj);
         *((sbyte*)s + 8) = 0;
     }
 
-    internal static void jxx(FinalizeConfigMockVariantBase* s, InPlaceIndex0 _Tag, ClientHandlePtr* _Obj)
+    internal static void ConstructFinalizeConfigMockDataValue(FinalizeConfigMockVariantBase* s, InPlaceIndex0 _Tag, ClientHandlePtr* _Obj)
     {
         MockShareCopy((int*)s, (int*)_Obj);
         *((sbyte*)s + 8) = 0;
@@ -191,19 +191,19 @@ internal unsafe partial class Module1
 
     internal static void jxt(agg* s, InPlaceIndex0 _Tag, MeldeTo.StringSetting* _Obj)
     {
-        // iyr assigns the string, so it is made empty first.
-        dcl((NarrowString*)s);
-        iyr((MeldeTo.StringSetting*)s, _Obj);
+        // AssignStringSetting assigns the string, so it is made empty first.
+        ConstructEmptyNarrowString((NarrowString*)s);
+        AssignStringSetting((MeldeTo.StringSetting*)s, _Obj);
         *((sbyte*)s + 32) = 0;
     }
 
-    internal static void jdr(FlagSettingResultLayer* s, InPlaceIndex0 _Tag, FlagSetting* _Obj)
+    internal static void ConstructFlagSettingResultValue(FlagSettingResultLayer* s, InPlaceIndex0 _Tag, FlagSetting* _Obj)
     {
         *(FlagSetting*)s = *_Obj;
         *((sbyte*)s + 8) = 0;
     }
 
-    internal static void jdt(NumberSettingResultLayer* s, InPlaceIndex0 _Tag, NumberSetting* _Obj)
+    internal static void ConstructNumberSettingResultValue(NumberSettingResultLayer* s, InPlaceIndex0 _Tag, NumberSetting* _Obj)
     {
         *(NumberSetting*)s = *_Obj;
         *((sbyte*)s + 12) = 0;
@@ -212,7 +212,7 @@ internal unsafe partial class Module1
     // Emplacement into a valueless holder (its callers destroyed the old case and set the tag to -1).
     internal static ClientHandleResponseTuple* jde(DiscoveryMockVariant* s, ClientHandleResponseTuple* _Obj)
     {
-        jxv((DiscoveryMockVariantBase*)s, ciw, _Obj);
+        ConstructDiscoveryMockDataValue((DiscoveryMockVariantBase*)s, ciw, _Obj);
         return (ClientHandleResponseTuple*)s;
     }
 
@@ -224,7 +224,7 @@ internal unsafe partial class Module1
 
     internal static PublicDocumentResponsePtr* jdh(PublicDocMockVariant* s, PublicDocumentResponsePtr* _Obj)
     {
-        jxw((PublicDocMockVariantBase*)s, ciw, _Obj);
+        ConstructPublicDocMockDataValue((PublicDocMockVariantBase*)s, ciw, _Obj);
         return (PublicDocumentResponsePtr*)s;
     }
 
@@ -234,9 +234,9 @@ internal unsafe partial class Module1
         return (IGalretiaErrorUniquePtr*)s;
     }
 
-    internal static ClientHandlePtr* jdk(FinalizeConfigMockVariant* s, ClientHandlePtr* _Obj)
+    internal static ClientHandlePtr* EmplaceFinalizeConfigMockDataValue(FinalizeConfigMockVariant* s, ClientHandlePtr* _Obj)
     {
-        jxx((FinalizeConfigMockVariantBase*)s, ciw, _Obj);
+        ConstructFinalizeConfigMockDataValue((FinalizeConfigMockVariantBase*)s, ciw, _Obj);
         return (ClientHandlePtr*)s;
     }
 
@@ -253,13 +253,13 @@ internal unsafe partial class Module1
     }
 
     // Assignment of a held shared pointer from another one (copy assignment).
-    internal static ClientHandlePtr* gdg(ClientHandlePtr* s, ClientHandlePtr* _Right)
+    internal static ClientHandlePtr* AssignDiscoveryClientHandlePtr(ClientHandlePtr* s, ClientHandlePtr* _Right)
     {
         MockShareAssign((int*)s, (int*)_Right);
         return s;
     }
 
-    internal static ClientHandlePtr* ksa(ClientHandlePtr* s, ClientHandlePtr* _Right)
+    internal static ClientHandlePtr* AssignFinalizeConfigClientHandlePtr(ClientHandlePtr* s, ClientHandlePtr* _Right)
     {
         MockShareAssign((int*)s, (int*)_Right);
         return s;
@@ -271,7 +271,7 @@ internal unsafe partial class Module1
         return s;
     }
 
-    internal static PublicDocumentResponsePtr* jad(PublicDocumentResponsePtr* s, PublicDocumentResponsePtr* _Right)
+    internal static PublicDocumentResponsePtr* AssignPublicDocResponsePtr(PublicDocumentResponsePtr* s, PublicDocumentResponsePtr* _Right)
     {
         MockShareAssign((int*)s, (int*)_Right);
         return s;
@@ -281,7 +281,7 @@ internal unsafe partial class Module1
     /// _Destroy of DiscoveryMockData: the response (8) goes before the client handle (0). The tag
     /// is left for the caller.
     /// </summary>
-    internal static void ffs(DiscoveryMockVariantBase* s)
+    internal static void DestroyDiscoveryMockDataCase(DiscoveryMockVariantBase* s)
     {
         switch (*((sbyte*)s + 16))
         {
@@ -295,7 +295,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void ffk(PublicDocMockVariantBase* s)
+    internal static void DestroyPublicDocMockDataCase(PublicDocMockVariantBase* s)
     {
         switch (*((sbyte*)s + 8))
         {
@@ -308,7 +308,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void ffc(FinalizeConfigMockVariantBase* s)
+    internal static void DestroyFinalizeConfigMockDataCase(FinalizeConfigMockVariantBase* s)
     {
         switch (*((sbyte*)s + 8))
         {
@@ -322,43 +322,43 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// _Destroy of SettingMockData: visits the active case with the destroying lambda (jgq).
+    /// _Destroy of SettingMockData: visits the active case with the destroying lambda (VisitDestroySettingMockDataCase).
     /// </summary>
-    internal static void isc(SettingMockVariantBase* s)
+    internal static void DestroySettingMockDataCase(SettingMockVariantBase* s)
     {
         SettingMockDestroyScope.DestroyLambdaScope.SettingMockDestroyVisitor destroy = default;
-        iya(ipd(s), ipe(s), &destroy);
+        VisitSettingMockDataDestroy(GetSettingVariantIndex(s), GetSettingVariantStorage(s), &destroy);
     }
 
     /// <summary>
     /// Move construction: the holder starts valueless (-1), then the visitor moves the source's
     /// active case in and sets the tag. The source keeps its tag with emptied contents.
     /// </summary>
-    internal static void ist(DiscoveryMockVariantBase* s, DiscoveryMockVariantBase* _That)
+    internal static void MoveConstructDiscoveryMockData(DiscoveryMockVariantBase* s, DiscoveryMockVariantBase* _That)
     {
         *((sbyte*)s + 16) = -1;
         DiscoveryMockMoveVisitor visitor;
         visitor._Self = s;
-        iyi((uint)*((sbyte*)_That + 16), (DiscoveryMockVariantStorage*)_That, &visitor);
+        VisitDiscoveryMockDataMove((uint)*((sbyte*)_That + 16), (DiscoveryMockVariantStorage*)_That, &visitor);
     }
 
-    internal static void isp(PublicDocMockVariantBase* s, PublicDocMockVariantBase* _That)
+    internal static void MoveConstructPublicDocMockData(PublicDocMockVariantBase* s, PublicDocMockVariantBase* _That)
     {
         *((sbyte*)s + 8) = -1;
         PublicDocMockMoveVisitor visitor;
         visitor._Self = s;
-        iyf((uint)*((sbyte*)_That + 8), (PublicDocMockVariantStorage*)_That, &visitor);
+        VisitPublicDocMockDataMove((uint)*((sbyte*)_That + 8), (PublicDocMockVariantStorage*)_That, &visitor);
     }
 
-    internal static void irx(SettingMockVariantBase* s, SettingMockVariantBase* _That)
+    internal static void MoveConstructSettingMockData(SettingMockVariantBase* s, SettingMockVariantBase* _That)
     {
         *((sbyte*)s + 32) = -1;
         SettingMockMoveVisitor visitor;
         visitor._Self = s;
-        ixz(ipd(_That), ipe(_That), &visitor);
+        VisitSettingMockDataMove(GetSettingVariantIndex(_That), GetSettingVariantStorage(_That), &visitor);
     }
 
-    internal static void fez(FinalizeConfigMockVariantBase* s, FinalizeConfigMockVariantBase* _That)
+    internal static void MoveConstructFinalizeConfigMockData(FinalizeConfigMockVariantBase* s, FinalizeConfigMockVariantBase* _That)
     {
         sbyte tag = *((sbyte*)_That + 8);
         if (tag == 0)
@@ -390,7 +390,7 @@ internal unsafe partial class Module1
                 break;
             case 3:
                 Buffer.MemoryCopy(_Obj, target, 32, 32);
-                dcl((NarrowString*)_Obj);
+                ConstructEmptyNarrowString((NarrowString*)_Obj);
                 break;
             case 4:
                 MockErrorMove((int*)target, (int*)_Obj);
@@ -398,25 +398,25 @@ internal unsafe partial class Module1
             default:
                 return;
         }
-        jbf(target, _Idx - 1);
+        SetSettingMockDataIndex(target, _Idx - 1);
     }
 
     /// <summary>
     /// The destroying lambda on each SettingMockData case: nothing for the valueless case, FlagSetting and NumberSetting
-    /// (isd, ise, isf), the string of to, the error pointer.
+    /// (InvokeSettingDestroyerOnValueless, InvokeSettingDestroyerOnFlag, InvokeSettingDestroyerOnNumber), the string of to, the error pointer.
     /// </summary>
-    internal static void jgq(uint _Idx, SettingMockDestroyScope.DestroyLambdaScope.SettingMockDestroyVisitor* _Func, SettingMockVariantStorage* _Obj)
+    internal static void VisitDestroySettingMockDataCase(uint _Idx, SettingMockDestroyScope.DestroyLambdaScope.SettingMockDestroyVisitor* _Func, SettingMockVariantStorage* _Obj)
     {
         switch (_Idx)
         {
             case 0:
-                isd(_Func, default);
+                InvokeSettingDestroyerOnValueless(_Func, default);
                 break;
             case 1:
-                ise(_Func, default);
+                InvokeSettingDestroyerOnFlag(_Func, default);
                 break;
             case 2:
-                isf(_Func, default);
+                InvokeSettingDestroyerOnNumber(_Func, default);
                 break;
             case 3:
                 DestroyString((NarrowString*)_Obj);
@@ -475,7 +475,7 @@ internal unsafe partial class Module1
         int node = *(int*)(head + 4);   // root
         while (*(sbyte*)(node + 13) == 0)
         {
-            if (dpv((NarrowString*)(node + 16), _Keyval) < 0)
+            if (CompareNarrowStrings((NarrowString*)(node + 16), _Keyval) < 0)
             {
                 node = *(int*)(node + 8);   // right
             }
@@ -492,25 +492,25 @@ internal unsafe partial class Module1
     internal static int ixf(bnv* s, NarrowString* _Keyval)
     {
         var bound = (SettingMockNode*)MockLowerBound(*(int*)s, _Keyval);
-        return jfm(s, bound, _Keyval) ? (int)bound : *(int*)s;
+        return IsSettingMockMapBoundMatch(s, bound, _Keyval) ? (int)bound : *(int*)s;
     }
 
     internal static int ixi(FinalizeConfigMockTree* s, NarrowString* _Keyval)
     {
         var bound = (FinalizeConfigMockNode*)MockLowerBound(*(int*)s, _Keyval);
-        return jft(s, bound, _Keyval) ? (int)bound : *(int*)s;
+        return IsFinalizeConfigMockMapBoundMatch(s, bound, _Keyval) ? (int)bound : *(int*)s;
     }
 
     internal static int ixl(PublicDocMockTree* s, NarrowString* _Keyval)
     {
         var bound = (PublicDocMockNode*)MockLowerBound(*(int*)s, _Keyval);
-        return jga(s, bound, _Keyval) ? (int)bound : *(int*)s;
+        return IsPublicDocMockMapBoundMatch(s, bound, _Keyval) ? (int)bound : *(int*)s;
     }
 
     internal static int ixo(DiscoveryMockTree* s, NarrowString* _Keyval)
     {
         var bound = (DiscoveryMockNode*)MockLowerBound(*(int*)s, _Keyval);
-        return jgh(s, bound, _Keyval) ? (int)bound : *(int*)s;
+        return IsDiscoveryMockMapBoundMatch(s, bound, _Keyval) ? (int)bound : *(int*)s;
     }
 
     // _Erase_head: every node under the root, then the head itself.
@@ -518,57 +518,57 @@ internal unsafe partial class Module1
     {
         SettingMockNode* head = *(SettingMockNode**)s;
         jfq(s, _Al, head->_Parent);
-        jfr(_Al, head);
+        DeallocateSettingMockNode(_Al, head);
     }
 
-    internal static void ixj(FinalizeConfigMockTreeImpl* s, FinalizeConfigMockNodeAllocator* _Al)
+    internal static void EraseFinalizeConfigMockDataTreeHead(FinalizeConfigMockTreeImpl* s, FinalizeConfigMockNodeAllocator* _Al)
     {
         FinalizeConfigMockNode* head = *(FinalizeConfigMockNode**)s;
         jfx(s, _Al, head->_Parent);
-        jfy(_Al, head);
+        DeallocateFinalizeConfigMockNode(_Al, head);
     }
 
-    internal static void ixm(PublicDocMockTreeImpl* s, PublicDocMockNodeAllocator* _Al)
+    internal static void ErasePublicDocMockDataTreeHead(PublicDocMockTreeImpl* s, PublicDocMockNodeAllocator* _Al)
     {
         PublicDocMockNode* head = *(PublicDocMockNode**)s;
-        jge(s, _Al, head->_Parent);
-        jgf(_Al, head);
+        ErasePublicDocMockTree(s, _Al, head->_Parent);
+        DeallocatePublicDocMockNode(_Al, head);
     }
 
-    internal static void ixp(DiscoveryMockTreeImpl* s, DiscoveryMockNodeAllocator* _Al)
+    internal static void EraseDiscoveryMockDataTreeHead(DiscoveryMockTreeImpl* s, DiscoveryMockNodeAllocator* _Al)
     {
         DiscoveryMockNode* head = *(DiscoveryMockNode**)s;
-        jgl(s, _Al, head->_Parent);
-        jgm(_Al, head);
+        EraseDiscoveryMockTree(s, _Al, head->_Parent);
+        DeallocateDiscoveryMockNode(_Al, head);
     }
 
     // _Freenode: the mock data, then the key, then the node's block.
     internal static void jpl(bpe* _Al, SettingMockNode* _Ptr)
     {
-        isc((SettingMockVariantBase*)&_Ptr->_Myval.second);
+        DestroySettingMockDataCase((SettingMockVariantBase*)&_Ptr->_Myval.second);
         DestroyString(&_Ptr->_Myval.first);
-        jfr(_Al, _Ptr);
+        DeallocateSettingMockNode(_Al, _Ptr);
     }
 
     internal static void jps(FinalizeConfigMockNodeAllocator* _Al, FinalizeConfigMockNode* _Ptr)
     {
-        ffc((FinalizeConfigMockVariantBase*)&_Ptr->_Myval.second);
+        DestroyFinalizeConfigMockDataCase((FinalizeConfigMockVariantBase*)&_Ptr->_Myval.second);
         DestroyString(&_Ptr->_Myval.first);
-        jfy(_Al, _Ptr);
+        DeallocateFinalizeConfigMockNode(_Al, _Ptr);
     }
 
     internal static void jpz(PublicDocMockNodeAllocator* _Al, PublicDocMockNode* _Ptr)
     {
-        ffk((PublicDocMockVariantBase*)&_Ptr->_Myval.second);
+        DestroyPublicDocMockDataCase((PublicDocMockVariantBase*)&_Ptr->_Myval.second);
         DestroyString(&_Ptr->_Myval.first);
-        jgf(_Al, _Ptr);
+        DeallocatePublicDocMockNode(_Al, _Ptr);
     }
 
     internal static void jqg(DiscoveryMockNodeAllocator* _Al, DiscoveryMockNode* _Ptr)
     {
-        ffs((DiscoveryMockVariantBase*)&_Ptr->_Myval.second);
+        DestroyDiscoveryMockDataCase((DiscoveryMockVariantBase*)&_Ptr->_Myval.second);
         DestroyString(&_Ptr->_Myval.first);
-        jgm(_Al, _Ptr);
+        DeallocateDiscoveryMockNode(_Al, _Ptr);
     }
 
     //------------------------------------------------------------------------------
@@ -598,7 +598,7 @@ internal unsafe partial class Module1
         return (AsyncFetchDiscoveryDocumentCall*)MockAllocate(_Count * 36u);
     }
 
-    internal static void ini(AsyncFetchPublicDocumentCall* s, AsyncFetchPublicDocumentCall* _Right)
+    internal static void CopyConstructFetchPublicDocumentCall(AsyncFetchPublicDocumentCall* s, AsyncFetchPublicDocumentCall* _Right)
     {
         MockCopyString((NarrowString*)s, (NarrowString*)_Right);
         MockCopyString((NarrowString*)((byte*)s + 24), (NarrowString*)((byte*)_Right + 24));
@@ -623,7 +623,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Destroys the discovery calls in [_First, _Last); the third argument is the allocator.
     /// </summary>
-    internal static void iwt(AsyncFetchDiscoveryDocumentCall* _First, AsyncFetchDiscoveryDocumentCall* _Last, void* _Al)
+    internal static void DestroyFetchDiscoveryDocumentCallRange(AsyncFetchDiscoveryDocumentCall* _First, AsyncFetchDiscoveryDocumentCall* _Last, void* _Al)
     {
         for (; _First != _Last; _First = (AsyncFetchDiscoveryDocumentCall*)((byte*)_First + 36))
         {
@@ -632,9 +632,9 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void iwt(uint _First, uint _Last, bpa* _Al)
+    internal static void DestroyFetchDiscoveryDocumentCallRange(uint _First, uint _Last, bpa* _Al)
     {
-        iwt((AsyncFetchDiscoveryDocumentCall*)_First, (AsyncFetchDiscoveryDocumentCall*)_Last, _Al);
+        DestroyFetchDiscoveryDocumentCallRange((AsyncFetchDiscoveryDocumentCall*)_First, (AsyncFetchDiscoveryDocumentCall*)_Last, _Al);
     }
 
     /// <summary>
@@ -655,19 +655,19 @@ internal unsafe partial class Module1
         iri((bnh*)s);
     }
 
-    internal static void irl(bng* s)
+    internal static void TidyFetchDiscoveryDocumentCallVector(bng* s)
     {
         if (s->_Myfirst != null)
         {
-            iwt(s->_Myfirst, s->_Mylast, s);
+            DestroyFetchDiscoveryDocumentCallRange(s->_Myfirst, s->_Mylast, s);
             delete(s->_Myfirst, (uint)((byte*)s->_Myend - (byte*)s->_Myfirst));
             s->_Myfirst = s->_Mylast = s->_Myend = null;
         }
     }
 
-    internal static void irl(uint s)
+    internal static void TidyFetchDiscoveryDocumentCallVector(uint s)
     {
-        irl((bng*)s);
+        TidyFetchDiscoveryDocumentCallVector((bng*)s);
     }
 
     /// <summary>
@@ -690,7 +690,7 @@ internal unsafe partial class Module1
             }
             finally
             {
-                izc((PublicDocCallVectorGuard*)&guard);
+                DestroyPublicDocCallQueueGuard((PublicDocCallVectorGuard*)&guard);
             }
         }
     }
@@ -711,7 +711,7 @@ internal unsafe partial class Module1
             }
             finally
             {
-                izb((DiscoveryCallVectorGuard*)&guard);
+                DestroyDiscoveryCallQueueGuard((DiscoveryCallVectorGuard*)&guard);
             }
         }
     }
@@ -747,7 +747,7 @@ internal unsafe partial class Module1
         {
             if (isPublic)
             {
-                ini((AsyncFetchPublicDocumentCall*)element, (AsyncFetchPublicDocumentCall*)value);
+                CopyConstructFetchPublicDocumentCall((AsyncFetchPublicDocumentCall*)element, (AsyncFetchPublicDocumentCall*)value);
             }
             else
             {
@@ -780,7 +780,7 @@ internal unsafe partial class Module1
         return s;
     }
 
-    internal static DelayedCallback** jkn(DelayedCallbackMapAllocator* _Al, uint _Count)
+    internal static DelayedCallback** AllocateDelayedCallbackMap(DelayedCallbackMapAllocator* _Al, uint _Count)
     {
         if (_Count > 1073741823u)
         {
@@ -792,7 +792,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Copies the block pointers [_First, _Last) to _Dest and returns the end of the copy.
     /// </summary>
-    internal static DelayedCallback** jqm(DelayedCallback** _First, DelayedCallback** _Last, DelayedCallback** _Dest)
+    internal static DelayedCallback** CopyDelayedCallbackBlockPointers(DelayedCallback** _First, DelayedCallback** _Last, DelayedCallback** _Dest)
     {
         long bytes = (byte*)_Last - (byte*)_First;
         Buffer.MemoryCopy(_First, _Dest, bytes, bytes);
@@ -806,7 +806,7 @@ internal unsafe partial class Module1
     /// </summary>
     private static void MockGrowMap(bnu* s, uint _Count)
     {
-        uint mapSize = (uint)itv(s);
+        uint mapSize = (uint)GetCallbackDequeMapSize(s);
         uint newSize = mapSize != 0u ? mapSize : 1u;
         while (newSize - mapSize < _Count || newSize < 8u)
         {
@@ -817,13 +817,13 @@ internal unsafe partial class Module1
             newSize *= 2u;
         }
         _Count = newSize - mapSize;
-        uint firstBlock = *ith(s);
-        DelayedCallback** oldMap = *iti(s);
-        DelayedCallback** newMap = jhk((DelayedCallbackMapAllocator*)s, &newSize);
-        DelayedCallback** next = jhl(oldMap + firstBlock, oldMap + mapSize, newMap + firstBlock);
+        uint firstBlock = *GetCallbackDequeOffsetRef(s);
+        DelayedCallback** oldMap = *GetCallbackDequeMapRef(s);
+        DelayedCallback** newMap = AllocateDelayedCallbackQueueMap((DelayedCallbackMapAllocator*)s, &newSize);
+        DelayedCallback** next = CopyDelayedCallbackPointerRange(oldMap + firstBlock, oldMap + mapSize, newMap + firstBlock);
         if (firstBlock <= _Count)
         {
-            next = jhl(oldMap, oldMap + firstBlock, next);
+            next = CopyDelayedCallbackPointerRange(oldMap, oldMap + firstBlock, next);
             for (uint i = 0u; i < _Count - firstBlock; i++)
             {
                 next[i] = null;
@@ -835,8 +835,8 @@ internal unsafe partial class Module1
         }
         else
         {
-            jhl(oldMap, oldMap + _Count, next);
-            next = jhl(oldMap + _Count, oldMap + firstBlock, newMap);
+            CopyDelayedCallbackPointerRange(oldMap, oldMap + _Count, next);
+            next = CopyDelayedCallbackPointerRange(oldMap + _Count, oldMap + firstBlock, newMap);
             for (uint i = 0u; i < _Count; i++)
             {
                 next[i] = null;
@@ -844,7 +844,7 @@ internal unsafe partial class Module1
         }
         jhq(oldMap + firstBlock, oldMap + mapSize);
         delete(oldMap, mapSize * 4u);
-        *iti(s) = newMap;
+        *GetCallbackDequeMapRef(s) = newMap;
         *itw(s) = mapSize + _Count;
     }
 
@@ -854,18 +854,18 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void ixv(bnu* s, DelayedCallback* _Val)
     {
-        if ((uint)itv(s) <= *itg(s) + 1u)
+        if ((uint)GetCallbackDequeMapSize(s) <= *GetCallbackDequeSizeRef(s) + 1u)
         {
             MockGrowMap(s, 1u);
         }
-        *ith(s) &= (uint)itv(s) - 1u;
-        DelayedCallback** block = *iti(s) + izn(s, *ith(s) + *itg(s));
+        *GetCallbackDequeOffsetRef(s) &= (uint)GetCallbackDequeMapSize(s) - 1u;
+        DelayedCallback** block = *GetCallbackDequeMapRef(s) + GetCallbackDequeBlock(s, *GetCallbackDequeOffsetRef(s) + *GetCallbackDequeSizeRef(s));
         if (*block == null)
         {
             *block = izq((bpd*)s, 1u);
         }
         jgo((bpd*)s, *block, _Val);
-        ++*itg(s);
+        ++*GetCallbackDequeSizeRef(s);
     }
 
     /// <summary>
@@ -873,7 +873,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static DelayedCallback* itf(bnu* s, uint _Pos)
     {
-        return *(*iti(s) + izn(s, *ith(s) + _Pos));
+        return *(*GetCallbackDequeMapRef(s) + GetCallbackDequeBlock(s, *GetCallbackDequeOffsetRef(s) + _Pos));
     }
 
     /// <summary>
@@ -882,23 +882,23 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void irq(bnu* s)
     {
-        ixu((bpd*)s, *(*iti(s) + izn(s, *ith(s))));
-        if (--*itg(s) == 0u)
+        DestroyDelayedCallback((bpd*)s, *(*GetCallbackDequeMapRef(s) + GetCallbackDequeBlock(s, *GetCallbackDequeOffsetRef(s))));
+        if (--*GetCallbackDequeSizeRef(s) == 0u)
         {
-            *ith(s) = 0u;
+            *GetCallbackDequeOffsetRef(s) = 0u;
         }
         else
         {
-            ++*ith(s);
+            ++*GetCallbackDequeOffsetRef(s);
         }
     }
 
     internal static void itl(bnu* s)
     {
-        ixu((bpd*)s, *(*iti(s) + izn(s, *ith(s) + *itg(s) - 1u)));
-        if (--*itg(s) == 0u)
+        DestroyDelayedCallback((bpd*)s, *(*GetCallbackDequeMapRef(s) + GetCallbackDequeBlock(s, *GetCallbackDequeOffsetRef(s) + *GetCallbackDequeSizeRef(s) - 1u)));
+        if (--*GetCallbackDequeSizeRef(s) == 0u)
         {
-            *ith(s) = 0u;
+            *GetCallbackDequeOffsetRef(s) = 0u;
         }
     }
 
@@ -907,8 +907,8 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void itk(bnu* s)
     {
-        DelayedCallback** map = *iti(s);
-        uint mapSize = (uint)itv(s);
+        DelayedCallback** map = *GetCallbackDequeMapRef(s);
+        uint mapSize = (uint)GetCallbackDequeMapSize(s);
         for (uint block = mapSize; block > 0u;)
         {
             if (map[--block] != null)
@@ -919,7 +919,7 @@ internal unsafe partial class Module1
         }
         delete(map, mapSize * 4u);
         *itw(s) = 0u;
-        *iti(s) = null;
+        *GetCallbackDequeMapRef(s) = null;
     }
 
     /// <summary>
@@ -948,7 +948,7 @@ internal unsafe partial class Module1
     /// </summary>
     private static readonly int MockCallbackImplKind = (int)GCHandle.ToIntPtr(GCHandle.Alloc(new MockFunctionKind
     {
-        Copy = (impl, storage) => (uint)jiw((bro*)impl, (void*)storage),
+        Copy = (impl, storage) => (uint)CopyDelayedCallbackImplA5((bro*)impl, (void*)storage),
         Call = impl => jiu((bro*)impl),
         Delete = (impl, free) => jir((bro*)impl, free),
     }));
@@ -1056,24 +1056,24 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static CallbackFunctionImpl* job(MeldeTo.bz.CallbackScope5.DelayedCallbackLambdaA5* _Val) => (CallbackFunctionImpl*)MockNewCallbackImpl((byte*)_Val, true);
+    internal static CallbackFunctionImpl* NewDelayedCallbackImplA5(MeldeTo.bz.CallbackScope5.DelayedCallbackLambdaA5* _Val) => (CallbackFunctionImpl*)MockNewCallbackImpl((byte*)_Val, true);
 
-    internal static CallbackFunctionImpl* joe(MeldeTo.bz.CallbackScope8.DelayedCallbackLambdaA8* _Val) => (CallbackFunctionImpl*)MockNewCallbackImpl((byte*)_Val, true);
+    internal static CallbackFunctionImpl* NewDelayedCallbackImplA8(MeldeTo.bz.CallbackScope8.DelayedCallbackLambdaA8* _Val) => (CallbackFunctionImpl*)MockNewCallbackImpl((byte*)_Val, true);
 
-    internal static CallbackFunctionImpl* joh(MeldeTo.bz.CallbackScope10.DelayedCallbackLambdaA10* _Val) => (CallbackFunctionImpl*)MockNewCallbackImpl((byte*)_Val, true);
+    internal static CallbackFunctionImpl* NewDelayedCallbackImplA10(MeldeTo.bz.CallbackScope10.DelayedCallbackLambdaA10* _Val) => (CallbackFunctionImpl*)MockNewCallbackImpl((byte*)_Val, true);
 
-    internal static CallbackFunctionImpl* jok(MeldeTo.ca.CallbackScope5.DelayedCallbackLambdaB5* _Val) => (CallbackFunctionImpl*)MockNewCallbackImpl((byte*)_Val, true);
+    internal static CallbackFunctionImpl* NewDelayedCallbackImplB5(MeldeTo.ca.CallbackScope5.DelayedCallbackLambdaB5* _Val) => (CallbackFunctionImpl*)MockNewCallbackImpl((byte*)_Val, true);
 
-    internal static CallbackFunctionImpl* jon(MeldeTo.ca.CallbackScope8.DelayedCallbackLambdaB8* _Val) => (CallbackFunctionImpl*)MockNewCallbackImpl((byte*)_Val, true);
+    internal static CallbackFunctionImpl* NewDelayedCallbackImplB8(MeldeTo.ca.CallbackScope8.DelayedCallbackLambdaB8* _Val) => (CallbackFunctionImpl*)MockNewCallbackImpl((byte*)_Val, true);
 
-    internal static CallbackFunctionImpl* joq(MeldeTo.ca.CallbackScope10.DelayedCallbackLambdaB10* _Val) => (CallbackFunctionImpl*)MockNewCallbackImpl((byte*)_Val, true);
+    internal static CallbackFunctionImpl* NewDelayedCallbackImplB10(MeldeTo.ca.CallbackScope10.DelayedCallbackLambdaB10* _Val) => (CallbackFunctionImpl*)MockNewCallbackImpl((byte*)_Val, true);
 
     // _Copy of the large impls: a new impl holding a copy of the lambda.
-    internal static bro* jqt(MeldeTo.bz.CallbackScope5.DelayedCallbackLambdaA5* _Callee) => (bro*)MockNewCallbackImpl((byte*)_Callee, false);
+    internal static bro* CopyConstructDelayedCallbackImplA5(MeldeTo.bz.CallbackScope5.DelayedCallbackLambdaA5* _Callee) => (bro*)MockNewCallbackImpl((byte*)_Callee, false);
 
-    internal static brp* jqx(MeldeTo.bz.CallbackScope8.DelayedCallbackLambdaA8* _Callee) => (brp*)MockNewCallbackImpl((byte*)_Callee, false);
+    internal static brp* CopyConstructDelayedCallbackImplA8(MeldeTo.bz.CallbackScope8.DelayedCallbackLambdaA8* _Callee) => (brp*)MockNewCallbackImpl((byte*)_Callee, false);
 
-    internal static brq* jrb(MeldeTo.bz.CallbackScope10.DelayedCallbackLambdaA10* _Callee) => (brq*)MockNewCallbackImpl((byte*)_Callee, false);
+    internal static brq* CopyConstructDelayedCallbackImplA10(MeldeTo.bz.CallbackScope10.DelayedCallbackLambdaA10* _Callee) => (brq*)MockNewCallbackImpl((byte*)_Callee, false);
 
     // The impls' destructors: the lambda goes, the block is the caller's.
     internal static void jln(bro* s) => MockDestroyCallback((byte*)&s->_Myval2.second);
@@ -1101,8 +1101,8 @@ internal unsafe partial class Module1
         byte* p = (byte*)_Obj;
         *(int*)p = 0;
         kum((ServiceURL*)(p + 4), serviceUrl);
-        ido((ServiceUrlVector*)(p + 140), serviceUrls);
-        ido((ServiceUrlVector*)(p + 152), otherServiceUrls);
+        CopyConstructServiceUrlVector((ServiceUrlVector*)(p + 140), serviceUrls);
+        CopyConstructServiceUrlVector((ServiceUrlVector*)(p + 152), otherServiceUrls);
         MockCopyString((NarrowString*)(p + 164), firstText);
         MockCopyString((NarrowString*)(p + 188), secondText);
         CopyConstructUrlComponents((GalretiaNetworking.UrlComponents*)(p + 212), firstComponents);

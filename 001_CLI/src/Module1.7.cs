@@ -161,7 +161,7 @@ internal partial class Module1
     // std::string (std.NarrowString): 16-byte inline buffer or heap pointer at 0, size at 16, capacity at 20;
     // up to 15 characters stay inline.
     //------------------------------------------------------------------------------
-    internal unsafe static std.NarrowString* dcl(std.NarrowString* s)
+    internal unsafe static std.NarrowString* ConstructEmptyNarrowString(std.NarrowString* s)
     {
         *(int*)((nint)s + 16) = 0;
         *(int*)((nint)s + 20) = 15;
@@ -169,7 +169,7 @@ internal partial class Module1
         return s;
     }
 
-    internal unsafe static sbyte* dcs(std.NarrowStringData* s)
+    internal unsafe static sbyte* GetNarrowStringData(std.NarrowStringData* s)
     {
         return (uint)(*(int*)((nint)s + 20)) > 15u ? (sbyte*)*(int*)s : (sbyte*)s;
     }
@@ -177,7 +177,7 @@ internal partial class Module1
     /// <summary>
     /// Copies before the old buffer is freed, so the source may lie inside this string.
     /// </summary>
-    internal unsafe static std.NarrowString* dhv(std.NarrowString* s, sbyte* _Ptr, uint _Count)
+    internal unsafe static std.NarrowString* AssignNarrowString(std.NarrowString* s, sbyte* _Ptr, uint _Count)
     {
         uint capacity = (uint)(*(int*)((nint)s + 20));
         if (_Count > capacity)
@@ -198,9 +198,9 @@ internal partial class Module1
         }
         else
         {
-            Buffer.MemoryCopy(_Ptr, dcs((std.NarrowStringData*)s), _Count, _Count);
+            Buffer.MemoryCopy(_Ptr, GetNarrowStringData((std.NarrowStringData*)s), _Count, _Count);
         }
-        dcs((std.NarrowStringData*)s)[_Count] = 0;
+        GetNarrowStringData((std.NarrowStringData*)s)[_Count] = 0;
         *(int*)((nint)s + 16) = (int)_Count;
         return s;
     }
@@ -212,16 +212,16 @@ internal partial class Module1
         {
             delete((void*)*(int*)s, capacity + 1);
         }
-        dcl(s);
+        ConstructEmptyNarrowString(s);
     }
 
-    internal unsafe static string dfd(std.NarrowString* s)
+    internal unsafe static string MarshalNarrowString(std.NarrowString* s)
     {
-        return new string(dcs((std.NarrowStringData*)s), 0, *(int*)((nint)s + 16));
+        return new string(GetNarrowStringData((std.NarrowStringData*)s), 0, *(int*)((nint)s + 16));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool eur(sbyte* _Left, uint _Left_size, sbyte* _Right, uint _Right_size)
+    internal unsafe static bool EqualNarrowChars(sbyte* _Left, uint _Left_size, sbyte* _Right, uint _Right_size)
     {
         return _Left_size == _Right_size && CompareChars((byte*)_Left, (byte*)_Right, _Left_size) == 0;
     }
@@ -229,11 +229,11 @@ internal partial class Module1
     /// <summary>
     /// Compares as unsigned characters, then by length: negative, zero or positive.
     /// </summary>
-    internal unsafe static int dpv(std.NarrowString* _Left, std.NarrowString* _Right)
+    internal unsafe static int CompareNarrowStrings(std.NarrowString* _Left, std.NarrowString* _Right)
     {
         uint leftSize = (uint)(*(int*)((nint)_Left + 16));
         uint rightSize = (uint)(*(int*)((nint)_Right + 16));
-        int order = CompareChars((byte*)dcs((std.NarrowStringData*)_Left), (byte*)dcs((std.NarrowStringData*)_Right), Math.Min(leftSize, rightSize));
+        int order = CompareChars((byte*)GetNarrowStringData((std.NarrowStringData*)_Left), (byte*)GetNarrowStringData((std.NarrowStringData*)_Right), Math.Min(leftSize, rightSize));
         return order != 0 ? order : leftSize.CompareTo(rightSize);
     }
 
@@ -458,7 +458,7 @@ internal partial class Module1
         CopyConstructUrlComponents((GalretiaNetworking.UrlComponents*)self, (GalretiaNetworking.UrlComponents*)source);
         for (int offset = 64; offset <= 112; offset += 24)
         {
-            dhv(dcl((std.NarrowString*)((nint)self + offset)), (std.NarrowString*)((nint)source + offset));
+            AssignNarrowString(ConstructEmptyNarrowString((std.NarrowString*)((nint)self + offset)), (std.NarrowString*)((nint)source + offset));
         }
     }
 
@@ -473,11 +473,11 @@ internal partial class Module1
         ConstructQueryMap((std.QueryMap*)((nint)source + 56));
         for (int offset = 64; offset <= 112; offset += 24)
         {
-            dcl((std.NarrowString*)((nint)source + offset));
+            ConstructEmptyNarrowString((std.NarrowString*)((nint)source + offset));
         }
     }
 
-    internal unsafe static void guu(MeldeTo.ServiceURL* self)
+    internal unsafe static void DestroyServiceUrl(MeldeTo.ServiceURL* self)
     {
         for (int offset = 112; offset >= 64; offset -= 24)
         {
@@ -490,7 +490,7 @@ internal partial class Module1
     {
         if (_Count != 0u)
         {
-            iim(s, _Count);
+            BuyServiceUrlVectorStorage(s, _Count);
             // The guard frees the vector if a copy throws; it is dismissed once all are copied.
             uint guard = (uint)s;
             try
@@ -503,7 +503,7 @@ internal partial class Module1
             }
             finally
             {
-                iil((std.ServiceUrlVectorGuard*)&guard);
+                DestroyServiceUrlVectorGuard((std.ServiceUrlVectorGuard*)&guard);
             }
         }
     }
@@ -573,14 +573,14 @@ internal partial class Module1
     /// <summary>
     /// Destroys the elements and frees the buffer of a vector of ServiceURL, leaving it empty.
     /// </summary>
-    internal unsafe static void gux(uint vector)
+    internal unsafe static void TidyServiceUrlVector(uint vector)
     {
         int* words = (int*)vector;
         if (words[0] != 0)
         {
             for (int element = words[0]; element != words[1]; element += 136)
             {
-                guu((MeldeTo.ServiceURL*)element);
+                DestroyServiceUrl((MeldeTo.ServiceURL*)element);
             }
             delete((void*)words[0], (uint)(words[2] - words[0]));
             words[0] = words[1] = words[2] = 0;
@@ -594,10 +594,10 @@ internal partial class Module1
     {
         ConstructMigrationUrl(self);
         *(long*)self = *(long*)source;
-        dhv((std.NarrowString*)((nint)self + 8), (std.NarrowString*)((nint)source + 8));
+        AssignNarrowString((std.NarrowString*)((nint)self + 8), (std.NarrowString*)((nint)source + 8));
     }
 
-    internal unsafe static MeldeTo.MigrationUrl* ibp(std.MigrationUrlVector* s, MeldeTo.MigrationUrl* _Val)
+    internal unsafe static MeldeTo.MigrationUrl* EmplaceMigrationUrlInSpareCapacity(std.MigrationUrlVector* s, MeldeTo.MigrationUrl* _Val)
     {
         MeldeTo.MigrationUrl* last = end(s);
         CopyConstructMigrationUrl(last, _Val);
@@ -640,7 +640,7 @@ internal partial class Module1
             {
                 for (MeldeTo.MigrationUrl* source = *_First; source != *_Last; source = (MeldeTo.MigrationUrl*)((nint)source + 32))
                 {
-                    ibp(s, source);
+                    EmplaceMigrationUrlInSpareCapacity(s, source);
                 }
                 guard = 0u;
             }
@@ -654,7 +654,7 @@ internal partial class Module1
     /// <summary>
     /// Destroys the elements and frees the buffer of a vector of MigrationUrl, leaving it empty.
     /// </summary>
-    internal unsafe static void gya(uint vector)
+    internal unsafe static void TidyMigrationUrlVector(uint vector)
     {
         int* words = (int*)vector;
         if (words[0] != 0)

@@ -57,7 +57,7 @@ namespace MeldeTo.CLI.Tests
             };
             Assert.Equal(expected, converted);
             Assert.Same(string.Empty, converted[1].Match);
-            Module1.gux((uint)vector);
+            Module1.TidyServiceUrlVector((uint)vector);
             Assert.Equal(0u, Module1.size(vector));
         }
 
@@ -82,7 +82,7 @@ namespace MeldeTo.CLI.Tests
             });
             Assert.Equal(expected, converted);
             Assert.Equal(expected.MigrationUrls[0], MigrationUrlCLI.FromNative(Module1.begin(urls)));
-            Module1.gya((uint)urls);
+            Module1.TidyMigrationUrlVector((uint)urls);
             Module1.DestroyString((std.NarrowString*)info);
         }
 
@@ -92,24 +92,24 @@ namespace MeldeTo.CLI.Tests
             byte* text = stackalloc byte[24];
             std.NarrowString* s = (std.NarrowString*)text;
             NativeInput.Text(s, "fifteen chars!!");
-            Assert.True(Module1.dcs((std.NarrowStringData*)s) == (sbyte*)s);
+            Assert.True(Module1.GetNarrowStringData((std.NarrowStringData*)s) == (sbyte*)s);
             NativeInput.Text(s, "sixteen chars!!!");
-            Assert.False(Module1.dcs((std.NarrowStringData*)s) == (sbyte*)s);
-            Assert.Equal("sixteen chars!!!", Module1.dfd(s));
-            Module1.dhv(s, Module1.dcs((std.NarrowStringData*)s) + 8, 8u);
-            Assert.Equal("chars!!!", Module1.dfd(s));
+            Assert.False(Module1.GetNarrowStringData((std.NarrowStringData*)s) == (sbyte*)s);
+            Assert.Equal("sixteen chars!!!", Module1.MarshalNarrowString(s));
+            Module1.AssignNarrowString(s, Module1.GetNarrowStringData((std.NarrowStringData*)s) + 8, 8u);
+            Assert.Equal("chars!!!", Module1.MarshalNarrowString(s));
             byte* buffer = stackalloc byte[48];
             std.NarrowString* same = NativeInput.Text(buffer, "chars!!!");
             std.NarrowString* other = NativeInput.Text(buffer + 24, "chars!!!!");
-            Assert.True(Module1.IsEqual(s, Module1.dcs((std.NarrowStringData*)same)));
-            Assert.False(Module1.IsEqual(s, Module1.dcs((std.NarrowStringData*)other)));
-            Assert.True(Module1.dpv(s, other) < 0);
-            Assert.True(Module1.dpv(other, s) > 0);
-            Assert.Equal(0, Module1.dpv(s, s));
+            Assert.True(Module1.IsEqual(s, Module1.GetNarrowStringData((std.NarrowStringData*)same)));
+            Assert.False(Module1.IsEqual(s, Module1.GetNarrowStringData((std.NarrowStringData*)other)));
+            Assert.True(Module1.CompareNarrowStrings(s, other) < 0);
+            Assert.True(Module1.CompareNarrowStrings(other, s) > 0);
+            Assert.Equal(0, Module1.CompareNarrowStrings(s, s));
             Module1.DestroyString(s);
             Module1.DestroyString(other);
             Module1.DestroyString(same);
-            Assert.Equal(string.Empty, Module1.dfd(s));
+            Assert.Equal(string.Empty, Module1.MarshalNarrowString(s));
         }
 
         [Fact]
@@ -149,18 +149,18 @@ namespace MeldeTo.CLI.Tests
             Assert.Equal(5u, Module1.size(copy));
             Assert.Equal(4L, *(long*)((byte*)Module1.begin(copy) + 4 * 32));
             Assert.Equal(Enumerable.Range(0, 5).Select(i => "https://migrate.example.com/" + i),
-                Enumerable.Range(0, 5).Select(i => Module1.dfd((std.NarrowString*)((byte*)Module1.begin(copy) + 32 * i + 8))));
-            Module1.gya((uint)urls);
-            Module1.gya((uint)copy);
+                Enumerable.Range(0, 5).Select(i => Module1.MarshalNarrowString((std.NarrowString*)((byte*)Module1.begin(copy) + 32 * i + 8))));
+            Module1.TidyMigrationUrlVector((uint)urls);
+            Module1.TidyMigrationUrlVector((uint)copy);
 
             std.ServiceUrlVector* services = Module1.vector((std.ServiceUrlVector*)(words + 24));
             byte* url = stackalloc byte[64];
             NativeInput.PushServiceUrl(services, NativeInput.Url(url, 1, "h", "/p", 1, "k", "v"), "m", "s", "t");
-            std.ServiceUrlVector* servicesCopy = Module1.ido((std.ServiceUrlVector*)(words + 36), services);
-            Module1.gux((uint)services);
+            std.ServiceUrlVector* servicesCopy = Module1.CopyConstructServiceUrlVector((std.ServiceUrlVector*)(words + 36), services);
+            Module1.TidyServiceUrlVector((uint)services);
             Assert.Equal(new ServiceURLCLI(UrlComponentsCLI.ConvertFromNative((GalretiaNetworking.UrlComponents*)url), "m", "s", "t"),
                 ServiceURLCLI.ConvertFromNativeVector(servicesCopy).Single());
-            Module1.gux((uint)servicesCopy);
+            Module1.TidyServiceUrlVector((uint)servicesCopy);
             Module1.DestroyUrlComponents((GalretiaNetworking.UrlComponents*)url);
         }
 

@@ -12,7 +12,7 @@ namespace MeldeTo.CLI.Tests
             IntPtr bytes = Marshal.StringToHGlobalAnsi(text);
             try
             {
-                return Module1.dhv(Module1.dcl((std.NarrowString*)at), (sbyte*)bytes);
+                return Module1.AssignNarrowString(Module1.ConstructEmptyNarrowString((std.NarrowString*)at), (sbyte*)bytes);
             }
             finally
             {
@@ -72,7 +72,7 @@ namespace MeldeTo.CLI.Tests
             Text(service + 88, availability);
             Text(service + 112, allowType);
             Module1.push_back(vector, (MeldeTo.ServiceURL*)service);
-            Module1.guu((MeldeTo.ServiceURL*)service);
+            Module1.DestroyServiceUrl((MeldeTo.ServiceURL*)service);
         }
 
         public static void PushMigrationUrl(std.MigrationUrlVector* vector, long ticks, string url)

@@ -72,9 +72,9 @@ namespace MeldeTo.CLI
         //------------------------------------------------------------------------------
         internal static unsafe GacsPluginCLI ConvertFromNative(GacsPlugin* nativePlugin)
         {
-            string name = Module1.dfd((std.NarrowString*)nativePlugin);
+            string name = Module1.MarshalNarrowString((std.NarrowString*)nativePlugin);
             // Name at offset 0 and version at offset 24 within a 48-byte element.
-            string version = Module1.dfd((std.NarrowString*)((byte*)nativePlugin + 24));
+            string version = Module1.MarshalNarrowString((std.NarrowString*)((byte*)nativePlugin + 24));
 
             return new GacsPluginCLI(name, version);
         }

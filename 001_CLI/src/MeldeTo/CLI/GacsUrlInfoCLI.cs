@@ -104,7 +104,7 @@ namespace MeldeTo.CLI
         public static unsafe GacsUrlInfoCLI FromNative(GacsUrlInfo* nativeUrlInfo)
         {
             // Convert id (offset 0)
-            string id = Module1.dfd((std.NarrowString*)nativeUrlInfo);
+            string id = Module1.MarshalNarrowString((std.NarrowString*)nativeUrlInfo);
 
             // Convert migrationUrls vector (offset 24)
             byte* migrationUrlVector = (byte*)nativeUrlInfo + 24;

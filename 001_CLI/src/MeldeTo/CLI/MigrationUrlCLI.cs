@@ -65,7 +65,7 @@ namespace MeldeTo.CLI
             // element.
             DateTime storeFrontValidUntil = Module1.ConvertTimePointToDateTime((std.chrono.vv*)nativeMigrationUrl);
 
-            string url = Module1.dfd((std.NarrowString*)((byte*)nativeMigrationUrl + 8));
+            string url = Module1.MarshalNarrowString((std.NarrowString*)((byte*)nativeMigrationUrl + 8));
 
             return new MigrationUrlCLI(storeFrontValidUntil, url);
         }

@@ -105,9 +105,9 @@ namespace MeldeTo.CLI
 
             // The three strings sit at fixed offsets 64, 88 and 112, 24 bytes apart, after the URL
             // components.
-            string match = Module1.dfd((std.NarrowString*)((byte*)nativeServiceURL + 64));
-            string settingsAvailability = Module1.dfd((std.NarrowString*)((byte*)nativeServiceURL + 88));
-            string storeAdditionAllowType = Module1.dfd((std.NarrowString*)((byte*)nativeServiceURL + 112));
+            string match = Module1.MarshalNarrowString((std.NarrowString*)((byte*)nativeServiceURL + 64));
+            string settingsAvailability = Module1.MarshalNarrowString((std.NarrowString*)((byte*)nativeServiceURL + 88));
+            string storeAdditionAllowType = Module1.MarshalNarrowString((std.NarrowString*)((byte*)nativeServiceURL + 112));
 
             return new ServiceURLCLI(url, match, settingsAvailability, storeAdditionAllowType);
         }
