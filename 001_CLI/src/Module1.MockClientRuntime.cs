@@ -8,7 +8,7 @@ using static MeldeTo.MockNativeGacsRpcClient;
 /// <summary>
 /// The mock RPC client's machinery: its queues of fetch calls, the deque of delayed callbacks, the trees
 /// of mock data with their variants, and the std::function impls those callbacks hold. Layouts are those
-/// of the 32-bit process (NativeTypes.2.cs).
+/// of the 32-bit process (NativeTypes.MockClient.cs).
 /// </summary>
 internal unsafe partial class Module1
 {
