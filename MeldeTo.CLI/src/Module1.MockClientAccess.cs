@@ -711,7 +711,7 @@ internal partial class Module1
 
     internal static unsafe void ipa(std.bnv* s)
     {
-        ixg((std.bog*)s, (std.bpe*)s);
+        EraseSettingMockDataTreeHead((std.SettingMockTreeImpl*)s, (std.SettingMockNodeAllocator*)s);
     }
 
     internal static unsafe std.SettingMockVariantLayer* MoveConstructSettingVariantLayer(std.SettingMockVariantLayer* s, std.SettingMockVariantLayer* _That)
@@ -913,7 +913,7 @@ internal partial class Module1
         return AssignNarrowString(s, text, length);
     }
 
-    internal static unsafe std.SettingMockIterator* ConstructSettingMockIterator(std.SettingMockIterator* s, std.SettingMockNode* A_0, std.bog* A_1)
+    internal static unsafe std.SettingMockIterator* ConstructSettingMockIterator(std.SettingMockIterator* s, std.SettingMockNode* A_0, std.SettingMockTreeImpl* A_1)
     {
         *(int*)s = (int)A_0;
         return s;
@@ -941,7 +941,7 @@ internal partial class Module1
         return s;
     }
 
-    internal static unsafe std.SettingMockConstIterator* ConstructSettingMockConstIterator(std.SettingMockConstIterator* s, std.SettingMockNode* A_0, std.bog* A_1)
+    internal static unsafe std.SettingMockConstIterator* ConstructSettingMockConstIterator(std.SettingMockConstIterator* s, std.SettingMockNode* A_0, std.SettingMockTreeImpl* A_1)
     {
         *(int*)s = (int)A_0;
         return s;
@@ -1035,7 +1035,7 @@ internal partial class Module1
         return (byte)(*(int*)s == *(int*)_Right ? 1 : 0) != 0;
     }
 
-    internal static unsafe std.SettingMockUncheckedIterator* ConstructSettingMockUncheckedIterator(std.SettingMockUncheckedIterator* s, std.SettingMockNode* _Pnode, std.bog* _Plist)
+    internal static unsafe std.SettingMockUncheckedIterator* ConstructSettingMockUncheckedIterator(std.SettingMockUncheckedIterator* s, std.SettingMockNode* _Pnode, std.SettingMockTreeImpl* _Plist)
     {
         *(int*)s = (int)_Pnode;
         return s;
@@ -1115,14 +1115,14 @@ internal partial class Module1
         return (byte)(*(int*)((nint)s + 16) == 0 ? 1 : 0) != 0;
     }
 
-    internal static unsafe std.bog* iru(std.bnv* s)
+    internal static unsafe std.SettingMockTreeImpl* GetSettingMockTreeVal(std.bnv* s)
     {
-        return (std.bog*)s;
+        return (std.SettingMockTreeImpl*)s;
     }
 
-    internal static unsafe std.bpe* irv(std.bnv* s)
+    internal static unsafe std.SettingMockNodeAllocator* GetSettingMockNodeAllocator(std.bnv* s)
     {
-        return (std.bpe*)s;
+        return (std.SettingMockNodeAllocator*)s;
     }
 
     internal static unsafe std.bnv* ConstructSettingMockTree(std.bnv* s, std.StringLess* _Parg)

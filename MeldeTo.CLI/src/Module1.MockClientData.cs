@@ -75,12 +75,12 @@ internal unsafe partial class Module1 {
         return;
     }
 
-    internal unsafe static bpe* itn(bpn* s) {
-        return ((bpe*)s);
+    internal unsafe static SettingMockNodeAllocator* GetSettingNodeAllocator(SettingMockTreePair* s) {
+        return ((SettingMockNodeAllocator*)s);
     }
 
     internal unsafe static void ito(bnv* s) {
-        *((int*)s + 0) = (int)iyn(((bpe*)s));   // head
+        *((int*)s + 0) = (int)BuySettingTreeHeadNode(((SettingMockNodeAllocator*)s));   // head
     }
 
     internal unsafe static SettingMockVariantStorage* GetConstSettingMockStorage(SettingMockVariantBase* s) {
@@ -123,7 +123,7 @@ internal unsafe partial class Module1 {
         return (*((int*)s + 2));
     }
 
-    internal unsafe static uint* itw(bnu* s) {
+    internal unsafe static uint* GetCallbackDequeMapSizeRef(bnu* s) {
         return ((uint*)s + 2);
     }
 
@@ -554,7 +554,7 @@ internal unsafe partial class Module1 {
         return;
     }
 
-    internal unsafe static bog* ixw(bog* _Val) {
+    internal unsafe static SettingMockTreeImpl* ForwardSettingTreeData(SettingMockTreeImpl* _Val) {
         return _Val;
     }
 
@@ -638,7 +638,7 @@ internal unsafe partial class Module1 {
         return _Ptr;
     }
 
-    internal unsafe static SettingMockNode* iyn(bpe* _Al) {
+    internal unsafe static SettingMockNode* BuySettingTreeHeadNode(SettingMockNodeAllocator* _Al) {
         // The sentinel node starts with all three links pointing at itself, and both flag bytes
         // are set to 1, so an empty tree can be recognised without needing a null root.
         SettingMockNode* _Head = izu(_Al, (uint)(1));
@@ -651,8 +651,8 @@ internal unsafe partial class Module1 {
     }
 
     internal unsafe static FinalizeConfigMockNode* BuyFinalizeConfigTreeHeadNode(FinalizeConfigMockNodeAllocator* _Al) {
-        // This builds the same self-linked sentinel as iyn, using 52-byte nodes from izy.
-        FinalizeConfigMockNode* _Head = izy(_Al, (uint)(1));
+        // This builds the same self-linked sentinel as BuySettingTreeHeadNode, using 52-byte nodes from AllocateFinalizeConfigTreeNodes.
+        FinalizeConfigMockNode* _Head = AllocateFinalizeConfigTreeNodes(_Al, (uint)(1));
         *((int*)_Head + 0) = (int)_Head;
         *((int*)_Head + 1) = (int)_Head;
         *((int*)_Head + 2) = (int)_Head;
@@ -775,7 +775,7 @@ internal unsafe partial class Module1 {
         return ((_Container_proxy*)_Allocated_ptr);
     }
 
-    internal unsafe static bqx* izj(bqx* s) {
+    internal unsafe static PublicDocCallVectorImpl* ConstructPublicDocCallQueueData(PublicDocCallVectorImpl* s) {
         *((int*)s + 0) = 0;   // first
         *((int*)s + 1) = 0;   // last
         *((int*)s + 2) = 0;   // end
@@ -854,8 +854,8 @@ internal unsafe partial class Module1 {
         return s;
     }
 
-    internal unsafe static bog* kva(bnv* s) {
-        return ((bog*)s);
+    internal unsafe static SettingMockTreeImpl* GetConstSettingTreeData(bnv* s) {
+        return ((SettingMockTreeImpl*)s);
     }
 
     internal unsafe static void izt(bnv* s) {
@@ -866,7 +866,7 @@ internal unsafe partial class Module1 {
         }
     }
 
-    internal unsafe static SettingMockNode* izu(bpe* s, uint _Count) {
+    internal unsafe static SettingMockNode* izu(SettingMockNodeAllocator* s, uint _Count) {
         // 56512727 times 76 is the highest multiple of 76 that stays within 32 bits, so the size
         // computed below cannot wrap.
         if (_Count > 56512727) {
@@ -901,7 +901,7 @@ internal unsafe partial class Module1 {
         }
     }
 
-    internal unsafe static FinalizeConfigMockNode* izy(FinalizeConfigMockNodeAllocator* s, uint _Count) {
+    internal unsafe static FinalizeConfigMockNode* AllocateFinalizeConfigTreeNodes(FinalizeConfigMockNodeAllocator* s, uint _Count) {
         // At 52 bytes per element, 82595524 is the largest count that keeps the byte size inside
         // 32 bits.
         if (_Count > 82595524) {
@@ -932,7 +932,7 @@ internal unsafe partial class Module1 {
     }
 
     internal unsafe static PublicDocMockNode* AllocatePublicDocTreeNodes(PublicDocMockNodeAllocator* s, uint _Count) {
-        // This has the same 52-byte element limit as izy, and it has to change together with the
+        // This has the same 52-byte element limit as AllocateFinalizeConfigTreeNodes, and it has to change together with the
         // 52-byte release in jar.
         if (_Count > 82595524) {
             dav();

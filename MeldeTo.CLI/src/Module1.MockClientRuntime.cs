@@ -514,10 +514,10 @@ internal unsafe partial class Module1
     }
 
     // _Erase_head: every node under the root, then the head itself.
-    internal static void ixg(bog* s, bpe* _Al)
+    internal static void EraseSettingMockDataTreeHead(SettingMockTreeImpl* s, SettingMockNodeAllocator* _Al)
     {
         SettingMockNode* head = *(SettingMockNode**)s;
-        jfq(s, _Al, head->_Parent);
+        EraseSettingMockTree(s, _Al, head->_Parent);
         DeallocateSettingMockNode(_Al, head);
     }
 
@@ -543,7 +543,7 @@ internal unsafe partial class Module1
     }
 
     // _Freenode: the mock data, then the key, then the node's block.
-    internal static void jpl(bpe* _Al, SettingMockNode* _Ptr)
+    internal static void jpl(SettingMockNodeAllocator* _Al, SettingMockNode* _Ptr)
     {
         DestroySettingMockDataCase((SettingMockVariantBase*)&_Ptr->_Myval.second);
         DestroyString(&_Ptr->_Myval.first);
@@ -845,7 +845,7 @@ internal unsafe partial class Module1
         jhq(oldMap + firstBlock, oldMap + mapSize);
         delete(oldMap, mapSize * 4u);
         *GetCallbackDequeMapRef(s) = newMap;
-        *itw(s) = mapSize + _Count;
+        *GetCallbackDequeMapSizeRef(s) = mapSize + _Count;
     }
 
     /// <summary>
@@ -918,7 +918,7 @@ internal unsafe partial class Module1
             }
         }
         delete(map, mapSize * 4u);
-        *itw(s) = 0u;
+        *GetCallbackDequeMapSizeRef(s) = 0u;
         *GetCallbackDequeMapRef(s) = null;
     }
 

@@ -32,12 +32,12 @@ internal partial class Module1
 
     internal static unsafe uint jbs(global::std.bpd* A_0) => 89478485U;
 
-    internal static unsafe global::std.bpe* kvb(global::std.bnv* s) => (global::std.bpe*)s;
+    internal static unsafe global::std.SettingMockNodeAllocator* GetSettingMockMapNodeAllocator(global::std.bnv* s) => (global::std.SettingMockNodeAllocator*)s;
 
     /// <summary>
     /// Largest count of 76-byte nodes, the same limit that jhs enforces.
     /// </summary>
-    internal static unsafe uint jbt(global::std.bpe* A_0) => 56512727U;
+    internal static unsafe uint GetSettingMockNodeAllocatorMaxSize(global::std.SettingMockNodeAllocator* A_0) => 56512727U;
 
     internal static unsafe global::std.FinalizeConfigMockNodeAllocator* GetFinalizeConfigMockMapNodeAllocator(global::std.FinalizeConfigMockTree* s) => (global::std.FinalizeConfigMockNodeAllocator*)s;
 
@@ -70,7 +70,7 @@ internal partial class Module1
 
     internal static unsafe global::std.bpd* kvk(global::std.bpm* s) => (global::std.bpd*)s;
 
-    internal static unsafe global::std.bpe* kvm(global::std.bpn* s) => (global::std.bpe*)s;
+    internal static unsafe global::std.SettingMockNodeAllocator* GetSettingMockMapPairAllocator(global::std.SettingMockTreePair* s) => (global::std.SettingMockNodeAllocator*)s;
 
     internal static unsafe global::std.FinalizeConfigMockNodeAllocator* GetFinalizeConfigMockMapPairAllocator(global::std.FinalizeConfigMockTreePair* s) => (global::std.FinalizeConfigMockNodeAllocator*)s;
 
@@ -96,7 +96,7 @@ internal partial class Module1
     /// <summary>
     /// Empty construction: no container and no proxy attached yet.
     /// </summary>
-    internal static unsafe global::std.bpn* jcd(global::std.bpn* s, global::std._Zero_then_variadic_args_t A_0)
+    internal static unsafe global::std.SettingMockTreePair* ConstructSettingMockMapCompressedPair(global::std.SettingMockTreePair* s, global::std._Zero_then_variadic_args_t A_0)
     {
         s->_Mycont = 0;
         s->_Myproxy = 0;
@@ -559,13 +559,13 @@ internal partial class Module1
     /// sentinel, which is never freed here. The node is saved before stepping left because jpl
     /// releases it, and reading _Left afterwards would touch freed memory.
     /// </summary>
-    internal static unsafe void jfq(global::std.bog* s, global::std.bpe* _Al, global::std.SettingMockNode* _Rootnode)
+    internal static unsafe void EraseSettingMockTree(global::std.SettingMockTreeImpl* s, global::std.SettingMockNodeAllocator* _Al, global::std.SettingMockNode* _Rootnode)
     {
         if (_Rootnode->_Isnil == 0)
         {
             do
             {
-                jfq(
+                EraseSettingMockTree(
                     s,
                     _Al,
                     _Rootnode->_Right);
@@ -582,7 +582,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void DeallocateSettingMockNode(global::std.bpe* _Al, global::std.SettingMockNode* _Ptr) => delete(_Ptr, 76U);
+    internal static unsafe void DeallocateSettingMockNode(global::std.SettingMockNodeAllocator* _Al, global::std.SettingMockNode* _Ptr) => delete(_Ptr, 76U);
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsFinalizeConfigMockMapBoundMatch(global::std.FinalizeConfigMockTree* s, global::std.FinalizeConfigMockNode* _Bound, global::std.NarrowString* _Keyval) => _Bound->_Isnil == 0 && !(CompareNarrowStrings(_Keyval, &_Bound->_Myval.first) < 0);
@@ -851,7 +851,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe global::std.bog* jhr(global::std.bog* _Val) => _Val;
+    internal static unsafe global::std.SettingMockTreeImpl* ForwardSettingMockTreeImpl(global::std.SettingMockTreeImpl* _Val) => _Val;
 
     /// <summary>
     /// Same guard for 76-byte tree nodes: 56512727 * 76 = 4294967252 is the largest multiple that

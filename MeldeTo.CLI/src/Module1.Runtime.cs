@@ -646,7 +646,7 @@ internal partial class Module1
             }
             finally
             {
-                DestroyGuard((std.blj*)&guard);
+                DestroyGuard((std.MigrationUrlVectorGuard*)&guard);
             }
         }
     }

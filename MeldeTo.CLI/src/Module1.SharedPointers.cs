@@ -1127,7 +1127,7 @@ internal partial class Module1
         return s;
     }
 
-    internal unsafe static void DestroyGuard(std.blj* s)
+    internal unsafe static void DestroyGuard(std.MigrationUrlVectorGuard* s)
     {
         // A zero target means nothing is guarded, so TidyMigrationUrlVector runs only on a live pointer.
         uint target = (uint)(*(int*)s);

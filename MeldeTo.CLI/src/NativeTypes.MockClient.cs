@@ -223,7 +223,7 @@ namespace std
 
     // The trees' head-and-size words.
     [StructLayout(LayoutKind.Explicit, Size = 8)]
-    internal partial struct bpn
+    internal partial struct SettingMockTreePair
     {
         [FieldOffset(0)] internal int _Mycont;
         [FieldOffset(4)] internal int _Myproxy;

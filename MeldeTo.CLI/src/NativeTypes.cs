@@ -283,7 +283,7 @@ namespace std
     internal partial struct bko { }
     internal partial struct bky { }
     internal partial struct bkz { }
-    internal partial struct blj { }
+    internal partial struct MigrationUrlVectorGuard { }
     internal partial struct ServiceUrlVectorGuard { }
     internal partial struct FlagSettingTaggedRef { }
     internal partial struct NumberSettingTaggedRef { }
@@ -318,7 +318,7 @@ namespace std
     internal partial struct PublicDocMockTree { }
     internal partial struct DiscoveryMockTree { }
     internal partial struct SettingMockNode { }
-    internal partial struct bog { }
+    internal partial struct SettingMockTreeImpl { }
     internal partial struct FinalizeConfigMockNode { }
     internal partial struct FinalizeConfigMockTreeImpl { }
     internal partial struct PublicDocMockNode { }
@@ -333,14 +333,14 @@ namespace std
     internal partial struct bpa { }
     internal partial struct bpc { }
     internal partial struct bpd { }
-    internal partial struct bpe { }
+    internal partial struct SettingMockNodeAllocator { }
     internal partial struct FinalizeConfigMockNodeAllocator { }
     internal partial struct PublicDocMockNodeAllocator { }
     internal partial struct DiscoveryMockNodeAllocator { }
     internal partial struct bpk { }
     internal partial struct bpl { }
     internal partial struct bpm { }
-    internal partial struct bpn { }
+    internal partial struct SettingMockTreePair { }
     internal partial struct FinalizeConfigMockTreePair { }
     internal partial struct PublicDocMockTreePair { }
     internal partial struct DiscoveryMockTreePair { }
@@ -365,7 +365,7 @@ namespace std
     internal partial struct PublicDocCallVectorGuard { }
     internal partial struct bqv { }
     internal partial struct GalretiaErrorTempOwner { }
-    internal partial struct bqx { }
+    internal partial struct PublicDocCallVectorImpl { }
     internal partial struct DiscoveryCallVectorImpl { }
     internal partial struct bqz { }
     internal partial struct bra { }
